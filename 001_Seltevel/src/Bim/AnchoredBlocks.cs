@@ -1,0 +1,6 @@
+namespace Seltevel.Bim
+{
+    public class AnchoredBlocks
+    {
+    }
+}

@@ -1,0 +1,98 @@
+/*
+ * Exposes the simplify settings of a TIN surface through the native simplify data block reached
+ * from the wrapped pointer. The enabled flag, Radius and ElevationDiff can be read and written,
+ * while OriginalPointCount and NewPointCount are read-only counts reported by the native side.
+ * Each accessor fetches the data block afresh and keeps the wrapper alive until the native call
+ * returns.
+ */
+using System;
+using System.Runtime.InteropServices;
+using Teigha.Runtime;
+
+#pragma warning disable 1591
+namespace Seltevel.Civil
+{
+  public unsafe class TinSurfaceSimplify : DisposableWrapper
+  {
+    internal unsafe TinSurfaceSimplifyImp* GetImpObj()
+    {
+      // The wrapped pointer is returned as is, without the ResolveImpObject step used by the
+      // surface definitions.
+      IntPtr intPtr = this.UnmanagedObject;
+      void* pvoid = intPtr.ToPointer();
+      GC.KeepAlive((object) this);
+      return (TinSurfaceSimplifyImp*) pvoid;
+    }
+
+    public bool IsEnabled
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        bool result = NativeMethods.SimplifyGetEnabled(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        GC.KeepAlive((object) this);
+        return result;
+      }
+      [param: MarshalAs(UnmanagedType.U1)]
+      set
+      {
+        NativeMethods.SimplifySetEnabled(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
+        GC.KeepAlive((object) this);
+      }
+    }
+
+    public double Radius
+    {
+      get
+      {
+        // The wrapper passes values through without range checks, so a zero or negative radius
+        // reaches the native data as given.
+        double result = NativeMethods.SimplifyGetRadius(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        GC.KeepAlive((object) this);
+        return result;
+      }
+      set
+      {
+        NativeMethods.SimplifySetRadius(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
+        GC.KeepAlive((object) this);
+      }
+    }
+
+    public double ElevationDiff
+    {
+      get
+      {
+        double result = NativeMethods.SimplifyGetElevationDiff(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        GC.KeepAlive((object) this);
+        return result;
+      }
+      set
+      {
+        NativeMethods.SimplifySetElevationDiff(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
+        GC.KeepAlive((object) this);
+      }
+    }
+
+    public uint OriginalPointCount
+    {
+      get
+      {
+        // Both point counts are only read here; with no setter, they change only through the
+        // native object.
+        uint result = NativeMethods.SimplifyGetOriginalPointCount(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        GC.KeepAlive((object) this);
+        return result;
+      }
+    }
+
+    public uint NewPointCount
+    {
+      get
+      {
+        uint result = NativeMethods.SimplifyGetNewPointCount(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        GC.KeepAlive((object) this);
+        return result;
+      }
+    }
+  }
+}

@@ -1,0 +1,17 @@
+namespace Seltevel.Civil
+{
+  /// <summary>
+  /// Side of a surface wall.
+  /// </summary>
+  public enum TinWallSide
+  {
+    /// <summary>
+    /// Left
+    /// </summary>
+    Left,
+    /// <summary>
+    /// Right
+    /// </summary>
+    Right
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Seltevel.CivilTin;
+/// <summary>
+/// TINSlopeOffsetRule
+/// </summary>
+public class TINSlopeOffsetRule : TINGradingRule
+{
+    internal unsafe TinSlopeOffsetRule* GetImpObj()
+    {
+        IntPtr ptr = UnmanagedObject;
+        return (TinSlopeOffsetRule*)ptr.ToPointer();
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Seltevel.CivilTin;
+/// <summary>
+/// TINSlopeSurfaceRule
+/// </summary>
+public class TINSlopeSurfaceRule : TINGradingRule
+{
+    internal unsafe TinSlopeSurfaceRule* GetImpObj()
+    {
+        IntPtr ptr = UnmanagedObject;
+        return (TinSlopeSurfaceRule*)ptr.ToPointer();
+    }
+}

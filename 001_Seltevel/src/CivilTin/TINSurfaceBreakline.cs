@@ -1,0 +1,14 @@
+using System;
+
+namespace Seltevel.CivilTin;
+/// <summary>
+/// TINSurfaceBreakline
+/// </summary>
+public class TINSurfaceBreakline : TINSurfaceConstraint
+{
+    internal unsafe TinSurfaceBreakline* GetImpObj()
+    {
+        IntPtr ptr = UnmanagedObject;
+        return (TinSurfaceBreakline*)ptr.ToPointer();
+    }
+}

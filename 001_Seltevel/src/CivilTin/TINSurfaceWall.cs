@@ -1,0 +1,14 @@
+using System;
+
+namespace Seltevel.CivilTin;
+/// <summary>
+/// TINSurfaceWall
+/// </summary>
+public class TINSurfaceWall : TINSurfaceConstraint
+{
+    internal unsafe TinSurfaceWall* GetImpObj()
+    {
+        IntPtr ptr = UnmanagedObject;
+        return (TinSurfaceWall*)ptr.ToPointer();
+    }
+}

@@ -1,0 +1,34 @@
+/*
+ * Managed handle for a native modeler thread lock; disposing it destroys and frees the native
+ * object.
+ */
+using System;
+using Teigha.Runtime;
+
+namespace Seltevel.DirectModeling
+{
+	[Wrapper("AcDbModelerThreadLock")]
+	public class ModelerThreadLock : DisposableWrapper
+	{
+		internal unsafe ModelerThreadLockImpl* GetImpObj()
+		{
+			IntPtr intPtr = base.UnmanagedObject;
+			void* ptr = intPtr.ToPointer();
+			GC.KeepAlive(this);
+			return (ModelerThreadLockImpl*)ptr;
+		}
+
+		protected override unsafe void DeleteUnmanagedObject()
+		{
+			ModelerThreadLockImpl* imp = GetImpObj();
+			if (imp != null)
+			{
+				// The native destructor must run before the memory is released, and a null pointer
+				// skips both steps.
+				DirectModeling_Module.ModelerThreadLock_destruct((AcDbModelerThreadLock*)imp);
+				DirectModeling_Module.delete(imp, 8ul);
+			}
+			GC.KeepAlive(this);
+		}
+	}
+}

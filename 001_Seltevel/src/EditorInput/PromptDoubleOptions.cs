@@ -1,0 +1,34 @@
+using System;
+
+namespace Seltevel.EditorInput
+{
+  /// <summary>
+  /// Double prompt options; only the single-message constructor is offered.
+  /// </summary>
+  public sealed class PromptDoubleOptions : PromptNumericalOptions
+  {
+    public PromptDoubleOptions( String msg )
+      : base( msg )
+    {
+    }
+
+    public Double DefaultValue
+    {
+      get
+      {
+        Object defValObj = DefaultValWorker;
+        // Returns 0 for a non-Double default; a null default throws on GetType.
+        if ( defValObj.GetType() == typeof( Double ) )
+        {
+          GC.KeepAlive( this );
+          return (double)defValObj;
+        }
+        return 0;
+      }
+      set
+      {
+        DefaultValWorker = value;
+      }
+    }
+  }
+}

@@ -1,0 +1,99 @@
+namespace Seltevel.EditorInput
+{
+    /// <summary>
+    /// Drag prompt options; the drag flags share bits in m_getFlags with the other editor options.
+    /// </summary>
+    public class PromptDragOptions : PromptEditorOptions
+    {
+        private DragCallback m_callback;
+        private DragCursor m_cursor;
+        private SelectionSet m_selection;
+
+        public PromptDragOptions(SelectionSet selection, string messageAndKeywords, DragCallback callback) : base(
+        messageAndKeywords)
+        {
+            m_selection = selection;
+            m_callback = callback;
+            m_cursor = DragCursor.Auto;
+        }
+
+        public PromptDragOptions(SelectionSet selection, string messageAndKeywords, string globalKeywords,
+            DragCallback callback) : base(messageAndKeywords, globalKeywords)
+        {
+            m_selection = selection;
+            m_callback = callback;
+            m_cursor = DragCursor.Auto;
+        }
+
+        public bool AllowArbitraryInput
+        {
+            // Bit 7 (value 128) holds arbitrary input.
+            get => (uint)((int)m_getFlags >> 7 & 1) > 0U;
+            set
+            {
+                if (value)
+                {
+                    throwIfReadOnly();
+                    m_getFlags |= 128;
+                }
+                else
+                {
+                    throwIfReadOnly();
+                    m_getFlags &= -129;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Inverted bit: bit 0 set means none is not allowed. Setting this to true clears the bit.
+        /// </summary>
+        public bool AllowNone
+        {
+            get => (uint)(~m_getFlags & 1) > 0U;
+            set
+            {
+                if (value)
+                {
+                    throwIfReadOnly();
+                    m_getFlags &= -2;
+                }
+                else
+                {
+                    throwIfReadOnly();
+                    m_getFlags |= 1;
+                }
+            }
+        }
+
+        public DragCallback Callback
+        {
+            get => m_callback;
+            set => m_callback = value;
+        }
+
+        public DragCursor Cursor
+        {
+            get => m_cursor;
+            set => m_cursor = value;
+        }
+
+        public SelectionSet Selection
+        {
+            get => m_selection;
+            set => m_selection = value;
+        }
+
+        /// <summary>
+        /// Does the same work as both constructors.
+        /// </summary>
+        private void CommonInit(SelectionSet selection, DragCallback callback)
+        {
+            m_selection = selection;
+            m_callback = callback;
+            m_cursor = DragCursor.Auto;
+        }
+
+        private protected unsafe delegate int
+            DragSamplerType(double* current, NativeTransform* xform);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Seltevel.EditorInput
+{
+  /// <summary>
+  /// Handler for integer prompt result events.
+  /// </summary>
+  public delegate void PromptIntegerResultEventHandler(object sender, PromptIntegerResultEventArgs e);
+}

@@ -1,0 +1,19 @@
+using Teigha.Core;
+using Teigha.Runtime;
+using Teigha.DatabaseServices;
+
+namespace Seltevel.PlottingServices
+{
+    public sealed class PlotFactory
+    {
+        private PlotFactory() { }
+
+        public static ProcessPlotState ProcessPlotState
+        {
+            get
+            {
+                return (ProcessPlotState)acplProcessPlotState();
+            }
+        }
+    }
+}

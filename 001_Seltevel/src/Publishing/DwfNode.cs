@@ -1,0 +1,42 @@
+using Teigha.DatabaseServices;
+
+namespace Seltevel.Publishing
+{
+    public sealed class DwfNode
+    {
+        private int m_nodeId;
+        private string m_nodeName;
+        public DwfNode(int nodeId, string nodeName)
+        {
+            m_nodeId = nodeId;
+            m_nodeName = nodeName;
+        }
+        public DwfNode()
+        {
+            m_nodeId = 0;
+        }
+        public int NodeId
+        {
+            get
+            {
+                return m_nodeId;
+            }
+            set
+            {
+                m_nodeId = value;
+            }
+        }
+        public string NodeName
+        {
+            get
+            {
+                return m_nodeName;
+            }
+            set
+            {
+                m_nodeName = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,430 @@
+#pragma warning disable 1591
+
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace Seltevel.Windows
+{
+  /// <summary>
+  /// Manages the panes of a StatusBar.
+  /// </summary>
+  /// <remarks>
+  /// Corresponding C++ type: <see cref="AcApStatusBar"/>
+  /// </remarks>
+  public sealed partial class PaneCollection : System.Collections.IList
+  {
+    #region Properties
+    
+    // Indicates whether the PaneCollection instance is read-only.
+    public bool IsReadOnly
+    {
+      
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        return false;
+      }
+    }
+
+    // Indicates whether the PaneCollection instance is fixed size.
+    public bool IsFixedSize
+    {
+      
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        return false;
+      }
+    }
+
+    
+    // Dummy setter that always throws InvalidOperationException.
+    public int Count
+    {
+      set
+      {
+        throw new InvalidOperationException();
+      }
+    }
+
+    #endregion // Properties
+
+    #region Command
+    internal unsafe int Add(object value)
+    {
+      // value cannot be null.
+      if (value == null)
+        throw new ArgumentNullException();
+      
+      Pane objValue = (value as Pane);
+
+      // value must be Pane type.
+      if (objValue == null)
+        throw new InvalidCastException();
+
+      return this.Add(objValue);
+    }
+
+    //*********************************************************************
+    //
+    // IList.Add method
+    //
+    // Adds a Pane to the list.
+    //
+    // Parameters:
+    //
+    // value - Object to add.  Must a Pane object.
+    //
+    // Returns: index in the collection of the object added.
+    //
+    //********************************************************************
+    int IList.Add(object value)
+    {
+      return this.Add(value);
+    }
+
+    #endregion // Command
+
+    #region Query
+
+    
+    // Returns true if the specified value is an object in the collection
+    // false otherwise.
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal bool Contains(object value)
+    {
+      return this.IndexOf((Pane)value) != -1;
+    }
+
+    //*********************************************************************
+    //
+    // IList.Contains method
+    //
+    // Determines if given value is a member of this collection.
+    // 
+    // Parameters:
+    //
+    //  value - a Pane object to check to see if it is a member of the 
+    //  collection.  Must be a Pane and cannot be NULL.
+    //
+    //  Returns: true if value is a member of this collection,
+    //           false otherwise.
+    //
+    //  Throws: ArgumentNullException if value is NULL
+    //
+    //          InvalidCastException if value is type other then Pane
+    //
+    //******************************************************************** 
+    bool IList.Contains(object value)
+    {
+      return this.Contains(value);
+    }
+
+    //*********************************************************************
+    //
+    // IndexOf method
+    //
+    // Gets the index in the collection of the specified object.
+    //
+    // Parameters:
+    //
+    // value - A Pane object.
+    //
+    // Returns: index in the collection of the given object.
+    //
+    // Throws: ArgumentNullException if value is NULL
+    //          InvalidCastException if value is type other then Pane
+    //
+    //********************************************************************
+    internal int IndexOf(object value)
+    {
+      if (value == null)
+        throw new ArgumentNullException();
+
+      Pane objValue = (value as Pane);
+
+      if (objValue == null)
+        throw new InvalidCastException();
+
+      return this.IndexOf(objValue);
+    }
+
+    //*********************************************************************
+    //
+    // IList.IndexOf method
+    //
+    // Gets the index in the collection of the specified value.
+    //
+    //
+    // Parameters:
+    //
+    // value - Object to retrieve the index for. Must a Pane object.
+    //
+    // Returns: index in the collection of the object.
+    //
+    // Throws: ArgumentNullException if value is NULL
+    //
+    //********************************************************************
+    int IList.IndexOf(object value)
+    {
+      return this.IndexOf(value);
+    }
+    #endregion // Query
+
+    #region Edit
+    // Inserts the specified Pane object in the collection 
+    // at the specified index.
+    //
+    // Parameters:
+    //
+    // index: Zero-based index value indicating where the item should be inserted.
+    // 
+    // value: object to insert in the collection.
+    //
+    // Returns: Nothing.
+    //
+    // Throws: ArgumentNullException if value is NULL
+    //          InvalidCastException if value is type other then Pane
+    //
+    //********************************************************************
+    internal unsafe void Insert(int index, object value)
+    {
+      if (value == null)
+        throw new ArgumentNullException();
+
+      Pane objValue = (value as Pane);
+
+      if (objValue == null)
+        throw new InvalidCastException();
+
+      this.Insert(index, objValue);
+    }
+
+    //*********************************************************************
+    //
+    // IList.Insert method
+    //
+    // Inserts the specified Pane object in the collection 
+    // at the specified index.
+    //
+    // Parameters:
+    //
+    // index: Zero-based index value indicating where
+    //        the item should be inserted.
+    // 
+    // value: object to insert in the collection.
+    //
+    // Returns: Nothing.
+    //
+    // Throws: ArgumentNullException if value is NULL
+    //
+    //********************************************************************
+    void IList.Insert(int index, object value)
+    {
+      this.Insert(index, value);
+    }
+    
+    // Removes the specified object.
+    //
+    // Parameters:
+    //
+    // value: the item to remove from the collection.
+    //
+    // Returns: Nothing.
+    //
+    // Throws: ArgumentNullException if value is NULL
+    //          InvalidOperationException if value is not a member of the collection
+    //          InvalidCastException if value is type other then Pane
+    //
+    //********************************************************************
+    internal void Remove(object value)
+    {
+      if (value == null)
+        throw new ArgumentNullException();
+
+      if (!this.Contains((Pane)value))
+        throw new InvalidOperationException();
+
+      Pane objValue = (value as Pane);
+
+      if (objValue == null)
+        throw new InvalidCastException();
+
+      this.Remove(objValue);
+    }
+
+    
+    // Removes the specified Pane object.
+    //
+    // Parameters:
+    //
+    // Object: the object to remove from the collection.
+    //
+    // Returns: Nothing.
+    //
+    // Throws: ArgumentNullException if value is NULL
+    //          InvalidOperationException if value is not a member of the collection
+    //          InvalidCastException if value is type other then Pane
+    //
+    //********************************************************************
+    void IList.Remove(object value)
+    {
+      this.Remove(value);
+    }
+
+    #endregion // Edit
+
+    #region Enumerator Support
+    // Returns a IEnumerator interface on the collection.
+    //
+    // Parameters:
+    //
+    // None.
+    //
+    // Returns:
+    //
+    // IEnumerator object
+    //
+    // Throws: no errors.
+    //
+    //********************************************************************
+    public unsafe IEnumerator GetEnumerator()
+    {
+      return new StatusBarEnumeratorImpl(m_statusbarImpl, false);
+    }
+
+    // Copies the items of the collection to the Array
+    // at given index.
+    //
+    // Parameters: 
+    //
+    // array - Array that items should be copied to.
+    //
+    // index - Position to start copying value to in array.
+    //
+    // Returns: Nothing.
+    //
+    //********************************************************************
+    internal void CopyTo(Array array, int index)
+    {
+      for (int i = 0; i < this.Count; i++)
+      {
+        array.SetValue(this[i], i + index);
+      }
+    }
+
+    //*********************************************************************
+    //
+    // ICollection.CopyTo method
+    //
+    // Copies the values for the collection to the Array 
+    // at given index.
+    //
+    // Parameters:
+    //
+    // array - Array that items should be copied to.  If no ordering
+    //         is important a directly accessable array should be chosen.
+    //
+    // index - Position to start copying value to in array.
+    //
+    // Returns: Nothing.
+    //
+    //********************************************************************
+    void ICollection.CopyTo(Array array, int index)
+    {
+      this.CopyTo(array, index);
+    }
+
+    //*********************************************************************
+    //
+    // CopyTo method
+    //
+    // Copies the values for the collection to the Array 
+    // at given index.
+    //
+    // Parameters:
+    //
+    // array - Array that items should be copied to.  If no ordering
+    //         is important a directly accessable array should be chosen.
+    //
+    // index - Position to start copying value to in array.
+    //
+    // Returns: Nothing.
+    //
+    //********************************************************************
+    public void CopyTo(Pane[] array, int index)
+    {
+      for (int i = 0; i < this.Count; i++)
+      {
+        array[i + index] = this[i];
+      }
+    }
+
+    #endregion // Enumerator Support
+
+    #region Implementation
+    
+    internal unsafe PaneCollection(AcApStatusBar* impl)
+    {
+      m_statusbarImpl = impl;
+    }
+
+    internal object SyncRoot
+    {
+      
+      get
+      {
+        return null;
+      }
+    }
+
+    internal bool IsSynchronized
+    {
+      
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        return false;
+      }
+    }
+
+    //*********************************************************************
+    //
+    // IList.this property (in C# its [index] for writing the collection)
+    //
+    // Sets the object at the given index.
+    //
+    // Parameters:
+    //
+    // index - Index of item to set.
+    //
+    //
+    // Throws: ArgumentNullException if value is NULL
+    //          InvalidCastException if value is type other then Pane
+    //
+    // Remarks: i.e. this[index] = value
+    //
+    //********************************************************************
+
+    #region IList Property
+    object System.Collections.IList.this[int index]
+    {
+      set
+      {
+        if (value == null)
+          throw new ArgumentNullException();
+
+        Pane objValue = (value as Pane);
+
+        if (objValue == null)
+          throw new InvalidCastException();
+
+        this[index] = objValue;
+      }
+    }
+    #endregion // IList Property
+    #endregion // Implementation
+  }
+}
