@@ -90,6 +90,14 @@ partial class CPITExlRepConsPvtConsLstPvtConsDf: IDisposable
         return this.m_strNewFieldName;
     }//GetNewFieldName()
 
+    //Method........SetNumberFormat
+    //Description...
+    //Parameters....
+    internal void SetNumberFormat(String _strNumberFormat)
+    {
+        this.m_strNumberFormat = _strNumberFormat;
+    }//SetNumberFormat()
+
     //Method........GetNumberFormatW
     //Description...
     //Parameters....

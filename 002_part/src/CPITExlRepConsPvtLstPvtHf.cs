@@ -109,6 +109,14 @@ partial class CPITExlRepConsPvtLstPvtHf: IDisposable
         return this.m_strNewFieldName;
     }//GetNewFieldName()
 
+    //Method........SetForm
+    //Description...
+    //Parameters....
+    internal void SetForm(String _strForm)
+    {
+        this.m_strForm = _strForm;
+    }//SetForm()
+
     //Method........GetForm
     //Description...
     //Parameters....

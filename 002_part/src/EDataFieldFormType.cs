@@ -1,0 +1,5 @@
+using System;
+
+enum EDataFieldFormType
+{
+}//enum EDataFieldFormType
