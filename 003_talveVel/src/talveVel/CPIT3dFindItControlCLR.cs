@@ -158,6 +158,22 @@ namespace talveVel {
             }
         }
 
+        // ▶ user-data folder of the browser
+        public static void SetPitDataPath()
+        {
+            m_strPitDataPath = System.IO.Path.Combine(
+                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+                System.Reflection.Assembly.GetExecutingAssembly().GetName().Name);
+        }
+
+        // ▶ the page reports a finished download: hand it on to the native function wrapper
+        private unsafe void DownloadReadyObject(string _strKey, Dictionary<string, object> _dictObject)
+        {
+            if (m_pNATIVEFUNCWRAPPER != null)
+                Module1.InvokeNativFunc(m_pNATIVEFUNCWRAPPER, _strKey, _dictObject);
+            GC.KeepAlive((object)this);
+        }
+
         // -------
 
         private unsafe void ReleaseNativeFuncWrapper() {

@@ -63,6 +63,13 @@ namespace talveVel
             GC.KeepAlive(this);
         }
 
+        public void downloadReady(string _strKey, string _strJsonObject)
+        {
+            // JS callback: the page hands over a finished download as a JSON object.
+            var dictObject = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<Dictionary<string, object>>(_strJsonObject);
+            m_fncDownloadReadyObject(_strKey, dictObject);
+        }
+
         public string getPelveRaVersionNumber()
         {
             String loc = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
