@@ -1153,14 +1153,27 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs on unload. The base handler runs first, then the managed Document for the current
-    /// native document is removed, so the manager keeps no wrapper past unload.
+    /// Runs on unload. The base handler runs first, then the extension applications are ended and
+    /// the managed Document for the current native document is removed, so the manager keeps no
+    /// wrapper past unload.
     /// </summary>
     internal static unsafe AcRx.AppRetCode OnUnloadApp(CCyvivikMgdApp* self, void* pkt)
     {
         AcRx.AppRetCode result = xzl((AcRxArxApp*)self, pkt);
+        AssemblyLoader.TermExtensionApps();
         Seltevel.ApplicationServices.Application.DocumentManager.RemoveDocument(curDoc());
         return result;
+    }
+
+    /// <summary>
+    /// Sets up what plug-in loading relies on: the document manager, and the hooks that give a
+    /// modal WinForms form its synchronization context while it runs.
+    /// </summary>
+    internal static void initHostAppServices()
+    {
+        _ = Seltevel.ApplicationServices.Application.DocumentManager;
+        System.Windows.Forms.Application.EnterThreadModal += FormsMessageLoop.OnWinformsEnterThreadModal;
+        System.Windows.Forms.Application.LeaveThreadModal += FormsMessageLoop.OnWinformsLeaveThreadModal;
     }
 
     internal unsafe static void ConstructApp(CCyvivikMgdApp* self)
@@ -1290,7 +1303,7 @@ internal partial class Module1
     internal static unsafe GcHandleDynamic* AllocDynamicHandle(GcHandleDynamic* self, DynamicMetaObject t)
     {
         nint address = (nint)GCHandle.Alloc(t);
-        *(void**)self = address.ToPointer();
+        *(void**)self = ((IntPtr)address).ToPointer();
         return self;
     }
 
@@ -1355,7 +1368,7 @@ internal partial class Module1
         nint address = new IntPtr((void*)(*(void**)r));
         GCHandle handle = (GCHandle)address;
         address = (nint)GCHandle.Alloc(handle.Target);
-        *(void**)self = address.ToPointer();
+        *(void**)self = ((IntPtr)address).ToPointer();
         return self;
     }
 
@@ -1365,7 +1378,7 @@ internal partial class Module1
     internal static unsafe GcHandleType* AllocTypeHandle(GcHandleType* self, Type t)
     {
         nint address = (nint)GCHandle.Alloc(t);
-        *(void**)self = address.ToPointer();
+        *(void**)self = ((IntPtr)address).ToPointer();
         return self;
     }
 
@@ -1385,7 +1398,7 @@ internal partial class Module1
     internal static unsafe GcHandleBod* AllocDisposableHandle(GcHandleBod* self, DisposableWrapper t)
     {
         nint address = (nint)GCHandle.Alloc(t);
-        *(void**)self = address.ToPointer();
+        *(void**)self = ((IntPtr)address).ToPointer();
         return self;
     }
 

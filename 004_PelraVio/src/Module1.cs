@@ -57,222 +57,164 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurityAttribute()]
     public extern static unsafe void* EncodePointer(void* _Ptr);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe int EnterCriticalSection(_RTL_CRITICAL_SECTION* p0, uint p1, uint p2);
+    internal static unsafe partial int EnterCriticalSection(_RTL_CRITICAL_SECTION* p0, uint p1, uint p2);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe ATL.CAtlComModule* GetComModule(ATL.CAtlComModule* p0);
+    internal static unsafe partial ATL.CAtlComModule* GetComModule(ATL.CAtlComModule* p0);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void InitComModule(ATL.CAtlComModule* p0);
+    internal static unsafe partial void InitComModule(ATL.CAtlComModule* p0);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void TermComModule(ATL.CAtlComModule* p0);
+    internal static unsafe partial void TermComModule(ATL.CAtlComModule* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void _invalid_parameter_noinfo_noreturn();
+    internal static partial void _invalid_parameter_noinfo_noreturn();
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void free(void* p0);
+    internal static unsafe partial void free(void* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    internal static unsafe partial void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void delete(void* p0, ulong p1);
+    internal static unsafe partial void delete(void* p0, ulong p1);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void delete(void* p0);
+    internal static unsafe partial void delete(void* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
+    internal static unsafe partial void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void* @new(ulong p0);
+    internal static unsafe partial void* @new(ulong p0);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void FreeNative(void* p0, ulong p1);
+    internal static unsafe partial void FreeNative(void* p0, ulong p1);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void __std_exception_destroy(__std_exception_data* p0);
+    internal static unsafe partial void __std_exception_destroy(__std_exception_data* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void RaiseNativeError(sbyte* p0);
+    internal static unsafe partial void RaiseNativeError(sbyte* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void* memmove(void* p0, void* p1, ulong p2);
+    internal static unsafe partial void* memmove(void* p0, void* p1, ulong p2);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("kernel32.dll", EntryPoint="WideCharToMultiByte", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, 
         sbyte* p6, int* p7);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static int __CxxQueryExceptionSize();
+    internal static partial int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void* AllocateNative(ulong p0);
+    internal static unsafe partial void* AllocateNative(ulong p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe int __CxxDetectRethrow(void* p0);
+    internal static unsafe partial int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+    internal static unsafe partial void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+    internal static unsafe partial int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe int _stat64i32(sbyte* p0, _stat64i32* p1);
+    internal static unsafe partial int _stat64i32(sbyte* p0, _stat64i32* p1);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    internal static unsafe partial int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void FreeNative(void* p0);
+    internal static unsafe partial void FreeNative(void* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="SetWindowPos", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="SetWindowLongPtrW", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe long SetWindowLongPtrW(HWND__* p0, int p1, long p2);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="GetWindowLongPtrW", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe long GetWindowLongPtrW(HWND__* p0, int p1);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="LoadStringW", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe int LoadStringW(HINSTANCE__* p0, uint p1, char* p2, int p3);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="IsWindow", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe int IsWindow(HWND__* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="DestroyIcon", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe int DestroyIcon(HICON__* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="SetParent", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe HWND__* SetParent(HWND__* p0, HWND__* p1);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("user32.dll", EntryPoint="LoadImageW", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static unsafe void* LoadImageW(HINSTANCE__* p0, char* p1, uint p2, int p3, int p4, uint p5);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe char* _wcsdup(char* p0);
+    internal static unsafe partial char* _wcsdup(char* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+    internal static unsafe partial int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void _Init_thread_wait(uint p0);
+    internal static partial void _Init_thread_wait(uint p0);
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void _Init_thread_notify();
+    internal static partial void _Init_thread_notify();
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void _Init_thread_unlock();
+    internal static partial void _Init_thread_unlock();
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void _Init_thread_lock();
+    internal static partial void _Init_thread_lock();
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void** __current_exception_context();
+    internal static unsafe partial void** __current_exception_context();
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void terminate();
+    internal static partial void terminate();
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void** __current_exception();
+    internal static unsafe partial void** __current_exception();
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static unsafe void* _getFiberPtrId();
+    internal static unsafe partial void* _getFiberPtrId();
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void _cexit();
+    internal static partial void _cexit();
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [DllImport("kernel32.dll", EntryPoint="Sleep", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Winapi)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static void Sleep(uint p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true, CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void abort();
+    internal static partial void abort();
 
-    [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern static void __security_init_cookie();
+    internal static partial void __security_init_cookie();
     
     internal static unsafe void RegisterAtExitHandler()
     {

@@ -16,7 +16,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 
 using Seltevel.Runtime;
-using Seltevel.DatabaseServices;
+using Teigha.DatabaseServices;
 using Seltevel.GraphicsSystem;
 using Seltevel.EditorInput;
 using Teigha.Runtime;

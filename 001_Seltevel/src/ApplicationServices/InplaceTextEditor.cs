@@ -5,7 +5,7 @@
  * native pointer, and TextUndoType numbers the kinds of undoable edits from 1 to 61.
  */
 using System;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Seltevel.Runtime;
 using Teigha.DatabaseServices;
@@ -14,7 +14,7 @@ using Teigha.Geometry;
 
 namespace Seltevel.ApplicationServices
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary>Wraps the in-place editor used to edit multiline text.</summary>
 [Teigha.Runtime.WrapperAttribute("AcEdInplaceTextEditor")]
@@ -48,10 +48,10 @@ public class InplaceTextEditor : Teigha.Runtime.DisposableWrapper {
     get {
       // Returns null when no editor is open. Otherwise the native lookup is called a second time,
       // and that second pointer is the one that gets wrapped.
-      if (NativeMethods.GetCurrentInplaceTextEditor() == null) {
+      if (Module1.GetCurrentInplaceTextEditor() == null) {
         return null;
       }
-      IntPtr ptr = new IntPtr((void*)NativeMethods.GetCurrentInplaceTextEditor());
+      IntPtr ptr = new IntPtr((void*)Module1.GetCurrentInplaceTextEditor());
       return new InplaceTextEditor(ptr, false);
     }
   }
@@ -68,8 +68,8 @@ public class InplaceTextEditor : Teigha.Runtime.DisposableWrapper {
     IntPtr mtextPtr = mtext.UnmanagedObject;
     // Turns the MText's unmanaged handle into the native text pointer through GetNativeObject,
     // then hands it to the native invoke together with the settings pointer.
-    NativeMethods.InvokeInplaceTextEditor(
-      (AcDbMText*)NativeMethods.GetNativeObject((OdRxObject*)mtextPtr.ToPointer(), true), pSettings);
+    Module1.InvokeInplaceTextEditor(
+      (AcDbMText*)Module1.GetNativeObject((OdRxObject*)mtextPtr.ToPointer(), true), pSettings);
   }
 
   /// <summary>The kinds of undoable operations of the text editor.</summary>

@@ -6,7 +6,7 @@
  * SettingChangedEventArgs and calls every handler with it.
  */
 using System;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Seltevel.Runtime;
 using Teigha.DatabaseServices;
@@ -15,7 +15,7 @@ using Teigha.Geometry;
 
 namespace Seltevel.ApplicationServices
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary>Registers settings and reports changes made to them.</summary>
 public class Settings : Teigha.Runtime.DisposableWrapper {
@@ -45,7 +45,7 @@ public class Settings : Teigha.Runtime.DisposableWrapper {
     }
     // Hands the wrapped native settings pointer to the native registration and returns its success
     // flag unchanged.
-    return NativeMethods.RegisterSettings((AcEdSettings*)Setting.GetImpObj());
+    return Module1.RegisterSettings((AcEdSettings*)Setting.GetImpObj());
   }
 
   /// <summary>Unregisters the given settings.</summary>
@@ -57,7 +57,7 @@ public class Settings : Teigha.Runtime.DisposableWrapper {
       throw new ArgumentNullException("Setting");
     }
     // Counterpart of Register for the same settings object; the native result is returned as is.
-    return NativeMethods.UnregisterSettings((AcEdSettings*)Setting.GetImpObj());
+    return Module1.UnregisterSettings((AcEdSettings*)Setting.GetImpObj());
   }
 
   /// <summary>Raised when a setting has changed.</summary>
@@ -66,7 +66,7 @@ public class Settings : Teigha.Runtime.DisposableWrapper {
       // Attaches the reactor only while the delegate is still empty, so adding a second or third
       // handler never attaches it again.
       if (m_eventSettingChanged == null) {
-        NativeMethods.AddSettingsReactor((AcEdSettingsReactor*)NativeMethods.GetSettingsReactor());
+        Module1.AddSettingsReactor((AcEdSettingsReactor*)Module1.GetSettingsReactor());
       }
       // Delegate.Combine appends the handler, so the same handler added twice is called twice per
       // change.
@@ -77,7 +77,7 @@ public class Settings : Teigha.Runtime.DisposableWrapper {
       // Delegate.Remove drops the last matching handler. Once no handler remains, the reactor is
       // detached and native change notifications are no longer taken.
       if (m_eventSettingChanged == null) {
-        NativeMethods.RemoveSettingsReactor((AcEdSettingsReactor*)NativeMethods.GetSettingsReactor());
+        Module1.RemoveSettingsReactor((AcEdSettingsReactor*)Module1.GetSettingsReactor());
       }
     }
   }

@@ -4,7 +4,7 @@
  * through the stored pointer.
  */
 using System;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Seltevel.Runtime;
 using Teigha.DatabaseServices;
@@ -13,7 +13,7 @@ using Teigha.Geometry;
 
 namespace Seltevel.ApplicationServices
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary>Locks the file of an external reference.</summary>
 [Teigha.Runtime.WrapperAttribute("AcEdXrefFileLock")]
@@ -31,8 +31,8 @@ public partial class XrefFileLock : Teigha.Runtime.DisposableWrapper {
     AcEdXrefFileLock* impObj = GetImpObj();
     // Skips destruction and freeing when the stored pointer is already null.
     if (impObj != null) {
-      NativeMethods.DestroyXrefFileLock(impObj);
-      NativeMethods.Delete((void*)impObj, 8UL);
+      Module1.DestroyXrefFileLock(impObj, 0u);
+      Module1.delete((void*)impObj, 8UL);
     }
     GC.KeepAlive(this);
   }
@@ -40,7 +40,7 @@ public partial class XrefFileLock : Teigha.Runtime.DisposableWrapper {
   /// <summary>Gets the external reference load control type.</summary>
   public unsafe int XloadCtlType {
     get {
-      int type = NativeMethods.GetXloadCtlType(GetImpObj());
+      int type = Module1.GetXloadCtlType(GetImpObj());
       // Keeps the wrapper alive until the native read has returned.
       GC.KeepAlive(this);
       return type;
@@ -51,6 +51,11 @@ public partial class XrefFileLock : Teigha.Runtime.DisposableWrapper {
   public void ReleaseFile() {
     // Forwards to the two-argument overload, passing false and true.
     ReleaseFile(false, true);
+  }
+
+  internal unsafe void ReleaseFile(bool A_0, bool A_1) {
+    CyvivikInterop.CheckErrStat(Module1.xrefFileLockReleaseFile(GetImpObj(), A_0, A_1));
+    GC.KeepAlive(this);
   }
 }
 }

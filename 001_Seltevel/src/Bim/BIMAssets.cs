@@ -18,7 +18,7 @@ namespace Seltevel.Bim
         internal unsafe BimAssetsImp* GetImpObj()
         {
             nint unmanagedObject = UnmanagedObject;
-            void* value = unmanagedObject.ToPointer();
+            void* value = ((IntPtr)unmanagedObject).ToPointer();
             GC.KeepAlive(this);
             return (BimAssetsImp*)value;
         }

@@ -19,7 +19,7 @@ namespace Seltevel.Bim
         internal unsafe BimAttributeSetImp* GetImpObj()
         {
             nint unmanagedObject = UnmanagedObject;
-            void* value = unmanagedObject.ToPointer();
+            void* value = ((IntPtr)unmanagedObject).ToPointer();
             GC.KeepAlive(this);
             return (BimAttributeSetImp*)value;
         }

@@ -14,7 +14,7 @@ namespace Seltevel.Bim
         internal unsafe BimClassificationImp* GetImpObj()
         {
             nint unmanagedObject = UnmanagedObject;
-            void* value = unmanagedObject.ToPointer();
+            void* value = ((IntPtr)unmanagedObject).ToPointer();
             GC.KeepAlive(this);
             return (BimClassificationImp*)value;
         }

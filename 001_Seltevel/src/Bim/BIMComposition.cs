@@ -18,14 +18,14 @@ namespace Seltevel.Bim
         /// Creates a copy of a <c><see cref="Seltevel.Bim.BIMComposition">BIMComposition</see></c> object.
         /// </summary>
         /// <param name="toCopy">A <c><see cref="Seltevel.Bim.BIMComposition">BIMComposition</see></c> object to copy.</param>
-        public unsafe BIMComposition(BIMComposition toCopy) : base(CallAPI.zaq(toCopy.GetImpObj()))
+        public unsafe BIMComposition(BIMComposition toCopy) : base(Module1.zaq(toCopy.GetImpObj()))
         {
 
         }
         /// <summary>
         /// Creates and returns a null <c><see cref="Seltevel.Bim.BIMComposition">BIMComposition</see></c> object.
         /// </summary>
-        public unsafe BIMComposition() : base(CallAPI.zar())
+        public unsafe BIMComposition() : base(Module1.zar())
         {
 
         }
@@ -45,7 +45,7 @@ namespace Seltevel.Bim
         /// <summary>
         /// Copies the given native composition into a new wrapper instead of adopting the pointer.
         /// </summary>
-        private protected unsafe BIMComposition(BimCompositionImp* imp) : base(CallAPI.zaq(imp))
+        private protected unsafe BIMComposition(BimCompositionImp* imp) : base(Module1.zaq(imp))
         {
 
         }
@@ -81,7 +81,7 @@ namespace Seltevel.Bim
                 BimCompositionImp* pSrc2 = *((BimCompositionImp**)(b.GetImpObj()));
                 // Equality is decided natively, by value, not by wrapper identity, so two separate
                 // wrappers can compare equal.
-                return CallAPI.zbk(pSrc1, pSrc2);
+                return Module1.zbk(pSrc1, pSrc2);
             }
         }
 
@@ -108,7 +108,7 @@ namespace Seltevel.Bim
         public override unsafe void SetToNull()
         {
             // Nulls the native value while keeping this wrapper valid.
-            CallAPI.zap(GetImpObj());
+            Module1.zap(GetImpObj());
             GC.KeepAlive(this);
         }
 
@@ -123,7 +123,7 @@ namespace Seltevel.Bim
             if (@object != null)
             {
                 // Returns null when the object is not a composition, which leaves the result null.
-                BimCompositionImp* imp = CallAPI.zas(@object.GetImpObj());
+                BimCompositionImp* imp = Module1.zas(@object.GetImpObj());
                 if (imp != null)
                 {
                     m_this = new BIMComposition(imp);

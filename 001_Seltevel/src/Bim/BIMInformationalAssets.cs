@@ -43,10 +43,10 @@ namespace Seltevel.Bim
             {
                 // Runs native teardown through the material-typed entry point before freeing the
                 // memory.
-                CallAPI.yxs((BimMaterialImp*)pThis);
+                Module1.yxs((BimMaterialImp*)pThis);
                 // Frees the 24-byte native block; this size must match the block the object was
                 // allocated with.
-                CallAPI.@delete(pThis, 24);
+                Module1.@delete(pThis, 24);
             }
             GC.KeepAlive(this);
         }
@@ -62,7 +62,7 @@ namespace Seltevel.Bim
         {
             // Nulls through the material-typed entry point, which is the same one used at
             // teardown.
-            CallAPI.yxp((BimMaterialImp*)GetImpObj());
+            Module1.yxp((BimMaterialImp*)GetImpObj());
             GC.KeepAlive(this);
         }
 

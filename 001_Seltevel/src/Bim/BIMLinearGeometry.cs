@@ -43,7 +43,7 @@ namespace Seltevel.Bim
             get
             {
                 // Dereferences once to reach the native linear geometry before the validity call.
-                bool rc = CallAPI.zcs(*((BimLinearGeometryImp**)(GetImpObj())));
+                bool rc = Module1.zcs(*((BimLinearGeometryImp**)(GetImpObj())));
                 GC.KeepAlive(this);
                 return rc;
             }
@@ -60,7 +60,7 @@ namespace Seltevel.Bim
                 BIMProfile profile = new BIMProfile();
                 // A non-zero status means no profile could be read, so null is returned rather
                 // than the empty profile.
-                if ((int)CallAPI.zcl(*((BimLinearGeometryImp**)(GetImpObj())), *((BimProfileImp**)(profile.GetImpObj()))) != 0)
+                if ((int)Module1.zcl(*((BimLinearGeometryImp**)(GetImpObj())), *((BimProfileImp**)(profile.GetImpObj()))) != 0)
                 {
                     // Holds this wrapper reachable through the native call on the failure path.
                     GC.KeepAlive(this);
@@ -114,7 +114,7 @@ namespace Seltevel.Bim
         {
             // Duplicates the isValid getter instead of calling it; both forms must be changed
             // together.
-            bool rc = CallAPI.zcs(*((BimLinearGeometryImp**)(GetImpObj())));
+            bool rc = Module1.zcs(*((BimLinearGeometryImp**)(GetImpObj())));
             GC.KeepAlive(this);
             return rc;
         }

@@ -19,14 +19,14 @@ namespace Seltevel.Bim
         /// Constructor takes a reference to another <c><see cref="Seltevel.Bim.BIMMaterial">BIMMaterial</see></c> object.
         /// <param name="toCopy">A <c><see cref="Seltevel.Bim.BIMMaterial">BIMMaterial</see></c> object.</param>
         /// </summary>
-        public unsafe BIMMaterial(BIMMaterial toCopy) : base(CallAPI.zaq(toCopy.GetImpObj()))
+        public unsafe BIMMaterial(BIMMaterial toCopy) : base(Module1.zaq(toCopy.GetImpObj()))
         {
 
         }
         /// <summary>
         /// Creates and returns a null <c><see cref="Seltevel.Bim.BIMMaterial">BIMMaterial</see></c> object.
         /// </summary>
-        public unsafe BIMMaterial() : base(CallAPI.zcu())
+        public unsafe BIMMaterial() : base(Module1.zcu())
         {
 
         }
@@ -45,7 +45,7 @@ namespace Seltevel.Bim
         /// <summary>
         /// Copies the native material rather than taking ownership of the caller's pointer.
         /// </summary>
-        private protected unsafe BIMMaterial(BimMaterialImp* imp) : base(CallAPI.zaq(imp))
+        private protected unsafe BIMMaterial(BimMaterialImp* imp) : base(Module1.zaq(imp))
         {
 
         }
@@ -80,7 +80,7 @@ namespace Seltevel.Bim
                 BimMaterialImp* pSrc2 = *((BimMaterialImp**)(b.GetImpObj()));
                 // Native value equality, so two distinct wrappers of the same material compare
                 // equal.
-                return CallAPI.zdh(pSrc1, pSrc2);
+                return Module1.zdh(pSrc1, pSrc2);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Seltevel.Bim
         public override unsafe void SetToNull()
         {
             // The same native entry point nulls both asset wrappers, cast to the material type.
-            CallAPI.yxp(GetImpObj());
+            Module1.yxp(GetImpObj());
             GC.KeepAlive(this);
         }
         /// <summary>
@@ -164,7 +164,7 @@ namespace Seltevel.Bim
             if (other != null)
             {
                 // Returns null for non-materials, which leaves the result null.
-                BimMaterialImp* imp = CallAPI.zcv(other.GetImpObj());
+                BimMaterialImp* imp = Module1.zcv(other.GetImpObj());
                 if (imp != null)
                 {
                     m_this = new BIMMaterial(imp);

@@ -33,9 +33,9 @@ namespace Seltevel.Bim
             if (pThis != null)
             {
                 // Skipped when the pointer is null, so repeated disposal does nothing.
-                CallAPI.zdr((BimNameSpaces*)pThis);
+                Module1.zdr((BimNameSpaces*)pThis);
                 // Frees with a size of 1; the size must match the native allocation.
-                CallAPI.@delete(pThis, 1);
+                Module1.@delete(pThis, 1);
             }
             GC.KeepAlive(this);
         }

@@ -32,7 +32,7 @@ namespace Seltevel.Bim
                 throw new NullReferenceException();
             }
             nint unmanagedObject = base.UnmanagedObject;
-            void* value = unmanagedObject.ToPointer();
+            void* value = ((IntPtr)unmanagedObject).ToPointer();
             GC.KeepAlive(this);
             return (BimObjectImp*)value;
         }

@@ -37,9 +37,9 @@ namespace Seltevel.Bim
             {
                 // Native teardown goes through the material-typed entry point before memory is
                 // released.
-                CallAPI.yxs((BimMaterialImp*)pThis);
+                Module1.yxs((BimMaterialImp*)pThis);
                 // Frees a 24-byte native block; the size must match the allocation.
-                CallAPI.@delete(pThis, 24);
+                Module1.@delete(pThis, 24);
             }
             GC.KeepAlive(this);
         }
@@ -54,7 +54,7 @@ namespace Seltevel.Bim
         public unsafe void SetToNull()
         {
             // Nulls the value through the material-typed entry point.
-            CallAPI.yxp((BimMaterialImp*)GetImpObj());
+            Module1.yxp((BimMaterialImp*)GetImpObj());
             GC.KeepAlive(this);
         }
 

@@ -20,7 +20,7 @@ namespace Seltevel.Bim
         /// <param name="materialObject">A  <c><see cref="Seltevel.Bim.BIMMaterial">BIMMaterial</see></c> object. Materials are specified using the BIM > Manage menu item.</param>
         /// <param name="function">A <c><see cref="Seltevel.Bim.MaterialFunction">MaterialFunction</see></c> for the ply.</param>
         /// <param name="thickness">The thickness of the ply.</param>
-        public unsafe BIMPly(BIMMaterial materialObject, Seltevel.Bim.MaterialFunction function, double thickness) : base(CallAPI.zdw(materialObject.GetImpObj(), (EMaterialFunction)function, thickness))
+        public unsafe BIMPly(BIMMaterial materialObject, Seltevel.Bim.MaterialFunction function, double thickness) : base(Module1.zdw(materialObject.GetImpObj(), (EMaterialFunction)function, thickness))
         {
 
         }
@@ -28,14 +28,14 @@ namespace Seltevel.Bim
         /// Creates a copy of a <c><see cref="Seltevel.Bim.BIMPly">BIMPly</see></c> object.
         /// </summary>
         /// <param name="toCopy">A <c><see cref="Seltevel.Bim.BIMPly">BIMPly</see></c> object to copy.</param>
-        public unsafe BIMPly(BIMPly toCopy) : base(CallAPI.zaq(toCopy.GetImpObj()))
+        public unsafe BIMPly(BIMPly toCopy) : base(Module1.zaq(toCopy.GetImpObj()))
         {
 
         }
         /// <summary>
         /// Creates and returns a null <c><see cref="Seltevel.Bim.BIMPly">BIMPly</see></c> object.
         /// </summary>
-        public unsafe BIMPly() : base(CallAPI.zdw())
+        public unsafe BIMPly() : base(Module1.zdw())
         {
 
         }
@@ -56,7 +56,7 @@ namespace Seltevel.Bim
         /// Wraps an existing native ply by passing it through the same copy call the copy
         /// constructor uses, so the new wrapper does not share the caller's pointer.
         /// </summary>
-        private protected unsafe BIMPly(BimPlyImp* imp) : base(CallAPI.zaq(imp))
+        private protected unsafe BIMPly(BimPlyImp* imp) : base(Module1.zaq(imp))
         {
 
         }
@@ -72,7 +72,7 @@ namespace Seltevel.Bim
         {
             // Nulls the native value in place; the wrapper itself stays alive and usable, and
             // isNull then reports true.
-            CallAPI.zdv(GetImpObj());
+            Module1.zdv(GetImpObj());
             // Keeps this wrapper reachable until the native call returns, so a finalizer cannot
             // free the pointer mid-call.
             GC.KeepAlive(this);
@@ -92,7 +92,7 @@ namespace Seltevel.Bim
             {
                 // The native lookup returns null rather than throwing when the object is not a
                 // ply.
-                BimPlyImp* imp = CallAPI.zdx(other.GetImpObj());
+                BimPlyImp* imp = Module1.zdx(other.GetImpObj());
                 if (imp != null)
                 {
                     m_this = new BIMPly(imp);

@@ -63,7 +63,7 @@ namespace Seltevel.Bim
             {
                 // Dereferences the wrapper pointer to reach the native profile before asking
                 // whether it is valid.
-                bool rc = CallAPI.zet(*((BimProfileImp**)(GetImpObj())));
+                bool rc = Module1.zet(*((BimProfileImp**)(GetImpObj())));
                 // Prevents collection of this wrapper while the native validity call is running.
                 GC.KeepAlive(this);
                 return rc;

@@ -19,14 +19,14 @@ namespace Seltevel.Bim
         /// Constructor takes a reference to a BIMRoom object.
         /// </summary>
         /// <param name="toCopy">A <c><see cref="Seltevel.Bim.BIMRoom">BIMRoom</see></c> object.</param>
-        public unsafe BIMRoom(BIMRoom toCopy) : base(CallAPI.zaq(toCopy.GetImpObj()))
+        public unsafe BIMRoom(BIMRoom toCopy) : base(Module1.zaq(toCopy.GetImpObj()))
         {
 
         }
         /// <summary>
         /// Creates and returns a null <c><see cref="Seltevel.Bim.BIMRoom">BIMRoom</see></c> object.
         /// </summary>
-        public unsafe BIMRoom() : base(CallAPI.zfy())
+        public unsafe BIMRoom() : base(Module1.zfy())
         {
 
         }
@@ -45,7 +45,7 @@ namespace Seltevel.Bim
         /// <summary>
         /// Copies the native room rather than adopting the pointer.
         /// </summary>
-        private protected unsafe BIMRoom(BimRoomImp* imp) : base(CallAPI.zaq(imp))
+        private protected unsafe BIMRoom(BimRoomImp* imp) : base(Module1.zaq(imp))
         {
 
         }
@@ -78,7 +78,7 @@ namespace Seltevel.Bim
                 BimRoomImp* pSrc1 = *((BimRoomImp**)(a.GetImpObj()));
                 BimRoomImp* pSrc2 = *((BimRoomImp**)(b.GetImpObj()));
                 // Native value equality decides the result, not wrapper identity.
-                return CallAPI.zgu(pSrc1, pSrc2);
+                return Module1.zgu(pSrc1, pSrc2);
             }
         }
 
@@ -104,7 +104,7 @@ namespace Seltevel.Bim
         public override unsafe void SetToNull()
         {
             // Nulls the native room in place while keeping the wrapper.
-            CallAPI.zfx(GetImpObj());
+            Module1.zfx(GetImpObj());
             GC.KeepAlive(this);
         }
 

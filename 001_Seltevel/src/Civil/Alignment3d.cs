@@ -13,14 +13,14 @@ namespace Seltevel.Civil
 		internal unsafe CivilAlignment3dImp* GetImpObj()
 		{
 			IntPtr unmanagedObject = this.UnmanagedObject;
-			return (CivilAlignment3dImp*)DataLink.yci((OdRxObject*)(void*)unmanagedObject, true);
+			return (CivilAlignment3dImp*)Module1.yci((OdRxObject*)(void*)unmanagedObject, true);
 		}
 
 		public unsafe double Length
 		{
 			get
 			{
-				double result = DataLink.zoq((CyvivikCvDb3dAlignment*)(void*)GetImpObj());
+				double result = Module1.zoq((CyvivikCvDb3dAlignment*)(void*)GetImpObj());
 				// Keeps this wrapper alive until the native call ends, so finalization cannot
 				// release the unmanaged object mid-call.
 				GC.KeepAlive(this);

@@ -17,7 +17,7 @@ namespace Seltevel.Civil
 		/// Casts the stored unmanaged pointer and asks GetImpObject for the arc implementation; it
 		/// is resolved anew on every access, not cached.
 		/// </summary>
-		internal unsafe CivilAlignmentHorizontalArcImp* GetImpObj() => (CivilAlignmentHorizontalArcImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentHorizontalArcImp* GetImpObj() => (CivilAlignmentHorizontalArcImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentHorizontalArc(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

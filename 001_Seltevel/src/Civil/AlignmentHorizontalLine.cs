@@ -12,7 +12,7 @@ namespace Seltevel.Civil
 	[Wrapper("CivilDbHAlignmentLine")]
 	public class AlignmentHorizontalLine : AlignmentHorizontalCurve
 	{
-		internal unsafe CivilAlignmentHorizontalLineImp* GetImpObj() => (CivilAlignmentHorizontalLineImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentHorizontalLineImp* GetImpObj() => (CivilAlignmentHorizontalLineImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentHorizontalLine(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

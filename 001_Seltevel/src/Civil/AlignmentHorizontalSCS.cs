@@ -12,7 +12,7 @@ namespace Seltevel.Civil
 	[Wrapper("CivilDbHAlignmentSCS")]
 	public class AlignmentHorizontalSCS : AlignmentHorizontalCurve
 	{
-		internal unsafe CivilAlignmentHorizontalSCSImp* GetImpObj() => (CivilAlignmentHorizontalSCSImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentHorizontalSCSImp* GetImpObj() => (CivilAlignmentHorizontalSCSImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentHorizontalSCS(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

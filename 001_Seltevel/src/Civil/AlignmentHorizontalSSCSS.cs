@@ -21,7 +21,7 @@ namespace Seltevel.Civil
         unsafe internal CivilAlignmentHorizontalSSCSSImp* GetImpObj()
         {
             IntPtr obj = UnmanagedObject;
-            return (CivilAlignmentHorizontalSSCSSImp*)OdRxObject.GetVerifiedImpObj((OdRxObject*)obj.ToPointer(), true);
+            return (CivilAlignmentHorizontalSSCSSImp*)Module1.yci((OdRxObject*)obj.ToPointer(), true);
         }
         protected internal AlignmentHorizontalSSCSS(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

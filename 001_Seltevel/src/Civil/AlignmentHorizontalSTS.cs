@@ -15,7 +15,7 @@ namespace Seltevel.Civil
         unsafe internal CivilAlignmentHorizontalSTSImp* GetImpObj()
         {
             IntPtr obj = UnmanagedObject;
-            return (CivilAlignmentHorizontalSTSImp*)OdRxObject.GetVerifiedImpObj((OdRxObject*)obj.ToPointer(), true);
+            return (CivilAlignmentHorizontalSTSImp*)Module1.yci((OdRxObject*)obj.ToPointer(), true);
         }
         protected internal AlignmentHorizontalSTS(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

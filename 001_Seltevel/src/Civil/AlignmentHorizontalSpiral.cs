@@ -19,7 +19,7 @@ namespace Seltevel.Civil
 		/// Resolves the spiral implementation from the stored unmanaged pointer on each access;
 		/// every accessor below passes it straight to the native calls.
 		/// </summary>
-		internal unsafe CivilAlignmentHorizontalSpiralImp* GetImpObj() => (CivilAlignmentHorizontalSpiralImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentHorizontalSpiralImp* GetImpObj() => (CivilAlignmentHorizontalSpiralImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentHorizontalSpiral(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

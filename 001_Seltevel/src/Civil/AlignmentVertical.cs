@@ -31,7 +31,7 @@ namespace Seltevel.Civil
         internal unsafe CivilAlignmentVerticalImp* GetImpObj()
         {
             IntPtr obj = UnmanagedObject;
-            return (CivilAlignmentVerticalImp*)OdRxObject.GetVerifiedImpObj((OdRxObject*)obj.ToPointer(), true);
+            return (CivilAlignmentVerticalImp*)Module1.yci((OdRxObject*)obj.ToPointer(), true);
         }
         protected internal AlignmentVertical(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

@@ -13,7 +13,7 @@ namespace Seltevel.Civil
 	[Wrapper("CivilDbVAlignmentArc")]
 	public class AlignmentVerticalArc : AlignmentVerticalCurve
 	{
-		internal unsafe CivilAlignmentVerticalArcImp* GetImpObj() => (CivilAlignmentVerticalArcImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentVerticalArcImp* GetImpObj() => (CivilAlignmentVerticalArcImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentVerticalArc(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

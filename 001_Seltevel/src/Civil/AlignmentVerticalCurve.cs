@@ -15,7 +15,7 @@ namespace Seltevel.Civil
 		/// Length uses this base version even on subclasses, because the subclasses' same-named
 		/// GetImpObj methods hide it rather than override it.
 		/// </summary>
-		internal unsafe CivilAlignmentVerticalCurveImp* GetImpObj() => (CivilAlignmentVerticalCurveImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentVerticalCurveImp* GetImpObj() => (CivilAlignmentVerticalCurveImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentVerticalCurve(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

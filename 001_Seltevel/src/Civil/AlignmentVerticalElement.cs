@@ -42,7 +42,7 @@ namespace Seltevel.Civil
         internal unsafe CivilAlignmentVerticalElementImp* GetImpObj()
         {
             IntPtr obj = UnmanagedObject;
-            return (CivilAlignmentVerticalElementImp*)OdRxObject.GetVerifiedImpObj((OdRxObject*)obj.ToPointer(), true);
+            return (CivilAlignmentVerticalElementImp*)Module1.yci((OdRxObject*)obj.ToPointer(), true);
         }
         protected internal AlignmentVerticalElement(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

@@ -11,7 +11,7 @@ namespace Seltevel.Civil
 	[Wrapper("CivilDbVAlignmentPVI")]
 	public class AlignmentVerticalPVI : AlignmentVerticalElement
 	{
-		internal unsafe CivilAlignmentVerticalPVIImp* GetImpObj() => (CivilAlignmentVerticalPVIImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentVerticalPVIImp* GetImpObj() => (CivilAlignmentVerticalPVIImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentVerticalPVI(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

@@ -16,7 +16,7 @@ namespace Seltevel.Civil
 		/// Resolves the parabola implementation that every accessor here passes to the native
 		/// calls; the inherited Length goes through the base class's own resolver instead.
 		/// </summary>
-		internal unsafe CivilAlignmentVerticalParabolaImp* GetImpObj() => (CivilAlignmentVerticalParabolaImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentVerticalParabolaImp* GetImpObj() => (CivilAlignmentVerticalParabolaImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentVerticalParabola(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

@@ -12,7 +12,7 @@ namespace Seltevel.Civil
 	[Wrapper("CivilDbVAlignmentTangent")]
 	public class AlignmentVerticalTangent : AlignmentVerticalCurve
 	{
-		internal unsafe CivilAlignmentVerticalTangentImp* GetImpObj() => (CivilAlignmentVerticalTangentImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilAlignmentVerticalTangentImp* GetImpObj() => (CivilAlignmentVerticalTangentImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal AlignmentVerticalTangent(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

@@ -6,11 +6,11 @@
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
 using Teigha.Runtime;
-using RXCore.Interop;
+using static Teigha.Runtime.Interop;
 using System;
 using System.Runtime.InteropServices;
 
-using static RXCore.RXClass;
+using static Teigha.Runtime.RXClass;
 
 namespace Seltevel.Civil
 {
@@ -22,7 +22,7 @@ namespace Seltevel.Civil
             // Converts the wrapped native pointer with SmartPtrConvert and reinterprets the result
             // as CivilCurveBaseImp. Name and Description cast this pointer once more, to
             // CyvivikCvDbCurve, before reading.
-            return (CivilCurveBaseImp*)OdGripPointsArray.SmartPtrConvert((OdRxObject*)UnmanagedObject.ToPointer(), true);
+            return (CivilCurveBaseImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
         }
 
         /// <summary>

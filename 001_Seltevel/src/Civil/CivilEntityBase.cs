@@ -12,7 +12,7 @@ namespace Seltevel.Civil
 	[Wrapper("CivilDbEntity")]
 	public abstract class CivilEntityBase : Entity
 	{
-		internal unsafe CivilEntityBaseImp* GetImpObj() => (CivilEntityBaseImp*)OdRxObject.GetImpObject((OdRxObject*)UnmanagedObject.ToPointer(), true);
+		internal unsafe CivilEntityBaseImp* GetImpObj() => (CivilEntityBaseImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
 		protected internal CivilEntityBase(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanagedPointer, autoDelete)

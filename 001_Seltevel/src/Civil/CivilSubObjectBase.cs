@@ -4,12 +4,12 @@
  * cast it to CyvivikCvDbSubObject, read a native string and return null for an empty one.
  */
 using Teigha.Runtime;
-using RXCore.Interop;
-using RXCore;
+using static Teigha.Runtime.Interop;
+using Teigha.Runtime;
 using System;
 using System.Runtime.InteropServices;
 
-using static RXCore.RXClass;
+using static Teigha.Runtime.RXClass;
 using System.Windows;
 
 namespace Seltevel.Civil
@@ -21,7 +21,7 @@ namespace Seltevel.Civil
         {
             // Converts the wrapped native pointer with SmartPtrConvert and reinterprets it as
             // CivilSubObjectBaseImp, which the properties then cast to CyvivikCvDbSubObject.
-            return (CivilSubObjectBaseImp*)OdGripPointsArray.SmartPtrConvert((OdRxObject*)UnmanagedObject.ToPointer(), true);
+            return (CivilSubObjectBaseImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
         }
         /// <summary>
         /// Hands the pointer and ownership flag unchanged to RXObject.

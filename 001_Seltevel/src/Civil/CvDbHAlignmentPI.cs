@@ -19,7 +19,7 @@ public class AlignmentHorizontalPI : AlignmentHorizontalElement
   { 
 		// The pointer is cast without a type check, so the unmanaged object must really be of the
 		// PI implementation type.
-		return (CivilAlignmentHorizontalPIImp*)OdRxObject.getImpObj(unmanagedObject); 
+		return (CivilAlignmentHorizontalPIImp*)Module1.yci((OdRxObject*)unmanagedObject.ToPointer(), true); 
   }
 
   internal unsafe CivilAlignmentHorizontalPIImp* GetImpObj()
@@ -48,7 +48,7 @@ public abstract class AlignmentHorizontalCurve : AlignmentHorizontalElement
   /// </summary>
   internal unsafe static CivilAlignmentHorizontalCurveImp* GetImpObj(IntPtr unmanagedObject)
   {
-		return (CivilAlignmentHorizontalCurveImp*)OdRxObject.getImpObj(unmanagedObject); 
+		return (CivilAlignmentHorizontalCurveImp*)Module1.yci((OdRxObject*)unmanagedObject.ToPointer(), true); 
   }
 
   internal unsafe CivilAlignmentHorizontalCurveImp* GetImpObj()

@@ -21,7 +21,7 @@ public class LabelStyleComponent : CivilSubObjectBase
 	{
 		IntPtr ptr = this.UnmanagedObject;
 		OdRxObject *returnValue = (OdRxObject *)ptr.ToPointer();
-		return((CivilLabelStyleComponentImp *)CyvivikInterop.yci(returnValue, true));
+		return((CivilLabelStyleComponentImp *)Module1.yci(returnValue, true));
 	}
 	
 	/// <summary>Creates an instance of the managed wrapper class
@@ -46,14 +46,14 @@ public class LabelStyleComponent : CivilSubObjectBase
 		get
 		{
 			bool returnValue;
-			returnValue = CyvivikInterop.aanr(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()));
+			returnValue = Module1.aanr(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
 		
 		[param: MarshalAs(UnmanagedType.U1)] set
 		{
-			Trx.CyvivikInterop.CheckErrStat(CyvivikInterop.aanq(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()), value));
+			Trx.CyvivikInterop.CheckErrStat(Module1.aanq(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()), value));
 			GC.KeepAlive(this);
 		}
 		
@@ -65,7 +65,7 @@ public class LabelStyleComponent : CivilSubObjectBase
 		get
 		{
 			int returnValue;
-			returnValue = CyvivikInterop.aann(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()));
+			returnValue = Module1.aann(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -74,7 +74,7 @@ public class LabelStyleComponent : CivilSubObjectBase
 		{
 			// The index is a signed int passed unchecked. Negative or out-of-range values reach
 			// the native side, and CheckErrStat handles whatever status comes back.
-			Trx.CyvivikInterop.CheckErrStat(CyvivikInterop.aanm(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()), value));
+			Trx.CyvivikInterop.CheckErrStat(Module1.aanm(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()), value));
 			GC.KeepAlive(this);
 		}
 		
@@ -86,7 +86,7 @@ public class LabelStyleComponent : CivilSubObjectBase
 		get
 		{
 			CyvivikCvDbLabelStyleComponent.LabelAnchor returnValue;
-			returnValue = CyvivikInterop.aanl(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()));
+			returnValue = Module1.aanl(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			// The cast keeps the numeric value, so each managed LabelAnchor member is correct only
 			// if it matches its native counterpart's value. For example, native value 2 comes back
@@ -98,7 +98,7 @@ public class LabelStyleComponent : CivilSubObjectBase
 		{
 			// Converted the other way by the same numeric cast. An undefined managed value is not
 			// rejected here but is sent to native code as its raw number.
-			Trx.CyvivikInterop.CheckErrStat(CyvivikInterop.aank(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()), ((CyvivikCvDbLabelStyleComponent.LabelAnchor)value)));
+			Trx.CyvivikInterop.CheckErrStat(Module1.aank(((CyvivikCvDbLabelStyleComponent *)this.GetImpObj()), ((CyvivikCvDbLabelStyleComponent.LabelAnchor)value)));
 			GC.KeepAlive(this);
 		}
 		

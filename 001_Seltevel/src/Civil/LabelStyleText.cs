@@ -27,7 +27,7 @@ namespace Seltevel.Civil
         internal unsafe CivilLabelStyleTextImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilLabelStyleTextImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilLabelStyleTextImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         /// <summary>
         /// Only derived classes or this assembly can build the wrapper. The autoDelete flag is

@@ -24,7 +24,7 @@ public class Point : CivilEntityBase
 	{
 		IntPtr ptr = this.UnmanagedObject;
 		OdRxObject *returnValue = (OdRxObject *)ptr.ToPointer();
-		return((CivilPointImp *)CyvivikInterop.yci(returnValue, true));
+		return((CivilPointImp *)Module1.yci(returnValue, true));
 	}
 	
 	/// <summary>Creates an instance of the managed wrapper class
@@ -43,7 +43,7 @@ public class Point : CivilEntityBase
 	{
 		// The native call reports success as a bool. False becomes an InvalidOperationException
 		// with no message, so the caller cannot tell why the reset failed.
-		if (!CyvivikInterop.aaft(((CyvivikCvDbPoint *)this.GetImpObj())))
+		if (!Module1.aaft(((CyvivikCvDbPoint *)this.GetImpObj())))
 		{
 			throw new System.InvalidOperationException();
 		}
@@ -61,7 +61,7 @@ public class Point : CivilEntityBase
 	public unsafe bool Update()
 	{
 		bool returnValue;
-		returnValue = CyvivikInterop.aafs(((CyvivikCvDbPoint *)this.GetImpObj()));
+		returnValue = Module1.aafs(((CyvivikCvDbPoint *)this.GetImpObj()));
 		GC.KeepAlive(this);
 		return(returnValue);
 	}
@@ -74,7 +74,7 @@ public class Point : CivilEntityBase
 		get
 		{
 			uint returnValue;
-			returnValue = CyvivikInterop.aafr(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aafr(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -84,7 +84,7 @@ public class Point : CivilEntityBase
 			// The number is a uint, so negative values cannot be passed. Any value the native side
 			// rejects makes the call return false, and the setter then throws
 			// InvalidOperationException.
-			if (!CyvivikInterop.aafq(((CyvivikCvDbPoint *)this.GetImpObj()), value))
+			if (!Module1.aafq(((CyvivikCvDbPoint *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}
@@ -101,7 +101,7 @@ public class Point : CivilEntityBase
 			// new string on a null character pointer gives an empty string, and the check below
 			// maps that and a real empty description to null. Callers therefore test for null and
 			// never see an empty string.
-			string returnValue = new string(CyvivikInterop.aafp(((CyvivikCvDbPoint *)this.GetImpObj())));
+			string returnValue = new string(Module1.aafp(((CyvivikCvDbPoint *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -120,7 +120,7 @@ public class Point : CivilEntityBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aafn(((CyvivikCvDbPoint *)this.GetImpObj())));
+			string returnValue = new string(Module1.aafn(((CyvivikCvDbPoint *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -141,14 +141,14 @@ public class Point : CivilEntityBase
 		get
 		{
 			double returnValue;
-			returnValue = CyvivikInterop.aafl(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aafl(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
 		
 		 set
 		{
-			if (!CyvivikInterop.aafk(((CyvivikCvDbPoint *)this.GetImpObj()), value))
+			if (!Module1.aafk(((CyvivikCvDbPoint *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}
@@ -163,14 +163,14 @@ public class Point : CivilEntityBase
 		get
 		{
 			double returnValue;
-			returnValue = CyvivikInterop.aafj(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aafj(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
 		
 		 set
 		{
-			if (!CyvivikInterop.aafi(((CyvivikCvDbPoint *)this.GetImpObj()), value))
+			if (!Module1.aafi(((CyvivikCvDbPoint *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}
@@ -185,14 +185,14 @@ public class Point : CivilEntityBase
 		get
 		{
 			double returnValue;
-			returnValue = CyvivikInterop.aafh(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aafh(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
 		
 		 set
 		{
-			if (!CyvivikInterop.aafg(((CyvivikCvDbPoint *)this.GetImpObj()), value))
+			if (!Module1.aafg(((CyvivikCvDbPoint *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}
@@ -211,14 +211,14 @@ public class Point : CivilEntityBase
 		get
 		{
 			double returnValue;
-			returnValue = CyvivikInterop.aaez(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aaez(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
 		
 		 set
 		{
-			if (!CyvivikInterop.aaey(((CyvivikCvDbPoint *)this.GetImpObj()), value))
+			if (!Module1.aaey(((CyvivikCvDbPoint *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}
@@ -233,14 +233,14 @@ public class Point : CivilEntityBase
 		get
 		{
 			double returnValue;
-			returnValue = CyvivikInterop.aaet(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aaet(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
 		
 		 set
 		{
-			if (!CyvivikInterop.aaes(((CyvivikCvDbPoint *)this.GetImpObj()), value))
+			if (!Module1.aaes(((CyvivikCvDbPoint *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}
@@ -257,14 +257,14 @@ public class Point : CivilEntityBase
 		get
 		{
 			bool returnValue;
-			returnValue = CyvivikInterop.aaer(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aaer(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
 		
 		[param: MarshalAs(UnmanagedType.U1)] set
 		{
-			if (!CyvivikInterop.aaeq(((CyvivikCvDbPoint *)this.GetImpObj()), value))
+			if (!Module1.aaeq(((CyvivikCvDbPoint *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}
@@ -284,7 +284,7 @@ public class Point : CivilEntityBase
 		get
 		{
 			bool returnValue;
-			returnValue = CyvivikInterop.aaep(((CyvivikCvDbPoint *)this.GetImpObj()));
+			returnValue = Module1.aaep(((CyvivikCvDbPoint *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}

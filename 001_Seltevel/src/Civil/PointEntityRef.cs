@@ -17,7 +17,7 @@ public class PointEntityRef : CivilSubObjectBase
 		OdRxObject *returnValue = (OdRxObject *)ptr.ToPointer();
 		// The raw address from UnmanagedObject is passed to CyvivikInterop.yci with true. The
 		// pointer it returns is cast to this class's implementation type, not converted or copied.
-		return((CivilPointEntityRefImp *)CyvivikInterop.yci(returnValue, true));
+		return((CivilPointEntityRefImp *)Module1.yci(returnValue, true));
 	}
 	
 	/// <summary>Creates an instance of the managed wrapper class

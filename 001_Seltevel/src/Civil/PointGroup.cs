@@ -20,7 +20,7 @@ public class PointGroup : CivilObjectBase
 	{
 		IntPtr ptr = this.UnmanagedObject;
 		OdRxObject *returnValue = (OdRxObject *)ptr.ToPointer();
-		return((CivilPointGroupImp *)CyvivikInterop.yci(returnValue, true));
+		return((CivilPointGroupImp *)Module1.yci(returnValue, true));
 	}
 	
 	/// <summary>Creates an instance of the managed wrapper class
@@ -41,7 +41,7 @@ public class PointGroup : CivilObjectBase
 		bool returnValue;
 		// The number is passed unchecked. A number with no matching point yields whatever the
 		// native call answers; no exception is raised here.
-		returnValue = CyvivikInterop.aahj(((CyvivikCvDbPointGroup *)this.GetImpObj()), pointNumber);
+		returnValue = Module1.aahj(((CyvivikCvDbPointGroup *)this.GetImpObj()), pointNumber);
 		GC.KeepAlive(this);
 		return(returnValue);
 	}
@@ -55,7 +55,7 @@ public class PointGroup : CivilObjectBase
 		// NullReferenceException. Both pointers are then reinterpreted as their native types for
 		// the call.
 		CivilPointImp *__impobj2 = point.GetImpObj();
-		returnValue = CyvivikInterop.aahi(((CyvivikCvDbPointGroup *)__impobj1), ((CyvivikCvDbPoint *)__impobj2));
+		returnValue = Module1.aahi(((CyvivikCvDbPointGroup *)__impobj1), ((CyvivikCvDbPoint *)__impobj2));
 		GC.KeepAlive(this);
 		return(returnValue);
 	}
@@ -68,7 +68,7 @@ public class PointGroup : CivilObjectBase
 	public unsafe bool Update()
 	{
 		bool returnValue;
-		returnValue = CyvivikInterop.aahh(((CyvivikCvDbPointGroup *)this.GetImpObj()));
+		returnValue = Module1.aahh(((CyvivikCvDbPointGroup *)this.GetImpObj()));
 		GC.KeepAlive(this);
 		return(returnValue);
 	}
@@ -84,7 +84,7 @@ public class PointGroup : CivilObjectBase
 		get
 		{
 			uint returnValue;
-			returnValue = CyvivikInterop.aahg(((CyvivikCvDbPointGroup *)this.GetImpObj()));
+			returnValue = Module1.aahg(((CyvivikCvDbPointGroup *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -101,7 +101,7 @@ public class PointGroup : CivilObjectBase
 		get
 		{
 			bool returnValue;
-			returnValue = CyvivikInterop.aahe(((CyvivikCvDbPointGroup *)this.GetImpObj()));
+			returnValue = Module1.aahe(((CyvivikCvDbPointGroup *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -115,7 +115,7 @@ public class PointGroup : CivilObjectBase
 		{
 			// A null character pointer gives an empty string from new string. Both that and a real
 			// empty filter are returned as null, so an unset filter reads as null.
-			string returnValue = new string(CyvivikInterop.aahd(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aahd(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -135,7 +135,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aahb(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aahb(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -154,7 +154,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagz(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagz(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -170,7 +170,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagx(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagx(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -186,7 +186,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagv(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagv(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -202,7 +202,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagt(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagt(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -218,7 +218,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagr(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagr(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -234,7 +234,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagp(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagp(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -250,7 +250,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagn(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagn(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -266,7 +266,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagl(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagl(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -286,7 +286,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagj(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagj(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -302,7 +302,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagh(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagh(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -318,7 +318,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagf(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagf(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -334,7 +334,7 @@ public class PointGroup : CivilObjectBase
 	{
 		get
 		{
-			string returnValue = new string(CyvivikInterop.aagd(((CyvivikCvDbPointGroup *)this.GetImpObj())));
+			string returnValue = new string(Module1.aagd(((CyvivikCvDbPointGroup *)this.GetImpObj())));
 			if (string.IsNullOrEmpty(returnValue))
 			{
 				GC.KeepAlive(this);
@@ -355,7 +355,7 @@ public class PointGroup : CivilObjectBase
 		get
 		{
 			bool returnValue;
-			returnValue = CyvivikInterop.aagb(((CyvivikCvDbPointGroup *)this.GetImpObj()));
+			returnValue = Module1.aagb(((CyvivikCvDbPointGroup *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}

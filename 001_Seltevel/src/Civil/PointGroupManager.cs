@@ -20,7 +20,7 @@ public class PointGroupManager : CivilObjectManager
 	{
 		IntPtr ptr = this.UnmanagedObject;
 		OdRxObject *returnValue = (OdRxObject *)ptr.ToPointer();
-		return((CivilPointGroupManagerImp *)CyvivikInterop.yci(returnValue, true));
+		return((CivilPointGroupManagerImp *)Module1.yci(returnValue, true));
 	}
 	
 	/// <summary>Creates an instance of the managed wrapper class
@@ -40,7 +40,7 @@ public class PointGroupManager : CivilObjectManager
 		uint returnValue;
 		// The native uint result is returned unchanged. This wrapper gives it no meaning of its
 		// own and never throws.
-		returnValue = CyvivikInterop.aahp(((CyvivikCvDbPointGroupManager *)this.GetImpObj()));
+		returnValue = Module1.aahp(((CyvivikCvDbPointGroupManager *)this.GetImpObj()));
 		GC.KeepAlive(this);
 		return(returnValue);
 	}
@@ -53,7 +53,7 @@ public class PointGroupManager : CivilObjectManager
 		get
 		{
 			uint returnValue;
-			returnValue = CyvivikInterop.aaho(((CyvivikCvDbPointGroupManager *)this.GetImpObj()));
+			returnValue = Module1.aaho(((CyvivikCvDbPointGroupManager *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -62,7 +62,7 @@ public class PointGroupManager : CivilObjectManager
 		{
 			// A false native result becomes InvalidOperationException. No range check is made
 			// here, so any uint, including zero, reaches the native side.
-			if (!CyvivikInterop.aahn(((CyvivikCvDbPointGroupManager *)this.GetImpObj()), value))
+			if (!Module1.aahn(((CyvivikCvDbPointGroupManager *)this.GetImpObj()), value))
 			{
 				throw new System.InvalidOperationException();
 			}

@@ -35,7 +35,7 @@ namespace Seltevel.Civil
         /// passed through yci with true, and the result is cast to this class's implementation
         /// type.
         /// </summary>
-        internal unsafe CivilAlignmentViewVerticalImp* GetImpObj() => (CivilAlignmentViewVerticalImp*)MgdDbgInvokeWrapper.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
+        internal unsafe CivilAlignmentViewVerticalImp* GetImpObj() => (CivilAlignmentViewVerticalImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
         /// <summary>
         /// Passes the pointer and the autoDelete flag to the base class unchanged, so ownership of
@@ -53,7 +53,7 @@ namespace Seltevel.Civil
     [Wrapper("CivilDbObject")]
     public abstract class CivilObjectBase : DBObject
     {
-        internal unsafe CivilObjectBaseImp* GetImpObj() => (CivilObjectBaseImp*)MgdDbgInvokeWrapper.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
+        internal unsafe CivilObjectBaseImp* GetImpObj() => (CivilObjectBaseImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
 
         protected internal CivilObjectBase(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -67,7 +67,7 @@ namespace Seltevel.Civil
             {
                 // Builds a new managed string from what the native call returns, so the result is
                 // a copy and later native changes do not affect it.
-                string value = new string(MgdDbgInvokeWrapper.aaco((CyvivikCvDbObject*)GetImpObj()));
+                string value = new string(Module1.aaco((CyvivikCvDbObject*)GetImpObj()));
                 // An empty native name is reported as null rather than as an empty string, so
                 // callers must check for null, not for "".
                 if (string.IsNullOrEmpty(value))
@@ -86,7 +86,7 @@ namespace Seltevel.Civil
         {
             get
             {
-                string value = new string(MgdDbgInvokeWrapper.aacm((CyvivikCvDbObject*)GetImpObj()));
+                string value = new string(Module1.aacm((CyvivikCvDbObject*)GetImpObj()));
                 if (string.IsNullOrEmpty(value))
                 {
                     GC.KeepAlive(this);
@@ -179,13 +179,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                EGisAttrType value = MgdDbgInvokeWrapper.adrv((CyvivikCvGisFeatureAttributeDefinition*)GetImpObj());
+                EGisAttrType value = Module1.adrv((CyvivikCvGisFeatureAttributeDefinition*)GetImpObj());
                 GC.KeepAlive(this);
                 return (AttributeType)value;
             }
             set
             {
-                MgdDbgInvokeWrapper.adru((CyvivikCvGisFeatureAttributeDefinition*)GetImpObj(), (EGisAttrType)value);
+                Module1.adru((CyvivikCvGisFeatureAttributeDefinition*)GetImpObj(), (EGisAttrType)value);
                 GC.KeepAlive(this);
             }
         }
@@ -207,7 +207,7 @@ namespace Seltevel.Civil
         {
             get
             {
-                EGisAttrType value = MgdDbgInvokeWrapper.adrr((CyvivikCvGisFeatureAttribute*)GetImpObj());
+                EGisAttrType value = Module1.adrr((CyvivikCvGisFeatureAttribute*)GetImpObj());
                 GC.KeepAlive(this);
                 return (GisFeatureAttributeDefinition.AttributeType)value;
             }
@@ -220,13 +220,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                int value = MgdDbgInvokeWrapper.adro((CyvivikCvGisFeatureAttribute*)GetImpObj());
+                int value = Module1.adro((CyvivikCvGisFeatureAttribute*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                if (!MgdDbgInvokeWrapper.adrk((CyvivikCvGisFeatureAttribute*)GetImpObj(), value))
+                if (!Module1.adrk((CyvivikCvGisFeatureAttribute*)GetImpObj(), value))
                 {
                     // On failure the exception is thrown before GC.KeepAlive runs; in that case
                     // the wrapper is still referenced by this call anyway.
@@ -243,13 +243,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                long value = MgdDbgInvokeWrapper.adrn((CyvivikCvGisFeatureAttribute*)GetImpObj());
+                long value = Module1.adrn((CyvivikCvGisFeatureAttribute*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                if (!MgdDbgInvokeWrapper.adrk((CyvivikCvGisFeatureAttribute*)GetImpObj(), value))
+                if (!Module1.adrk((CyvivikCvGisFeatureAttribute*)GetImpObj(), value))
                 {
                     throw new InvalidOperationException();
                 }
@@ -264,13 +264,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.adrm((CyvivikCvGisFeatureAttribute*)GetImpObj());
+                double value = Module1.adrm((CyvivikCvGisFeatureAttribute*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                if (!MgdDbgInvokeWrapper.adrk((CyvivikCvGisFeatureAttribute*)GetImpObj(), value))
+                if (!Module1.adrk((CyvivikCvGisFeatureAttribute*)GetImpObj(), value))
                 {
                     throw new InvalidOperationException();
                 }
@@ -298,7 +298,7 @@ namespace Seltevel.Civil
             {
                 // If the check call returns false, nothing has been passed yet and
                 // InvalidOperationException is thrown.
-                if (!MgdDbgInvokeWrapper.adri((CyvivikCvGisLayerDefinition*)GetImpObj()))
+                if (!Module1.adri((CyvivikCvGisLayerDefinition*)GetImpObj()))
                 {
                     throw new InvalidOperationException();
                 }
@@ -307,7 +307,7 @@ namespace Seltevel.Civil
                 // collection of 3 passes 3, then makes three adrg calls; an empty collection
                 // passes 0 and makes no item calls.
                 ulong num = (ulong)value.Count;
-                MgdDbgInvokeWrapper.adrh((CyvivikCvGisLayerDefinition*)impObj, num);
+                Module1.adrh((CyvivikCvGisLayerDefinition*)impObj, num);
                 // The enumerator is driven by hand inside try/finally so it is disposed even when
                 // an item call throws partway through.
                 IEnumerator<GisFeatureAttributeDefinition> enumerator = value.GetEnumerator();
@@ -321,7 +321,7 @@ namespace Seltevel.Civil
                         // A false result stops the loop with InvalidOperationException. Items
                         // enumerated before the failing one have already been passed to the native
                         // layer.
-                        if (!MgdDbgInvokeWrapper.adrg((CyvivikCvGisLayerDefinition*)impObj2, (CyvivikCvGisFeatureAttributeDefinition*)impObj3))
+                        if (!Module1.adrg((CyvivikCvGisLayerDefinition*)impObj2, (CyvivikCvGisFeatureAttributeDefinition*)impObj3))
                         {
                             throw new InvalidOperationException();
                         }
@@ -356,7 +356,7 @@ namespace Seltevel.Civil
         {
             get
             {
-                ulong value = MgdDbgInvokeWrapper.adrf((CyvivikCvGisFeatureAttributeData*)GetImpObj());
+                ulong value = Module1.adrf((CyvivikCvGisFeatureAttributeData*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
@@ -371,7 +371,7 @@ namespace Seltevel.Civil
         {
             set
             {
-                if (!MgdDbgInvokeWrapper.adrd((CyvivikCvGisFeatureAttributeData*)GetImpObj()))
+                if (!Module1.adrd((CyvivikCvGisFeatureAttributeData*)GetImpObj()))
                 {
                     throw new InvalidOperationException();
                 }
@@ -379,7 +379,7 @@ namespace Seltevel.Civil
                 // An empty collection sends a count of 0 and no attributes. A null collection
                 // throws when Count is read.
                 ulong num = (ulong)value.Count;
-                MgdDbgInvokeWrapper.adrc((CyvivikCvGisFeatureAttributeData*)impObj, num);
+                Module1.adrc((CyvivikCvGisFeatureAttributeData*)impObj, num);
                 IEnumerator<GisFeatureAttribute> enumerator = value.GetEnumerator();
                 try
                 {
@@ -388,7 +388,7 @@ namespace Seltevel.Civil
                         GisFeatureAttribute current = enumerator.Current;
                         CivilGisFeatureAttributeDataImp* impObj2 = GetImpObj();
                         CivilGisFeatureAttributeImp* impObj3 = current.GetImpObj();
-                        if (!MgdDbgInvokeWrapper.adrb((CyvivikCvGisFeatureAttributeData*)impObj2, (CyvivikCvGisFeatureAttribute*)impObj3))
+                        if (!Module1.adrb((CyvivikCvGisFeatureAttributeData*)impObj2, (CyvivikCvGisFeatureAttribute*)impObj3))
                         {
                             throw new InvalidOperationException();
                         }
@@ -423,13 +423,13 @@ namespace Seltevel.Civil
         {
             set
             {
-                if (!MgdDbgInvokeWrapper.adqz((CyvivikCvGisTable*)GetImpObj()))
+                if (!Module1.adqz((CyvivikCvGisTable*)GetImpObj()))
                 {
                     throw new InvalidOperationException();
                 }
                 CivilGisTableImp* impObj = GetImpObj();
                 ulong num = (ulong)value.Count;
-                MgdDbgInvokeWrapper.adqy((CyvivikCvGisTable*)impObj, num);
+                Module1.adqy((CyvivikCvGisTable*)impObj, num);
                 IEnumerator<GisFeatureAttributeData> enumerator = value.GetEnumerator();
                 try
                 {
@@ -438,7 +438,7 @@ namespace Seltevel.Civil
                         GisFeatureAttributeData current = enumerator.Current;
                         CivilGisTableImp* impObj2 = GetImpObj();
                         CivilGisFeatureAttributeDataImp* impObj3 = current.GetImpObj();
-                        if (!MgdDbgInvokeWrapper.adqx((CyvivikCvGisTable*)impObj2, (CyvivikCvGisFeatureAttributeData*)impObj3))
+                        if (!Module1.adqx((CyvivikCvGisTable*)impObj2, (CyvivikCvGisFeatureAttributeData*)impObj3))
                         {
                             throw new InvalidOperationException();
                         }
@@ -529,7 +529,7 @@ namespace Seltevel.Civil
             AttribVariantImp* impObj = GetImpObj();
             if (impObj != null)
             {
-                MgdDbgInvokeWrapper.aabt((CyvivikCvAttribVariant*)impObj);
+                Module1.aabt((CyvivikCvAttribVariant*)impObj);
                 MgdDbgInvokeWrapper.@delete(impObj, 8ul);
             }
             GC.KeepAlive(this);
@@ -639,13 +639,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabs((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabs((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabr((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabr((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -666,13 +666,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabq((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabq((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabp((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabp((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -694,13 +694,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabo((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabo((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabn((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabn((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -721,13 +721,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabm((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabm((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabl((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabl((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -748,13 +748,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabk((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabk((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabj((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabj((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -776,13 +776,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabi((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabi((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabh((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabh((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -803,13 +803,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabg((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabg((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabf((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabf((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -831,13 +831,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabe((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabe((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabd((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabd((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -858,13 +858,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aabc((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aabc((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aabb((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aabb((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -885,13 +885,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aaba((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aaba((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aaaz((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aaaz((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -913,13 +913,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aaay((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aaay((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aaax((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aaax((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -940,13 +940,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aaaw((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aaaw((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aaav((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aaav((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -967,13 +967,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aaau((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aaau((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aaat((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aaat((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -994,13 +994,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aaas((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aaas((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aaar((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aaar((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -1022,13 +1022,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                double value = MgdDbgInvokeWrapper.aaaq((CyvivikCvAttribVariant*)GetImpObj());
+                double value = Module1.aaaq((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aaap((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aaap((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -1055,13 +1055,13 @@ namespace Seltevel.Civil
         {
             get
             {
-                bool value = MgdDbgInvokeWrapper.aaao((CyvivikCvAttribVariant*)GetImpObj());
+                bool value = Module1.aaao((CyvivikCvAttribVariant*)GetImpObj());
                 GC.KeepAlive(this);
                 return value;
             }
             set
             {
-                MgdDbgInvokeWrapper.aaan((CyvivikCvAttribVariant*)GetImpObj(), value);
+                Module1.aaan((CyvivikCvAttribVariant*)GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }

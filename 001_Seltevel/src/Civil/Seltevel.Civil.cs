@@ -17,7 +17,7 @@ namespace Seltevel.Civil
   {
     internal unsafe RenmeFen.TinSurfaceDefinitionGroupImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionGroupImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionGroupImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionGroup object</summary>

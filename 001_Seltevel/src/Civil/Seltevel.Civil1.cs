@@ -26,7 +26,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionTransformImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionTransformImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionTransformImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionTransform object</summary>
@@ -78,7 +78,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionAddPointImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionAddPointImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionAddPointImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionAddPoint object</summary>
@@ -129,7 +129,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionAddPointsImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionAddPointsImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionAddPointsImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionAddPoints object</summary>
@@ -177,7 +177,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionDeletePointImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionDeletePointImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionDeletePointImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionDeletePoint object</summary>
@@ -225,7 +225,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionDeletePointsImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionDeletePointsImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionDeletePointsImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionDeletePoints object</summary>
@@ -267,7 +267,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionSwapEdgeImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionSwapEdgeImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionSwapEdgeImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionSwapEdge object</summary>
@@ -309,7 +309,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionMovePointImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionMovePointImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionMovePointImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionMovePoint object</summary>
@@ -353,7 +353,7 @@ namespace Seltevel.Civil
   {
     internal unsafe RenmeFen.TinSurfaceDefinitionMovePointsImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionMovePointsImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionMovePointsImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionMovePoints object</summary>
@@ -403,7 +403,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionDeleteEdgeImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionDeleteEdgeImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionDeleteEdgeImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionDeleteEdge object</summary>
@@ -476,7 +476,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionDeleteEdgesImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionDeleteEdgesImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionDeleteEdgesImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionDeleteEdges object</summary>
@@ -519,7 +519,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionAddLineImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionAddLineImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionAddLineImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionAddLine object</summary>
@@ -561,7 +561,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionAddLinesImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionAddLinesImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionAddLinesImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionAddLines object</summary>
@@ -604,7 +604,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionModifyPointElevationImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionModifyPointElevationImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionModifyPointElevationImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionModifyPointElevation object</summary>
@@ -706,7 +706,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionModifyPointsElevationImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionModifyPointsElevationImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionModifyPointsElevationImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionModifyPointsElevation object</summary>
@@ -830,7 +830,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionModifyPointsElevationsImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionModifyPointsElevationsImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionModifyPointsElevationsImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionModifyPointsElevations object</summary>
@@ -872,7 +872,7 @@ namespace Seltevel.Civil
     /// </summary>
     internal unsafe RenmeFen.TinSurfaceDefinitionCreateFromFacesImp* GetImpObj()
     {
-      return (RenmeFen.TinSurfaceDefinitionCreateFromFacesImp*)RenmeFen.Interop.GetImpObj((OdRxObject*)UnmanagedObject.ToPointer(), true);
+      return (RenmeFen.TinSurfaceDefinitionCreateFromFacesImp*)Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
 
     /// <summary>Constructs a new TinSurfaceDefinitionCreateFromFaces object</summary>

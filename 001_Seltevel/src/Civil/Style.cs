@@ -18,7 +18,7 @@ public class Style : CivilObjectBase
 		OdRxObject *returnValue = (OdRxObject *)ptr.ToPointer();
 		// Internal, so only code in this assembly can reach the native style. The returned pointer
 		// is cast, not converted or copied.
-		return((CivilStyleImp *)CyvivikInterop.yci(returnValue, true));
+		return((CivilStyleImp *)Module1.yci(returnValue, true));
 	}
 	
 	/// <summary>Creates an instance of the managed wrapper class

@@ -22,7 +22,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 	{
 		IntPtr ptr = this.UnmanagedObject;
 		OdRxObject *returnValue = (OdRxObject *)ptr.ToPointer();
-		return((CivilStylePartDisplaySettingsImp *)CyvivikInterop.yci(returnValue, true));
+		return((CivilStylePartDisplaySettingsImp *)Module1.yci(returnValue, true));
 	}
 	
 	/// <summary>Creates an instance of the managed wrapper class
@@ -47,7 +47,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		get
 		{
 			bool returnValue;
-			returnValue = CyvivikInterop.aasj(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
+			returnValue = Module1.aasj(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -55,7 +55,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		// The parameter attribute sends value to native code as a single byte.
 		[param: MarshalAs(UnmanagedType.U1)] set
 		{
-			Trx.CyvivikInterop.CheckErrStat(CyvivikInterop.aasi(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
+			Trx.CyvivikInterop.CheckErrStat(Module1.aasi(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
 			GC.KeepAlive(this);
 		}
 		
@@ -67,7 +67,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		get
 		{
 			double returnValue;
-			returnValue = CyvivikInterop.aasb(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
+			returnValue = Module1.aasb(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -76,7 +76,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		{
 			// The scale is passed unchecked. Zero or negative values reach the native side, and
 			// only the status it returns decides whether they are accepted.
-			Trx.CyvivikInterop.CheckErrStat(CyvivikInterop.aasa(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
+			Trx.CyvivikInterop.CheckErrStat(Module1.aasa(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
 			GC.KeepAlive(this);
 		}
 		
@@ -88,7 +88,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		get
 		{
 			Teigha.DatabaseServices.LineWeight returnValue;
-			returnValue = CyvivikInterop.aarz(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
+			returnValue = Module1.aarz(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -97,7 +97,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		{
 			// The LineWeight value goes to the native setter without any conversion, and its
 			// status is checked by CheckErrStat.
-			Trx.CyvivikInterop.CheckErrStat(CyvivikInterop.aary(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
+			Trx.CyvivikInterop.CheckErrStat(Module1.aary(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
 			GC.KeepAlive(this);
 		}
 		
@@ -109,7 +109,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		get
 		{
 			Teigha.DatabaseServices.PlotStyleNameType returnValue;
-			returnValue = CyvivikInterop.aarx(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
+			returnValue = Module1.aarx(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()));
 			GC.KeepAlive(this);
 			return(returnValue);
 		}
@@ -118,7 +118,7 @@ public class StylePartDisplaySettings : CivilSubObjectBase
 		{
 			// Handled the same way as LineWeight: the PlotStyleNameType value goes to the native
 			// setter unconverted.
-			Trx.CyvivikInterop.CheckErrStat(CyvivikInterop.aarw(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
+			Trx.CyvivikInterop.CheckErrStat(Module1.aarw(((CyvivikCvDbStylePartDisplaySettings *)this.GetImpObj()), value));
 			GC.KeepAlive(this);
 		}
 		

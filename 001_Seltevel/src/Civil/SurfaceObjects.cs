@@ -10,7 +10,7 @@ namespace Seltevel.Civil
         internal unsafe ModelerGeometryInterop.CivilGradingImp* GetImpObj()
         {
             System.IntPtr ptr = base.UnmanagedObject;
-            return (ModelerGeometryInterop.CivilGradingImp*)Modeler.OdRxObjectImpl.getImpObj((OdRxObject*)ptr.ToPointer(), true);
+            return (ModelerGeometryInterop.CivilGradingImp*)Module1.yci((OdRxObject*)ptr.ToPointer(), true);
         }
 
         protected internal Grading(System.IntPtr unmanagedPointer, bool autoDelete) : 
@@ -41,7 +41,7 @@ namespace Seltevel.Civil
 
             // The curve's native object is resolved from its own wrapper; pCurve is not kept alive
             // after this line, so the caller must hold it.
-            ModelerGeometryInterop.AcDbCurve* pCurve_unmanaged = (ModelerGeometryInterop.AcDbCurve*)Modeler.OdRxObjectImpl.getImpObj((OdRxObject*)pCurve.UnmanagedObject.ToPointer(), true);
+            ModelerGeometryInterop.AcDbCurve* pCurve_unmanaged = (ModelerGeometryInterop.AcDbCurve*)Module1.yci((OdRxObject*)pCurve.UnmanagedObject.ToPointer(), true);
             GradingStatus rt = (GradingStatus)ModelerGeometryInterop.GradingInterop.SetInputData((ModelerGeometryInterop.CyvivikCvDbGrading*)GetImpObj(), pCurve_unmanaged);
             GC.KeepAlive(this);
             return rt;
@@ -224,7 +224,7 @@ namespace Seltevel.Civil
         internal unsafe ModelerGeometryInterop.CivilTinVolumeSurfaceImp* GetImpObj()
         {
             System.IntPtr ptr = base.UnmanagedObject;
-            return (ModelerGeometryInterop.CivilTinVolumeSurfaceImp*)Modeler.OdRxObjectImpl.getImpObj((OdRxObject*)ptr.ToPointer(), true);
+            return (ModelerGeometryInterop.CivilTinVolumeSurfaceImp*)Module1.yci((OdRxObject*)ptr.ToPointer(), true);
         }
 
         internal TinVolumeSurface(System.IntPtr unmanagedPointer, bool autoDelete) : 

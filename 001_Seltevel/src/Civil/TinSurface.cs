@@ -16,7 +16,7 @@ namespace Seltevel.Civil
         internal unsafe ModelerGeometryInterop.CivilTinSurfaceImp* GetImpObj()
         {
             System.IntPtr ptr = base.UnmanagedObject;
-            return (ModelerGeometryInterop.CivilTinSurfaceImp*)Modeler.OdRxObjectImpl.getImpObj((OdRxObject*)ptr.ToPointer(), true);
+            return (ModelerGeometryInterop.CivilTinSurfaceImp*)Module1.yci((OdRxObject*)ptr.ToPointer(), true);
         }
 
         protected internal TinSurface(System.IntPtr unmanagedPointer, bool autoDelete) : 

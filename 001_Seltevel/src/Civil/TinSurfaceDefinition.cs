@@ -31,6 +31,19 @@ namespace Seltevel.Civil
     internal unsafe TinSurfaceDefinitionImp* GetImpObj() => (TinSurfaceDefinitionImp*)GetImpObj(true);
 
     /// <summary>
+    /// Asks the native lookup for the object behind the wrapped pointer.
+    /// </summary>
+    internal unsafe void* GetImpObj([MarshalAs(UnmanagedType.U1)] bool unwrap) => Module1.yci((OdRxObject*)UnmanagedObject.ToPointer(), unwrap);
+
+    /// <summary>
+    /// Hands the native step to the base as the wrapped pointer, with the caller's ownership flag.
+    /// </summary>
+    internal unsafe TinSurfaceDefinition(TinSurfaceDefinitionImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base(new IntPtr(imp), autoDelete)
+    {
+    }
+
+    /// <summary>
     /// Factory that turns a native step into its managed wrapper: the type code picks the subclass,
     /// and every wrapper gets true as its second argument. Codes 9 to 13, 23, 30 to 35, 38 and 39
     /// have no dedicated subclass and get a TinSurfaceDefinitionAnonymous around a new

@@ -18,18 +18,18 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionAddDrawingObjectsImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionAddDrawingObjectsImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionAddDrawingObjectsImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionAddDrawingObjects(TinSurfaceDefinitionAddDrawingObjects toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionAddDrawingObjects(TinSurfaceDefinitionAddDrawingObjects toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionAddDrawingObjects() : base(NativeMethods.NewAddDrawingObjects(), true)
+    public TinSurfaceDefinitionAddDrawingObjects() : base(Module1.NewAddDrawingObjects(), true)
     {
     }
 
-    internal TinSurfaceDefinitionAddDrawingObjects(TinSurfaceDefinitionAddDrawingObjectsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionAddDrawingObjects(TinSurfaceDefinitionAddDrawingObjectsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
 
@@ -39,13 +39,13 @@ namespace Seltevel.Civil
       {
         // The value is cast through int in both directions, so the managed
         // TinIntersectionElevation values must stay numerically equal to the native enum's.
-        int result = ((int) NativeMethods.AddDrawingObjectsGetCrossingsElevation((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj()));
+        int result = ((int) Module1.AddDrawingObjectsGetCrossingsElevation((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return (TinIntersectionElevation) result;
       }
       set
       {
-        NativeMethods.AddDrawingObjectsSetCrossingsElevation((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj(), (CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects.ETinIntersectionElevation) value);
+        Module1.AddDrawingObjectsSetCrossingsElevation((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj(), (CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects.ETinIntersectionElevation) value);
         GC.KeepAlive((object) this);
       }
     }
@@ -56,14 +56,14 @@ namespace Seltevel.Civil
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool result = NativeMethods.AddDrawingObjectsGetApplyEdges((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj());
+        bool result = Module1.AddDrawingObjectsGetApplyEdges((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj());
         GC.KeepAlive((object) this);
         return result;
       }
       [param: MarshalAs(UnmanagedType.U1)]
       set
       {
-        NativeMethods.AddDrawingObjectsSetApplyEdges((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj(), value);
+        Module1.AddDrawingObjectsSetApplyEdges((CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects*) this.GetImpObj(), value);
         GC.KeepAlive((object) this);
       }
     }

@@ -17,10 +17,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionAddFromFilesImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionAddFromFilesImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionAddFromFilesImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionAddFromFiles(IEnumerable<string> filePaths, ObjectId formatId) : base(NativeMethods.NewAddFromFiles(), true)
+    public TinSurfaceDefinitionAddFromFiles(IEnumerable<string> filePaths, ObjectId formatId) : base(Module1.NewAddFromFiles(), true)
     {
       bool success = false;
       try
@@ -40,15 +40,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionAddFromFiles(TinSurfaceDefinitionAddFromFiles toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionAddFromFiles(TinSurfaceDefinitionAddFromFiles toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionAddFromFiles() : base(NativeMethods.NewAddFromFiles(), true)
+    public TinSurfaceDefinitionAddFromFiles() : base(Module1.NewAddFromFiles(), true)
     {
     }
 
-    internal TinSurfaceDefinitionAddFromFiles(TinSurfaceDefinitionAddFromFilesImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionAddFromFiles(TinSurfaceDefinitionAddFromFilesImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
   }

@@ -15,10 +15,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionAddFromPointCloudsImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionAddFromPointCloudsImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionAddFromPointCloudsImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionAddFromPointClouds(ObjectIdCollection pointClouds) : base(NativeMethods.NewAddFromPointClouds(), true)
+    public TinSurfaceDefinitionAddFromPointClouds(ObjectIdCollection pointClouds) : base(Module1.NewAddFromPointClouds(), true)
     {
       bool success = false;
       try
@@ -37,15 +37,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionAddFromPointClouds(TinSurfaceDefinitionAddFromPointClouds toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionAddFromPointClouds(TinSurfaceDefinitionAddFromPointClouds toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionAddFromPointClouds() : base(NativeMethods.NewAddFromPointClouds(), true)
+    public TinSurfaceDefinitionAddFromPointClouds() : base(Module1.NewAddFromPointClouds(), true)
     {
     }
 
-    internal TinSurfaceDefinitionAddFromPointClouds(TinSurfaceDefinitionAddFromPointCloudsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionAddFromPointClouds(TinSurfaceDefinitionAddFromPointCloudsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
   }

@@ -15,10 +15,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionAddPointGroupsImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionAddPointGroupsImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionAddPointGroupsImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionAddPointGroups(ObjectIdCollection pointGroups) : base(NativeMethods.NewAddPointGroups(), true)
+    public TinSurfaceDefinitionAddPointGroups(ObjectIdCollection pointGroups) : base(Module1.NewAddPointGroups(), true)
     {
       bool success = false;
       try
@@ -37,15 +37,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionAddPointGroups(TinSurfaceDefinitionAddPointGroups toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionAddPointGroups(TinSurfaceDefinitionAddPointGroups toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionAddPointGroups() : base(NativeMethods.NewAddPointGroups(), true)
+    public TinSurfaceDefinitionAddPointGroups() : base(Module1.NewAddPointGroups(), true)
     {
     }
 
-    internal TinSurfaceDefinitionAddPointGroups(TinSurfaceDefinitionAddPointGroupsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionAddPointGroups(TinSurfaceDefinitionAddPointGroupsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
   }

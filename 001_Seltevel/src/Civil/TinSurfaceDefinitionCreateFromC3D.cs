@@ -17,10 +17,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionCreateFromC3DImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionCreateFromC3DImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionCreateFromC3DImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionCreateFromC3D(string filePath, string surfaceName) : base(NativeMethods.NewCreateFromC3D(), true)
+    public TinSurfaceDefinitionCreateFromC3D(string filePath, string surfaceName) : base(Module1.NewCreateFromC3D(), true)
     {
       bool success = false;
       try
@@ -38,15 +38,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionCreateFromC3D(TinSurfaceDefinitionCreateFromC3D toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionCreateFromC3D(TinSurfaceDefinitionCreateFromC3D toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionCreateFromC3D() : base(NativeMethods.NewCreateFromC3D(), true)
+    public TinSurfaceDefinitionCreateFromC3D() : base(Module1.NewCreateFromC3D(), true)
     {
     }
 
-    internal TinSurfaceDefinitionCreateFromC3D(TinSurfaceDefinitionCreateFromC3DImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionCreateFromC3D(TinSurfaceDefinitionCreateFromC3DImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
 
@@ -56,7 +56,7 @@ namespace Seltevel.Civil
       {
         // An empty or null native path comes back as null, so callers test for null rather than
         // for an empty string.
-        string result = new string(NativeMethods.CreateFromC3DGetFilePath((CyvivikCvDbTinSurfaceDefinitionCreateFromC3D*) this.GetImpObj()));
+        string result = new string(Module1.CreateFromC3DGetFilePath((CyvivikCvDbTinSurfaceDefinitionCreateFromC3D*) this.GetImpObj()));
         if (result == null || result == "")
         {
           GC.KeepAlive((object) this);
@@ -71,7 +71,7 @@ namespace Seltevel.Civil
       get
       {
         // The same empty-to-null rule applies to the surface name.
-        string result = new string(NativeMethods.CreateFromC3DGetSurfaceName((CyvivikCvDbTinSurfaceDefinitionCreateFromC3D*) this.GetImpObj()));
+        string result = new string(Module1.CreateFromC3DGetSurfaceName((CyvivikCvDbTinSurfaceDefinitionCreateFromC3D*) this.GetImpObj()));
         if (result == null || result == "")
         {
           GC.KeepAlive((object) this);

@@ -19,10 +19,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionCreateFromLandXMLImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionCreateFromLandXMLImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionCreateFromLandXMLImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionCreateFromLandXML(string filePath, string surfaceName, UnitsValue dwgUnits, [MarshalAs(UnmanagedType.U1)] bool scaleToDwgUnits) : base(NativeMethods.NewCreateFromLandXML(), true)
+    public TinSurfaceDefinitionCreateFromLandXML(string filePath, string surfaceName, UnitsValue dwgUnits, [MarshalAs(UnmanagedType.U1)] bool scaleToDwgUnits) : base(Module1.NewCreateFromLandXML(), true)
     {
       bool success = false;
       try
@@ -42,15 +42,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionCreateFromLandXML(TinSurfaceDefinitionCreateFromLandXML toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionCreateFromLandXML(TinSurfaceDefinitionCreateFromLandXML toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionCreateFromLandXML() : base(NativeMethods.NewCreateFromLandXML(), true)
+    public TinSurfaceDefinitionCreateFromLandXML() : base(Module1.NewCreateFromLandXML(), true)
     {
     }
 
-    internal TinSurfaceDefinitionCreateFromLandXML(TinSurfaceDefinitionCreateFromLandXMLImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionCreateFromLandXML(TinSurfaceDefinitionCreateFromLandXMLImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
 
@@ -60,7 +60,7 @@ namespace Seltevel.Civil
       {
         // new string(char*) copies characters up to the native terminator, and a null pointer
         // yields an empty string, which the check below then turns into null.
-        string result = new string(NativeMethods.CreateFromLandXMLGetFilePath((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj()));
+        string result = new string(Module1.CreateFromLandXMLGetFilePath((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj()));
         if (result == null || result == "")
         {
           GC.KeepAlive((object) this);
@@ -76,7 +76,7 @@ namespace Seltevel.Civil
       {
         // The same empty-to-null rule as FilePath applies: a definition with no surface name set
         // reads back as null, never as an empty string.
-        string result = new string(NativeMethods.CreateFromLandXMLGetSurfaceName((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj()));
+        string result = new string(Module1.CreateFromLandXMLGetSurfaceName((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj()));
         if (result == null || result == "")
         {
           GC.KeepAlive((object) this);
@@ -92,13 +92,13 @@ namespace Seltevel.Civil
       {
         // The native units value is cast through int, so UnitsValue and the native enum must share
         // their numbering; the setter passes the managed value straight on.
-        int result = ((int) NativeMethods.CreateFromLandXMLGetDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj()));
+        int result = ((int) Module1.CreateFromLandXMLGetDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return (UnitsValue) result;
       }
       set
       {
-        NativeMethods.CreateFromLandXMLSetDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj(), value);
+        Module1.CreateFromLandXMLSetDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj(), value);
         GC.KeepAlive((object) this);
       }
     }
@@ -108,14 +108,14 @@ namespace Seltevel.Civil
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool result = NativeMethods.CreateFromLandXMLGetScaleToDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj());
+        bool result = Module1.CreateFromLandXMLGetScaleToDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj());
         GC.KeepAlive((object) this);
         return result;
       }
       [param: MarshalAs(UnmanagedType.U1)]
       set
       {
-        NativeMethods.CreateFromLandXMLSetScaleToDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj(), value);
+        Module1.CreateFromLandXMLSetScaleToDwgUnits((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj(), value);
         GC.KeepAlive((object) this);
       }
     }

@@ -18,10 +18,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionRemoveElevationsImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionRemoveElevationsImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionRemoveElevationsImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionRemoveElevations(double? minElevation, double? maxElevation) : base(NativeMethods.NewRemoveElevations(), true)
+    public TinSurfaceDefinitionRemoveElevations(double? minElevation, double? maxElevation) : base(Module1.NewRemoveElevations(), true)
     {
       bool success = false;
       try
@@ -39,15 +39,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionRemoveElevations(TinSurfaceDefinitionRemoveElevations toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionRemoveElevations(TinSurfaceDefinitionRemoveElevations toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionRemoveElevations() : base(NativeMethods.NewRemoveElevations(), true)
+    public TinSurfaceDefinitionRemoveElevations() : base(Module1.NewRemoveElevations(), true)
     {
     }
 
-    internal TinSurfaceDefinitionRemoveElevations(TinSurfaceDefinitionRemoveElevationsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionRemoveElevations(TinSurfaceDefinitionRemoveElevationsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
 
@@ -57,9 +57,9 @@ namespace Seltevel.Civil
       {
         // Returns the stored elevation only when its has-flag is set; with the flag off, the
         // result is null.
-        if (NativeMethods.RemoveElevationsHasMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj()))
+        if (Module1.RemoveElevationsHasMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj()))
         {
-          double? result = NativeMethods.RemoveElevationsGetMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj());
+          double? result = Module1.RemoveElevationsGetMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj());
           GC.KeepAlive((object) this);
           return result;
         }
@@ -81,11 +81,11 @@ namespace Seltevel.Civil
           double? nullable = value;
           @null = nullable.Value == 0.0;
         }
-        NativeMethods.RemoveElevationsSetHasMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), !@null);
+        Module1.RemoveElevationsSetHasMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), !@null);
         if (!@null)
         {
           double? nullable = value;
-          NativeMethods.RemoveElevationsSetMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), nullable.Value);
+          Module1.RemoveElevationsSetMinimumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), nullable.Value);
         }
         GC.KeepAlive((object) this);
       }
@@ -95,9 +95,9 @@ namespace Seltevel.Civil
     {
       get
       {
-        if (NativeMethods.RemoveElevationsHasMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj()))
+        if (Module1.RemoveElevationsHasMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj()))
         {
-          double? result = NativeMethods.RemoveElevationsGetMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj());
+          double? result = Module1.RemoveElevationsGetMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj());
           GC.KeepAlive((object) this);
           return result;
         }
@@ -119,11 +119,11 @@ namespace Seltevel.Civil
           @null = nullable.Value == 0.0;
         }
         // The flag is written before the value, and no value is sent when the bound is cleared.
-        NativeMethods.RemoveElevationsSetHasMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), !@null);
+        Module1.RemoveElevationsSetHasMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), !@null);
         if (!@null)
         {
           double? nullable = value;
-          NativeMethods.RemoveElevationsSetMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), nullable.Value);
+          Module1.RemoveElevationsSetMaximumElevation((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj(), nullable.Value);
         }
         GC.KeepAlive((object) this);
       }
@@ -134,7 +134,7 @@ namespace Seltevel.Civil
       get
       {
         // This is a read-only count taken from the native definition; the wrapper never sets it.
-        uint result = NativeMethods.RemoveElevationsGetRemovedCount((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj());
+        uint result = Module1.RemoveElevationsGetRemovedCount((CyvivikCvDbTinSurfaceDefinitionRemoveElevations*) this.GetImpObj());
         GC.KeepAlive((object) this);
         return result;
       }

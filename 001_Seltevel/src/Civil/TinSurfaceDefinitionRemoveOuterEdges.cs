@@ -19,10 +19,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionRemoveOuterEdgesImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionRemoveOuterEdgesImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionRemoveOuterEdgesImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionRemoveOuterEdges(double? minLength, double? maxLength, double? maxAdjAngle) : base(NativeMethods.NewRemoveOuterEdges(), true)
+    public TinSurfaceDefinitionRemoveOuterEdges(double? minLength, double? maxLength, double? maxAdjAngle) : base(Module1.NewRemoveOuterEdges(), true)
     {
       bool success = false;
       try
@@ -41,15 +41,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionRemoveOuterEdges(TinSurfaceDefinitionRemoveOuterEdges toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionRemoveOuterEdges(TinSurfaceDefinitionRemoveOuterEdges toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionRemoveOuterEdges() : base(NativeMethods.NewRemoveOuterEdges(), true)
+    public TinSurfaceDefinitionRemoveOuterEdges() : base(Module1.NewRemoveOuterEdges(), true)
     {
     }
 
-    internal TinSurfaceDefinitionRemoveOuterEdges(TinSurfaceDefinitionRemoveOuterEdgesImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionRemoveOuterEdges(TinSurfaceDefinitionRemoveOuterEdgesImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
 
@@ -59,9 +59,9 @@ namespace Seltevel.Civil
       {
         // The value is read only when the has-flag is set; otherwise the getter returns null
         // without reading the stored value.
-        if (NativeMethods.RemoveOuterEdgesHasMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj()))
+        if (Module1.RemoveOuterEdgesHasMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj()))
         {
-          double? result = NativeMethods.RemoveOuterEdgesGetMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj());
+          double? result = Module1.RemoveOuterEdgesGetMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj());
           GC.KeepAlive((object) this);
           return result;
         }
@@ -85,11 +85,11 @@ namespace Seltevel.Civil
         }
         // The flag is written first and the value only when a limit is kept, so clearing a limit
         // never sends a value to the native side.
-        NativeMethods.RemoveOuterEdgesSetHasMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), !@null);
+        Module1.RemoveOuterEdgesSetHasMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), !@null);
         if (!@null)
         {
           double? nullable = value;
-          NativeMethods.RemoveOuterEdgesSetMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), nullable.Value);
+          Module1.RemoveOuterEdgesSetMinimumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), nullable.Value);
         }
         GC.KeepAlive((object) this);
       }
@@ -99,9 +99,9 @@ namespace Seltevel.Civil
     {
       get
       {
-        if (NativeMethods.RemoveOuterEdgesHasMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj()))
+        if (Module1.RemoveOuterEdgesHasMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj()))
         {
-          double? result = NativeMethods.RemoveOuterEdgesGetMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj());
+          double? result = Module1.RemoveOuterEdgesGetMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj());
           GC.KeepAlive((object) this);
           return result;
         }
@@ -121,11 +121,11 @@ namespace Seltevel.Civil
           // The same rule as MinimumLength applies: null or 0.0 turns the maximum length off.
           @null = nullable.Value == 0.0;
         }
-        NativeMethods.RemoveOuterEdgesSetHasMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), !@null);
+        Module1.RemoveOuterEdgesSetHasMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), !@null);
         if (!@null)
         {
           double? nullable = value;
-          NativeMethods.RemoveOuterEdgesSetMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), nullable.Value);
+          Module1.RemoveOuterEdgesSetMaximumLength((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), nullable.Value);
         }
         GC.KeepAlive((object) this);
       }
@@ -135,9 +135,9 @@ namespace Seltevel.Civil
     {
       get
       {
-        if (NativeMethods.RemoveOuterEdgesHasMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj()))
+        if (Module1.RemoveOuterEdgesHasMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj()))
         {
-          double? result = NativeMethods.RemoveOuterEdgesGetMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj());
+          double? result = Module1.RemoveOuterEdgesGetMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj());
           GC.KeepAlive((object) this);
           return result;
         }
@@ -158,11 +158,11 @@ namespace Seltevel.Civil
           // null after it is set; any nonzero angle, negative ones included, is stored as given.
           @null = nullable.Value == 0.0;
         }
-        NativeMethods.RemoveOuterEdgesSetHasMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), !@null);
+        Module1.RemoveOuterEdgesSetHasMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), !@null);
         if (!@null)
         {
           double? nullable = value;
-          NativeMethods.RemoveOuterEdgesSetMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), nullable.Value);
+          Module1.RemoveOuterEdgesSetMaximumAdjustmentAngle((CyvivikCvDbTinSurfaceDefinitionRemoveOuterEdges*) this.GetImpObj(), nullable.Value);
         }
         GC.KeepAlive((object) this);
       }

@@ -16,10 +16,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionRiseLowerImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionRiseLowerImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionRiseLowerImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionRiseLower(double offset) : base(NativeMethods.NewRiseLower(), true)
+    public TinSurfaceDefinitionRiseLower(double offset) : base(Module1.NewRiseLower(), true)
     {
       bool success = false;
       try
@@ -38,15 +38,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionRiseLower(TinSurfaceDefinitionRiseLower toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionRiseLower(TinSurfaceDefinitionRiseLower toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionRiseLower() : base(NativeMethods.NewRiseLower(), true)
+    public TinSurfaceDefinitionRiseLower() : base(Module1.NewRiseLower(), true)
     {
     }
 
-    internal TinSurfaceDefinitionRiseLower(TinSurfaceDefinitionRiseLowerImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionRiseLower(TinSurfaceDefinitionRiseLowerImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
 
@@ -54,13 +54,13 @@ namespace Seltevel.Civil
     {
       get
       {
-        double result = NativeMethods.RiseLowerGetOffset((CyvivikCvDbTinSurfaceDefinitionRiseLower*) this.GetImpObj());
+        double result = Module1.RiseLowerGetOffset((CyvivikCvDbTinSurfaceDefinitionRiseLower*) this.GetImpObj());
         GC.KeepAlive((object) this);
         return result;
       }
       set
       {
-        NativeMethods.RiseLowerSetOffset((CyvivikCvDbTinSurfaceDefinitionRiseLower*) this.GetImpObj(), value);
+        Module1.RiseLowerSetOffset((CyvivikCvDbTinSurfaceDefinitionRiseLower*) this.GetImpObj(), value);
         GC.KeepAlive((object) this);
       }
     }

@@ -18,10 +18,10 @@ namespace Seltevel.Civil
   {
     internal new unsafe TinSurfaceDefinitionTrianglesVisibilityImp* GetImpObj()
     {
-      return (TinSurfaceDefinitionTrianglesVisibilityImp*) NativeMethods.ResolveImpObject((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
+      return (TinSurfaceDefinitionTrianglesVisibilityImp*) Module1.yci((OdRxObject*) this.UnmanagedObject.ToPointer(), true);
     }
 
-    public TinSurfaceDefinitionTrianglesVisibility(Point2dCollection positions, [MarshalAs(UnmanagedType.U1)] bool visible) : base(NativeMethods.NewTrianglesVisibility(), true)
+    public TinSurfaceDefinitionTrianglesVisibility(Point2dCollection positions, [MarshalAs(UnmanagedType.U1)] bool visible) : base(Module1.NewTrianglesVisibility(), true)
     {
       bool success = false;
       try
@@ -41,15 +41,15 @@ namespace Seltevel.Civil
       }
     }
 
-    public TinSurfaceDefinitionTrianglesVisibility(TinSurfaceDefinitionTrianglesVisibility toCopy) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
+    public TinSurfaceDefinitionTrianglesVisibility(TinSurfaceDefinitionTrianglesVisibility toCopy) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) toCopy.GetImpObj()), true)
     {
     }
 
-    public TinSurfaceDefinitionTrianglesVisibility() : base(NativeMethods.NewTrianglesVisibility(), true)
+    public TinSurfaceDefinitionTrianglesVisibility() : base(Module1.NewTrianglesVisibility(), true)
     {
     }
 
-    internal TinSurfaceDefinitionTrianglesVisibility(TinSurfaceDefinitionTrianglesVisibilityImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(NativeMethods.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
+    internal TinSurfaceDefinitionTrianglesVisibility(TinSurfaceDefinitionTrianglesVisibilityImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
 
@@ -59,14 +59,14 @@ namespace Seltevel.Civil
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool result = NativeMethods.TrianglesVisibilityGetVisible((CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility*) this.GetImpObj());
+        bool result = Module1.TrianglesVisibilityGetVisible((CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility*) this.GetImpObj());
         GC.KeepAlive((object) this);
         return result;
       }
       [param: MarshalAs(UnmanagedType.U1)]
       set
       {
-        NativeMethods.TrianglesVisibilitySetVisible((CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility*) this.GetImpObj(), value);
+        Module1.TrianglesVisibilitySetVisible((CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility*) this.GetImpObj(), value);
         GC.KeepAlive((object) this);
       }
     }

@@ -29,14 +29,14 @@ namespace Seltevel.Civil
       {
         // The densify data is looked up from the wrapped block on every access, so nothing is
         // cached in the wrapper.
-        bool result = NativeMethods.DensifyGetEnabled(NativeMethods.GetDensifyData((NativeBlockC*) this.GetImpObj()));
+        bool result = Module1.DensifyGetEnabled(Module1.GetDensifyData((NativeBlockC*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return result;
       }
       [param: MarshalAs(UnmanagedType.U1)]
       set
       {
-        NativeMethods.DensifySetEnabled(NativeMethods.GetDensifyData((NativeBlockC*) this.GetImpObj()), value);
+        Module1.DensifySetEnabled(Module1.GetDensifyData((NativeBlockC*) this.GetImpObj()), value);
         GC.KeepAlive((object) this);
       }
     }

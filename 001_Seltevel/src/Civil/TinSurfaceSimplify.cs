@@ -29,14 +29,14 @@ namespace Seltevel.Civil
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool result = NativeMethods.SimplifyGetEnabled(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        bool result = Module1.SimplifyGetEnabled(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return result;
       }
       [param: MarshalAs(UnmanagedType.U1)]
       set
       {
-        NativeMethods.SimplifySetEnabled(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
+        Module1.SimplifySetEnabled(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
         GC.KeepAlive((object) this);
       }
     }
@@ -47,13 +47,13 @@ namespace Seltevel.Civil
       {
         // The wrapper passes values through without range checks, so a zero or negative radius
         // reaches the native data as given.
-        double result = NativeMethods.SimplifyGetRadius(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        double result = Module1.SimplifyGetRadius(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return result;
       }
       set
       {
-        NativeMethods.SimplifySetRadius(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
+        Module1.SimplifySetRadius(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
         GC.KeepAlive((object) this);
       }
     }
@@ -62,13 +62,13 @@ namespace Seltevel.Civil
     {
       get
       {
-        double result = NativeMethods.SimplifyGetElevationDiff(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        double result = Module1.SimplifyGetElevationDiff(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return result;
       }
       set
       {
-        NativeMethods.SimplifySetElevationDiff(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
+        Module1.SimplifySetElevationDiff(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()), value);
         GC.KeepAlive((object) this);
       }
     }
@@ -79,7 +79,7 @@ namespace Seltevel.Civil
       {
         // Both point counts are only read here; with no setter, they change only through the
         // native object.
-        uint result = NativeMethods.SimplifyGetOriginalPointCount(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        uint result = Module1.SimplifyGetOriginalPointCount(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return result;
       }
@@ -89,7 +89,7 @@ namespace Seltevel.Civil
     {
       get
       {
-        uint result = NativeMethods.SimplifyGetNewPointCount(NativeMethods.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
+        uint result = Module1.SimplifyGetNewPointCount(Module1.GetSimplifyData((NativeBlockB*) this.GetImpObj()));
         GC.KeepAlive((object) this);
         return result;
       }

@@ -26,7 +26,7 @@ namespace Seltevel.Civil
         internal unsafe CivilStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal StyleManager(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -41,7 +41,7 @@ namespace Seltevel.Civil
         internal unsafe CivilSymbolStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilSymbolStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilSymbolStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         /// <summary>
         /// Passes the handle and autoDelete flag to the base unchanged. The managers below repeat
@@ -59,7 +59,7 @@ namespace Seltevel.Civil
         internal unsafe CivilLineLabelStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilLineLabelStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilLineLabelStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal LineLabelStyleManager(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -73,7 +73,7 @@ namespace Seltevel.Civil
         internal unsafe CivilCurveLabelStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilCurveLabelStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilCurveLabelStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal CurveLabelStyleManager(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -87,7 +87,7 @@ namespace Seltevel.Civil
         internal unsafe CivilPointLabelStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilPointLabelStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilPointLabelStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal PointLabelStyleManager(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -102,7 +102,7 @@ namespace Seltevel.Civil
         internal unsafe CivilSurfaceContourLabelStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilSurfaceContourLabelStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilSurfaceContourLabelStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal SurfaceContourLabelStyleManager(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -113,7 +113,7 @@ namespace Seltevel.Civil
         internal unsafe CivilSurfaceSlopeLabelStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilSurfaceSlopeLabelStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilSurfaceSlopeLabelStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal SurfaceSlopeLabelStyleManager(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -124,7 +124,7 @@ namespace Seltevel.Civil
         internal unsafe CivilSurfaceElevationLabelStyleManagerImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilSurfaceElevationLabelStyleManagerImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilSurfaceElevationLabelStyleManagerImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal SurfaceElevationLabelStyleManager(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -144,7 +144,7 @@ namespace Seltevel.Civil
         internal unsafe CivilSymbolStyleImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilSymbolStyleImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilSymbolStyleImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal SymbolStyle(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
@@ -226,7 +226,7 @@ namespace Seltevel.Civil
         internal unsafe CivilSurfaceImp* GetImpObj()
         {
             IntPtr iDbPtr = UnmanagedObject;
-            return CivilSurfaceImp.cast(OdRxObjectImpl.getImpObj(iDbPtr.ToPointer(), true));
+            return CivilSurfaceImp.cast(Module1.yci((OdRxObject*)iDbPtr.ToPointer(), true));
         }
         protected internal Surface(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

@@ -13,7 +13,7 @@ public class CivilTinGrading : CivilTinSurface
     {
         // The same native object is cast again, this time to the grading type. This method hides
         // the base GetImpObj.
-        return (AcDbCivilTinGrading*)NativeMethods.rxCast((OdRxObject*)UnmanagedObject.ToPointer(), true);
+        return (AcDbCivilTinGrading*)Module1.rxCast((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
     protected internal CivilTinGrading(IntPtr unmanagedPointer, bool autoDelete)
          : base(unmanagedPointer, autoDelete)

@@ -14,7 +14,7 @@ public class CivilTinSurface : Entity
     {
         // The native object is cast to the civil TIN surface type on every call, so the pointer is
         // never cached here.
-        return (AcDbCivilTinSurface*)NativeMethods.rxCast((OdRxObject*)UnmanagedObject.ToPointer(), true);
+        return (AcDbCivilTinSurface*)Module1.rxCast((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
     protected internal CivilTinSurface(IntPtr unmanagedPointer, bool autoDelete)
          : base(unmanagedPointer, autoDelete)

@@ -12,7 +12,7 @@ public class CivilTinVolumeSurface : CivilTinSurface
     {
         // The native object is cast to the volume surface type. This method hides the base
         // GetImpObj.
-        return (AcDbCivilTinVolumeSurface*)NativeMethods.rxCast((OdRxObject*)UnmanagedObject.ToPointer(), true);
+        return (AcDbCivilTinVolumeSurface*)Module1.rxCast((OdRxObject*)UnmanagedObject.ToPointer(), true);
     }
     protected internal CivilTinVolumeSurface(IntPtr unmanagedPointer, bool autoDelete)
          : base(unmanagedPointer, autoDelete)

@@ -12,7 +12,7 @@ public class TINSurfaceTriangle : DisposableWrapper
     protected sealed override unsafe void DeleteUnmanagedObject()
     {
         // The size 72 must match the size of the native triangle allocation.
-        NativeMethods.operatorDelete(GetImpObj(), 72);
+        Module1.operatorDelete(GetImpObj(), 72);
     }
 
     internal unsafe TinSurfaceTriangle* GetImpObj()

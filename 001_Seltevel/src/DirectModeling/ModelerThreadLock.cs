@@ -10,6 +10,14 @@ namespace Seltevel.DirectModeling
 	[Wrapper("AcDbModelerThreadLock")]
 	public class ModelerThreadLock : DisposableWrapper
 	{
+		/// <summary>
+		/// Takes the modeler's thread lock until the wrapper is disposed.
+		/// </summary>
+		public unsafe ModelerThreadLock()
+			: base((IntPtr)DirectModeling_Module.ModelerThreadLock_construct((AcDbModelerThreadLock*)DirectModeling_Module.@new(8ul)), true)
+		{
+		}
+
 		internal unsafe ModelerThreadLockImpl* GetImpObj()
 		{
 			IntPtr intPtr = base.UnmanagedObject;

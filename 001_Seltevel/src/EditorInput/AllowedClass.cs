@@ -3,7 +3,7 @@
  * Both are public fields, filled by the constructor and left open to later writes.
  */
 using System.Runtime.CompilerServices;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -12,7 +12,7 @@ using Teigha.GraphicsSystem;
 
 namespace Seltevel.EditorInput
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 internal class AllowedClass
 {

@@ -8,7 +8,7 @@
 using System.Text;
 using System.Runtime.CompilerServices;
 using System;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -17,7 +17,7 @@ using Teigha.GraphicsSystem;
 
 namespace Seltevel.EditorInput
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary>
 /// The class CrossingOrWindowSelectedObject stores the selected object's detail

@@ -1,7 +1,7 @@
 using System;
 using Seltevel.Runtime;
 using Seltevel.ApplicationServices;
-using Seltevel.GraphicsInterface;
+using Teigha.GraphicsInterface;
 using Teigha.Runtime;
 using Teigha.Colors;
 using Teigha.DatabaseServices;

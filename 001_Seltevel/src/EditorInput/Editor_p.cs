@@ -10,14 +10,14 @@
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
 using Teigha.Runtime;
-using RXCore.Interop;
+using static Teigha.Runtime.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Forms;
 
-using static RXCore.RXClass;
-using static RXCore.RXObject;
+using static Teigha.Runtime.RXClass;
+using static Teigha.Runtime.RXObject;
 
 namespace Seltevel.EditorInput
 {

@@ -7,7 +7,7 @@
  * directly.
  */
 using System.Runtime.CompilerServices;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -16,7 +16,7 @@ using Teigha.GraphicsSystem;
 
 namespace Seltevel.EditorInput
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary>Base class for creating a jig.</summary>
 /// <para> Jigs can be defined in two ways: </para>

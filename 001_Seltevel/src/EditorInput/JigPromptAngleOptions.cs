@@ -5,7 +5,7 @@
  */
 using System.Runtime.CompilerServices;
 using System;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -14,7 +14,7 @@ using Teigha.GraphicsSystem;
 
 namespace Seltevel.EditorInput
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
   using Seltevel.Runtime;
 
 /// <summary>

@@ -5,7 +5,7 @@
  * point.
  */
 using System.Runtime.CompilerServices;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -14,7 +14,7 @@ using Teigha.GraphicsSystem;
 
 namespace Seltevel.EditorInput
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary>
 /// Base class of the jig options which acquire geometric values

@@ -6,7 +6,7 @@
  * result that the assembly reads back through DragStatus and Result.
  */
 using System.Runtime.CompilerServices;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -15,7 +15,7 @@ using Teigha.GraphicsSystem;
 
 namespace Seltevel.EditorInput
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary> 
 /// Instead of reading input, returns input acquired during a sampling cycle. 

@@ -7,7 +7,7 @@
  */
 using System.Runtime.CompilerServices;
 using System;
-using Teigha.TD_Temporary;
+using Teigha.Runtime;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -16,7 +16,7 @@ using Teigha.GraphicsSystem;
 
 namespace Seltevel.EditorInput
 {
-  using _TD_Temporary_;
+  using Teigha.Runtime;
 
 /// <summary>The class <c>SelectedSubObject</c> stores the primary and optional information
 /// of the selected subojects.</summary>

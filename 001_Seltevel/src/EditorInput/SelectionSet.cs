@@ -10,9 +10,9 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Text;
 
-using RXCore.Interop;
+using static Teigha.Runtime.Interop;
 using Teigha.Runtime;
-using static RXCore.RXClass;
+using static Teigha.Runtime.RXClass;
 
 namespace Seltevel.EditorInput
 {

@@ -15,11 +15,21 @@ namespace Seltevel.Hlr
 
   public class HlrCollector : Teigha.Runtime.DisposableWrapper
   {
+    public unsafe HlrCollector()
+      : base((IntPtr)CppMembers.HlrCollector_create(), true)
+    {
+    }
+
+    protected override unsafe void DeleteUnmanagedObject()
+    {
+      CppMembers.HlrCollector_delete(GetImpObj());
+    }
+
     public unsafe void AddEntity(Teigha.DatabaseServices.Entity entity)
     {
       // The entity's unmanaged pointer goes through yci and is passed as an AcDbEntity*. A null
       // entity throws NullReferenceException when UnmanagedObject is read.
-      AcDbEntity* cDbEntity = (AcDbEntity*)CppMembers.yci((OdRxObject*)(void*)((DisposableWrapper)entity).UnmanagedObject, true);
+      AcDbEntity* cDbEntity = (AcDbEntity*)Module1.yci((OdRxObject*)(void*)((DisposableWrapper)entity).UnmanagedObject, true);
       CppMembers.acef((AsdkHlrCollector*)GetImpObj(), cDbEntity);
       // Keeps this wrapper reachable until the native call returns, so the collector cannot
       // collect it while its pointer is in use.
@@ -28,7 +38,7 @@ namespace Seltevel.Hlr
 
     public unsafe void RemoveEntity(Teigha.DatabaseServices.Entity entity)
     {
-      AcDbEntity* cDbEntity = (AcDbEntity*)CppMembers.yci((OdRxObject*)(void*)((DisposableWrapper)entity).UnmanagedObject, true);
+      AcDbEntity* cDbEntity = (AcDbEntity*)Module1.yci((OdRxObject*)(void*)((DisposableWrapper)entity).UnmanagedObject, true);
       CppMembers.aced((AsdkHlrCollector*)GetImpObj(), cDbEntity);
       GC.KeepAlive(this);
     }

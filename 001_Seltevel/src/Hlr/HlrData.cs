@@ -32,7 +32,7 @@ namespace Seltevel.Hlr
         AcDbEntity* cDbEntity = null;
         if ((object)value != null)
         {
-          cDbEntity = (AcDbEntity*)CppMembers.yci((OdRxObject*)(void*)((DisposableWrapper)value).UnmanagedObject, true);
+          cDbEntity = (AcDbEntity*)Module1.yci((OdRxObject*)(void*)((DisposableWrapper)value).UnmanagedObject, true);
         }
         CppMembers.aces((AsdkHlrData*)GetImpObj(), cDbEntity);
         GC.KeepAlive(this);
@@ -52,7 +52,7 @@ namespace Seltevel.Hlr
         AcDbEntity* cDbEntity = null;
         if ((object)value != null)
         {
-          cDbEntity = (AcDbEntity*)CppMembers.yci((OdRxObject*)(void*)((DisposableWrapper)value).UnmanagedObject, true);
+          cDbEntity = (AcDbEntity*)Module1.yci((OdRxObject*)(void*)((DisposableWrapper)value).UnmanagedObject, true);
         }
         CppMembers.acep((AsdkHlrData*)GetImpObj(), cDbEntity);
         GC.KeepAlive(this);
@@ -133,7 +133,7 @@ namespace Seltevel.Hlr
         // class it got at construction.
         if ((object)value.TypeClass != null)
         {
-          AcRxClass* cRxClass = (AcRxClass*)CppMembers.yci((OdRxObject*)(void*)((DisposableWrapper)value.TypeClass).UnmanagedObject, true);
+          AcRxClass* cRxClass = (AcRxClass*)Module1.yci((OdRxObject*)(void*)((DisposableWrapper)value.TypeClass).UnmanagedObject, true);
           CppMembers.acej(apvalue, cRxClass);
         }
         CppMembers.aceh((AsdkHlrData*)GetImpObj(), apvalue);

@@ -21,12 +21,42 @@ namespace Seltevel.Hlr
 
     private HlrProgress m_progress;
 
+    public unsafe HlrEngine()
+      : base((IntPtr)CppMembers.HlrEngine_create(), true)
+    {
+    }
+
+    protected override unsafe void DeleteUnmanagedObject()
+    {
+      CppMembers.HlrEngine_delete(GetImpObj());
+    }
+
+    /// <summary>
+    /// Runs hidden-line removal on the collector's entities. While it runs, this engine's Progress
+    /// is the CurrentProgress that the native progress callbacks report to.
+    /// </summary>
+    public unsafe void Run(HlrCollector collector, HlrControl control)
+    {
+      mCurrentProgress = m_progress;
+      try
+      {
+        CppMembers.HlrEngine_run(GetImpObj(), (AsdkHlrCollector*)collector.GetImpObj(), (int)control,
+          &Module1.AcisCallback, &Module1.AhlCallback, &Module1.AcadCallback, &Module1.AbortCallback);
+      }
+      finally
+      {
+        mCurrentProgress = null;
+      }
+      GC.KeepAlive(collector);
+      GC.KeepAlive(this);
+    }
+
     public static unsafe void CleanHlrCache(Teigha.DatabaseServices.Entity entity, Teigha.DatabaseServices.Viewport viewPort)
     {
       // Both arguments must be non-null, since their UnmanagedObject is read without a check
       // before the native call.
-      AcDbEntity* larg = (AcDbEntity*)CppMembers.yci((OdRxObject*)(void*)((DisposableWrapper)entity).UnmanagedObject, true);
-      AcDbViewport* acDbViewport = (AcDbViewport*)CppMembers.yci((OdRxObject*)(void*)((DisposableWrapper)viewPort).UnmanagedObject, true);
+      AcDbEntity* larg = (AcDbEntity*)Module1.yci((OdRxObject*)(void*)((DisposableWrapper)entity).UnmanagedObject, true);
+      AcDbViewport* acDbViewport = (AcDbViewport*)Module1.yci((OdRxObject*)(void*)((DisposableWrapper)viewPort).UnmanagedObject, true);
       CppMembers.acex(larg, acDbViewport);
     }
 

@@ -35,85 +35,85 @@ namespace Seltevel.Ifc
     /// <summary>
     /// The flags corresponding to the following boolean properties
     /// </summary>
-    public unsafe ExportOptionType OptionFlags { get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_optionFlags_get(GetImpObj()); GC.KeepAlive(this); return (ExportOptionType)ret; } set { NativeMethods.BimApi_CyvivikIfcExportOptions_optionFlags_set(GetImpObj(), (uint)value); GC.KeepAlive(this); } }
+    public unsafe ExportOptionType OptionFlags { get { var ret = Module1.BimApi_CyvivikIfcExportOptions_optionFlags_get(GetImpObj()); GC.KeepAlive(this); return (ExportOptionType)ret; } set { Module1.BimApi_CyvivikIfcExportOptions_optionFlags_set(GetImpObj(), (uint)value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// The model view definition for the exported IFC file.
     /// </summary>
-    public unsafe ModelViewDefinitionType ModelViewDefinition { get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_viewDef_get(GetImpObj()); GC.KeepAlive(this); return (ModelViewDefinitionType)ret; } set { NativeMethods.BimApi_CyvivikIfcExportOptions_viewDef_set(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EModelViewDefType)value); GC.KeepAlive(this); } }
+    public unsafe ModelViewDefinitionType ModelViewDefinition { get { var ret = Module1.BimApi_CyvivikIfcExportOptions_viewDef_get(GetImpObj()); GC.KeepAlive(this); return (ModelViewDefinitionType)ret; } set { Module1.BimApi_CyvivikIfcExportOptions_viewDef_set(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EModelViewDefType)value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// Adds Base Quantities to exported elements.
     /// </summary>
-    public unsafe bool IsBaseQuantities { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities, value); GC.KeepAlive(this); } }
+    public unsafe bool IsBaseQuantities { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true allows elements that are on frozen or hidden layers to be exported.
     /// </summary>
-    public unsafe bool IsIncludeFrozenHidden { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer, value); GC.KeepAlive(this); } }
+    public unsafe bool IsIncludeFrozenHidden { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// Should an external reference be exploded before being exported.
     /// </summary>
-    public unsafe bool IsExplodeXrefs { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs, value); GC.KeepAlive(this); } }
+    public unsafe bool IsExplodeXrefs { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, multi-ply elements are exported as aggregated elements.
     /// </summary>
-    public unsafe bool IsAggregateMultiPly { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated, value); GC.KeepAlive(this); } }
+    public unsafe bool IsAggregateMultiPly { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, GUIDs are merged for blocks.
     /// </summary>
-    public unsafe bool IsMergeGuidForBlocks { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlock); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlock, value); GC.KeepAlive(this); } }
+    public unsafe bool IsMergeGuidForBlocks { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlock); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlock, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, GUIDs are merged for external references.
     /// </summary>
-    public unsafe bool IsMergeGuidForXrefs { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXref); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXref, value); GC.KeepAlive(this); } }
+    public unsafe bool IsMergeGuidForXrefs { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXref); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXref, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, B-splines are tesselated on export.
     /// </summary>
-    public unsafe bool IsTesselateBSplines { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.TesselateBSplines); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.TesselateBSplines, value); GC.KeepAlive(this); } }
+    public unsafe bool IsTesselateBSplines { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.TesselateBSplines); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.TesselateBSplines, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true exports swept solids as BRep.
     /// </summary>
-    public unsafe bool IsSweptSolidsAsBRep { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.SweptSolidsAsBRep); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.SweptSolidsAsBRep, value); GC.KeepAlive(this); } }
+    public unsafe bool IsSweptSolidsAsBRep { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.SweptSolidsAsBRep); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.SweptSolidsAsBRep, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If set the profile origin is set at the center of gravity.
     /// </summary>
-    public unsafe bool IsProfileCenterOfGravity { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.Profile); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.Profile, value); GC.KeepAlive(this); } }
+    public unsafe bool IsProfileCenterOfGravity { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.Profile); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.Profile, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, all visibility states are exported.
     /// </summary>
-    public unsafe bool IsAllVisibilityStates { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportAllVisibilityStates); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportAllVisibilityStates, value); GC.KeepAlive(this); } }
+    public unsafe bool IsAllVisibilityStates { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportAllVisibilityStates); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportAllVisibilityStates, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// Adds Base Quantities to exported elements.
     /// </summary>
     [ObsoleteAttribute("This property has been renamed to IsBaseQuantities.", false)]
-    public unsafe bool ExportBaseQuantities { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities, value); GC.KeepAlive(this); } }
+    public unsafe bool ExportBaseQuantities { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.BaseQuantities, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true allows elements that are on frozen or hidden layers to be exported.
     /// </summary>
     [ObsoleteAttribute("This property has been renamed to IsIncludeFrozenHidden.", false)]
-    public unsafe bool ExportElementsOnFrozenAndHiddenLayer { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer, value); GC.KeepAlive(this); } }
+    public unsafe bool ExportElementsOnFrozenAndHiddenLayer { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// Should an external reference be exploded before being exported.
     /// </summary>
     [ObsoleteAttribute("This property has been renamed to IsExplodeXrefs.", false)]
-    public unsafe bool ExplodeExternalReferences { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs, value); GC.KeepAlive(this); } }
+    public unsafe bool ExplodeExternalReferences { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExplodeXrefs, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, multi-ply elements are exported as aggregated elements.
     /// </summary>
     [ObsoleteAttribute("This property has been renamed to IsAggregateMultiPly.", false)]
-    public unsafe bool ExportMultiPlyElementsAsAggregated { [return: MarshalAs(UnmanagedType.U1)] get { var ret = NativeMethods.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { NativeMethods.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated, value); GC.KeepAlive(this); } }
+    public unsafe bool ExportMultiPlyElementsAsAggregated { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated, value); GC.KeepAlive(this); } }
   }
 }

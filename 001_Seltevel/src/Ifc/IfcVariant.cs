@@ -19,8 +19,8 @@ public sealed class IfcVariant : DisposableWrapper
         var pObj = GetImpObj();
         if (pObj != null)
         {
-            NativeMethods.IfcVariant_destroy(pObj);
-            NativeMethods.operatorDelete(pObj, 8);
+            Module1.IfcVariant_destroy(pObj);
+            Module1.operatorDelete(pObj, 8);
         }
     }
 
@@ -33,22 +33,22 @@ public sealed class IfcVariant : DisposableWrapper
     /// <summary>
     /// Returns the contained value as int
     /// </summary>
-    public unsafe int GetInt => NativeMethods.IfcVariant_GetInt(GetImpObj());
+    public unsafe int GetInt => Module1.IfcVariant_GetInt(GetImpObj());
 
     /// <summary>
     /// Returns the contained value as uint
     /// </summary>
-    public unsafe uint GetUInt => NativeMethods.IfcVariant_GetUInt(GetImpObj());
+    public unsafe uint GetUInt => Module1.IfcVariant_GetUInt(GetImpObj());
 
     /// <summary>
     /// Returns the contained value as bool
     /// </summary>
-    public unsafe bool GetBool => NativeMethods.IfcVariant_GetBool(GetImpObj());
+    public unsafe bool GetBool => Module1.IfcVariant_GetBool(GetImpObj());
 
     /// <summary>
     /// Returns the contained value as double
     /// </summary>
-    public unsafe double GetReal => NativeMethods.IfcVariant_GetReal(GetImpObj());
+    public unsafe double GetReal => Module1.IfcVariant_GetReal(GetImpObj());
 
     /// <summary>
     /// Returns the contained value as string
@@ -59,17 +59,17 @@ public sealed class IfcVariant : DisposableWrapper
         {
             // An 8-byte native block is allocated for the result. The native getter fills it in,
             // and the returned wrapper takes ownership of it.
-            var ifcPtr = (IfcApi.String*)NativeMethods.operatorNew(8);
+            var ifcPtr = (IfcApi.String*)Module1.operatorNew(8);
             IfcApi.String* ptr;
             try
             {
-                ptr = ifcPtr != null ? NativeMethods.IfcVariant_GetString(GetImpObj(), ifcPtr) : null;
+                ptr = ifcPtr != null ? Module1.IfcVariant_GetString(GetImpObj(), ifcPtr) : null;
             }
             catch
             {
                 // If the native getter throws, the block has not been handed to any wrapper yet,
                 // so it is freed here to avoid a leak.
-                NativeMethods.operatorDelete(ifcPtr, 8);
+                Module1.operatorDelete(ifcPtr, 8);
                 throw;
             }
             IntPtr impl = new IntPtr(ptr);
@@ -88,15 +88,15 @@ public sealed class IfcVariant : DisposableWrapper
         {
             // This follows the same allocate, fill, and wrap pattern as GetString, with the block
             // owned by the returned wrapper.
-            var ifcPtr = (IfcApi.Entity*)NativeMethods.operatorNew(8);
+            var ifcPtr = (IfcApi.Entity*)Module1.operatorNew(8);
             IfcApi.Entity* ptr;
             try
             {
-                ptr = ifcPtr != null ? NativeMethods.IfcVariant_GetEntity(GetImpObj(), ifcPtr) : null;
+                ptr = ifcPtr != null ? Module1.IfcVariant_GetEntity(GetImpObj(), ifcPtr) : null;
             }
             catch
             {
-                NativeMethods.operatorDelete(ifcPtr, 8);
+                Module1.operatorDelete(ifcPtr, 8);
                 throw;
             }
             IntPtr impl = new IntPtr(ptr);
@@ -112,15 +112,15 @@ public sealed class IfcVariant : DisposableWrapper
         get
         {
             // This follows the same allocate, fill, and wrap pattern, here for a logical value.
-            var ifcPtr = (IfcApi.Logical*)NativeMethods.operatorNew(8);
+            var ifcPtr = (IfcApi.Logical*)Module1.operatorNew(8);
             IfcApi.Logical* ptr;
             try
             {
-                ptr = ifcPtr != null ? NativeMethods.IfcVariant_GetLogical(GetImpObj(), ifcPtr) : null;
+                ptr = ifcPtr != null ? Module1.IfcVariant_GetLogical(GetImpObj(), ifcPtr) : null;
             }
             catch
             {
-                NativeMethods.operatorDelete(ifcPtr, 8);
+                Module1.operatorDelete(ifcPtr, 8);
                 throw;
             }
             IntPtr impl = new IntPtr(ptr);
@@ -136,15 +136,15 @@ public sealed class IfcVariant : DisposableWrapper
         get
         {
             // This follows the same allocate, fill, and wrap pattern, here for an enum value.
-            var ifcPtr = (IfcApi.EnumValue*)NativeMethods.operatorNew(8);
+            var ifcPtr = (IfcApi.EnumValue*)Module1.operatorNew(8);
             IfcApi.EnumValue* ptr;
             try
             {
-                ptr = ifcPtr != null ? NativeMethods.IfcVariant_GetEnum(GetImpObj(), ifcPtr) : null;
+                ptr = ifcPtr != null ? Module1.IfcVariant_GetEnum(GetImpObj(), ifcPtr) : null;
             }
             catch
             {
-                NativeMethods.operatorDelete(ifcPtr, 8);
+                Module1.operatorDelete(ifcPtr, 8);
                 throw;
             }
             IntPtr impl = new IntPtr(ptr);

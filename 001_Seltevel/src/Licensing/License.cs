@@ -4,7 +4,7 @@
  * call.
  */
 using System.Runtime.InteropServices;
-using SelteVel;
+using Seltevel;
 using Seltevel.Runtime;
 
 namespace Seltevel.Licensing
@@ -16,10 +16,10 @@ namespace Seltevel.Licensing
 		{
 			return licensedFeature switch
 			{
-				LicensedFeature.Standard => Main.Licensing_Module.isLicenseAvailable(SelteVel.LicensedFeature.Standard), 
-				LicensedFeature.Communicator => Main.Licensing_Module.isLicenseAvailable(SelteVel.LicensedFeature.Communicator), 
-				LicensedFeature.Bim => Main.Licensing_Module.isLicenseAvailable(SelteVel.LicensedFeature.Bim), 
-				LicensedFeature.Mechanical => Main.Licensing_Module.isLicenseAvailable(SelteVel.LicensedFeature.Mechanical), 
+				LicensedFeature.Standard => Main.Licensing_Module.isLicenseAvailable(Seltevel.LicensedFeature.Standard), 
+				LicensedFeature.Communicator => Main.Licensing_Module.isLicenseAvailable(Seltevel.LicensedFeature.Communicator), 
+				LicensedFeature.Bim => Main.Licensing_Module.isLicenseAvailable(Seltevel.LicensedFeature.Bim), 
+				LicensedFeature.Mechanical => Main.Licensing_Module.isLicenseAvailable(Seltevel.LicensedFeature.Mechanical), 
 				_ => false, 
 			};
 		}

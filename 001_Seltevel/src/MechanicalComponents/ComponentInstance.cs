@@ -33,9 +33,9 @@ namespace Seltevel.MechanicalComponents
 			{
 				// Only the Standard feature is checked; without it, the error status eNotLicensed
 				// is passed to CheckErrStat.
-				if (!Main.Licensing_Module.isLicenseAvailable(SelteVel.LicensedFeature.Standard))
+				if (!Main.Licensing_Module.isLicenseAvailable(Seltevel.LicensedFeature.Standard))
 				{
-					CyvivikInterop.CheckErrStat(ErrorStatus.eNotLicensed);
+					CyvivikInterop.CheckErrStat(Acad.ErrorStatus.eNotLicensed);
 				}
 				GC.KeepAlive(this);
 				constructed = true;

@@ -17,9 +17,9 @@ namespace Seltevel.MechanicalComponents
         {
             // Any native status other than eOk is mapped to a managed error status and thrown.
             // This means the method returns only OK.
-            var status = Acad.acdbInitComponentsClasses();
+            var status = Module1.acdbInitComponentsClasses();
             if (status != Acad.ErrorStatus.eOk)
-                Interop.ThrowExceptionForErrorStatus((int)Acad.fromCyvivikErrorStatus(status));
+                Interop.ThrowExceptionForErrorStatus((int)Module1.fromCyvivikErrorStatus(status));
             return ErrorStatus.OK;
         }
         /// <summary>
@@ -30,9 +30,9 @@ namespace Seltevel.MechanicalComponents
         public static ErrorStatus UninitComponentsClasses()
         {
             // This follows the same error rule as InitComponentsClasses.
-            var status = Acad.acdbUninitComponentsClasses();
+            var status = Module1.acdbUninitComponentsClasses();
             if (status != Acad.ErrorStatus.eOk)
-                Interop.ThrowExceptionForErrorStatus((int)Acad.fromCyvivikErrorStatus(status));
+                Interop.ThrowExceptionForErrorStatus((int)Module1.fromCyvivikErrorStatus(status));
             return ErrorStatus.OK;
         }
     }

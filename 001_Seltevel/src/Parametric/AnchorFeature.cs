@@ -26,7 +26,7 @@ namespace Seltevel.Parametric
 		//
 		unsafe internal CyvivikDbParametric.AnchorFeatureImp* GetImpObj()
 		{
-			var ret = CyvivikDbParametric.Module1.adou((CyvivikDbParametric.CyvivikDbAnchorFeature*)CyvivikDbParametric.Module1.yci((OdRxObject*)this.UnmanagedObject.ToPointer(), true));
+			var ret = Module1.adou((CyvivikDbParametric.CyvivikDbAnchorFeature*)Module1.yci((OdRxObject*)this.UnmanagedObject.ToPointer(), true));
 			// Keeps this wrapper from being collected until the native calls above have returned.
 			System.GC.KeepAlive(this);
 			return ret;

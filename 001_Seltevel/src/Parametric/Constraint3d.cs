@@ -24,7 +24,7 @@ namespace Seltevel.Parametric
         protected sealed unsafe override void DeleteUnmanagedObject()
         {
             nint unmanagedObject = UnmanagedObject;
-            NativeConstraint3dHandle* ptr = (NativeConstraint3dHandle*)unmanagedObject.ToPointer();
+            NativeConstraint3dHandle* ptr = (NativeConstraint3dHandle*)((IntPtr)unmanagedObject).ToPointer();
             if (ptr != null)
             {
                 Module1.ysl((NativeConstraint3dHandle*)ptr);
@@ -38,7 +38,7 @@ namespace Seltevel.Parametric
             nint unmanagedObject = UnmanagedObject;
             // The pointer is read while the wrapper is kept alive. Its lifetime is tied to the
             // handle, not to the caller.
-            AcConstraint* result = Module1.ysk((NativeConstraint3dHandle*)unmanagedObject.ToPointer());
+            AcConstraint* result = Module1.ysk((NativeConstraint3dHandle*)((IntPtr)unmanagedObject).ToPointer());
             GC.KeepAlive(this);
             return result;
         }

@@ -20,7 +20,7 @@ namespace Seltevel.Parametric
         protected sealed unsafe override void DeleteUnmanagedObject()
         {
             nint unmanagedObject = UnmanagedObject;
-            NativeConstraintsGroup3dHandle* ptr = (NativeConstraintsGroup3dHandle*)unmanagedObject.ToPointer();
+            NativeConstraintsGroup3dHandle* ptr = (NativeConstraintsGroup3dHandle*)((IntPtr)unmanagedObject).ToPointer();
             // A null handle is skipped; otherwise the release call must come before the delete
             // because it works on the block that delete frees.
             if (ptr != null)
@@ -82,7 +82,7 @@ namespace Seltevel.Parametric
             nint unmanagedObject = UnmanagedObject;
             // The pointer is read while this wrapper is kept reachable. It belongs to the handle
             // and stops being valid once the handle is released.
-            AcConstraintsGroup* result = Module1.yta((NativeConstraintsGroup3dHandle*)unmanagedObject.ToPointer());
+            AcConstraintsGroup* result = Module1.yta((NativeConstraintsGroup3dHandle*)((IntPtr)unmanagedObject).ToPointer());
             GC.KeepAlive(this);
             return result;
         }

@@ -17,7 +17,7 @@ namespace Seltevel.Parametric
         protected sealed unsafe override void DeleteUnmanagedObject()
         {
             nint unmanagedObject = UnmanagedObject;
-            NativeDesignTableConfigurationEntryHandle* ptr = (NativeDesignTableConfigurationEntryHandle*)unmanagedObject.ToPointer();
+            NativeDesignTableConfigurationEntryHandle* ptr = (NativeDesignTableConfigurationEntryHandle*)((IntPtr)unmanagedObject).ToPointer();
             // Skipping null makes disposal of an empty wrapper a no-op apart from the keep-alive.
             if (ptr != null)
             {

@@ -17,7 +17,7 @@ namespace Seltevel.Parametric
         protected sealed unsafe override void DeleteUnmanagedObject()
         {
             nint unmanagedObject = UnmanagedObject;
-            NativeDesignTableHandle* ptr = (NativeDesignTableHandle*)unmanagedObject.ToPointer();
+            NativeDesignTableHandle* ptr = (NativeDesignTableHandle*)((IntPtr)unmanagedObject).ToPointer();
             // A null handle means no native object was attached, so only the keep-alive runs.
             if (ptr != null)
             {

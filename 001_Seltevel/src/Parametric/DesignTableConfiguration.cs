@@ -17,7 +17,7 @@ namespace Seltevel.Parametric
         protected sealed unsafe override void DeleteUnmanagedObject()
         {
             nint unmanagedObject = UnmanagedObject;
-            NativeDesignTableConfigurationHandle* ptr = (NativeDesignTableConfigurationHandle*)unmanagedObject.ToPointer();
+            NativeDesignTableConfigurationHandle* ptr = (NativeDesignTableConfigurationHandle*)((IntPtr)unmanagedObject).ToPointer();
             if (ptr != null)
             {
                 // The release comes first because it works on the block that the next line

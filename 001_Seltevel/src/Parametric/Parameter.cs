@@ -19,7 +19,7 @@ namespace Seltevel.Parametric
         protected sealed unsafe override void DeleteUnmanagedObject()
         {
             nint unmanagedObject = UnmanagedObject;
-            NativeParameterHandle* ptr = (NativeParameterHandle*)unmanagedObject.ToPointer();
+            NativeParameterHandle* ptr = (NativeParameterHandle*)((IntPtr)unmanagedObject).ToPointer();
             // Null handles are skipped, so disposing a wrapper that never held a native object is
             // harmless.
             if (ptr != null)
@@ -33,7 +33,7 @@ namespace Seltevel.Parametric
         internal unsafe AcVariable* GetImpObj()
         {
             nint unmanagedObject = UnmanagedObject;
-            AcVariable* result = Module1.yuo((NativeParameterHandle*)unmanagedObject.ToPointer());
+            AcVariable* result = Module1.yuo((NativeParameterHandle*)((IntPtr)unmanagedObject).ToPointer());
             GC.KeepAlive(this);
             return result;
         }

@@ -27,7 +27,7 @@ namespace Seltevel.Quad
                 // A shared static field is set here, so every new instance overwrites the
                 // singleton pointer. If the call fails, the half-built wrapper is disposed before
                 // the exception is rethrown.
-                p_QuadReactorManager = Acad.acedQuadReactorManager();
+                p_QuadReactorManager = Module1.acedQuadReactorManager();
             }
             catch
             {

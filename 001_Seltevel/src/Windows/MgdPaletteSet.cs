@@ -15,6 +15,7 @@ using Teigha.Runtime;
 using Seltevel.ApplicationServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace Seltevel.Windows
 {

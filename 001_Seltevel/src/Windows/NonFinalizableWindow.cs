@@ -9,7 +9,7 @@ namespace Seltevel.Windows
   // NonFinalizableWindow is a Window wrapper whose finalization is
   // suppressed; it is released through Dispose(bool).
 
-  internal class NonFinalizableWindow : Teigha.Windows.Window
+  internal class NonFinalizableWindow : Window
   {
     /// <summary>
     /// The base constructor already owns the native handle, so if suppressing finalization throws,

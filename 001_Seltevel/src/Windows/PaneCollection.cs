@@ -43,6 +43,10 @@ namespace Seltevel.Windows
     // Dummy setter that always throws InvalidOperationException.
     public int Count
     {
+      get
+      {
+        return getCount();
+      }
       set
       {
         throw new InvalidOperationException();
@@ -411,6 +415,10 @@ namespace Seltevel.Windows
     #region IList Property
     object System.Collections.IList.this[int index]
     {
+      get
+      {
+        return this[index];
+      }
       set
       {
         if (value == null)

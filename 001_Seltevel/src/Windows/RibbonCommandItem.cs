@@ -2,7 +2,7 @@ using System;
 using Teigha.Runtime;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
-using static RibbonNative;
+using static Module1;
 
 namespace Seltevel.Windows
 {

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Windows.Interop;
 using System.Windows;
-using static RibbonNative;
+using static Module1;
 
 namespace Seltevel.Windows
 {

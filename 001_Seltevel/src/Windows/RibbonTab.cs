@@ -4,7 +4,7 @@ using Teigha.Runtime;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using static RibbonNative;
+using static Module1;
 
 namespace Seltevel.Windows
 {
@@ -226,7 +226,7 @@ namespace Seltevel.Windows
     /// Maps a native property notice to a managed name; only title and name changes are forwarded,
     /// others are dropped.
     /// </summary>
-    internal unsafe void NotifyPropertyChanged (RibbonPropertyArgs* args)
+    internal unsafe void NotifyPropertyChanged (AcRibbonUtils.RibbonPropertyArgs* args)
     {
       if(AcRibbonUtils_Get_RibbonProperty (args) == AcRibbonUtils.RibbonProperty.RP_TAB_TITLE)
       {

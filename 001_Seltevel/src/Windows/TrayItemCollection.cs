@@ -41,6 +41,10 @@ namespace Seltevel.Windows
     // Dummy setter that always throws InvalidOperationException.
     public int Count
     {
+      get
+      {
+        return getCount();
+      }
       set
       {
         throw new InvalidOperationException();
@@ -290,7 +294,7 @@ namespace Seltevel.Windows
     //********************************************************************
     public unsafe IEnumerator GetEnumerator()
     {
-      return new StatusBarEnumeratorImpl(m_statusbarImpl, false);
+      return new StatusBarEnumeratorImpl(m_statusbarImpl, true);
     }
 
     // Copies the items of the collection to the Array
@@ -409,6 +413,10 @@ namespace Seltevel.Windows
     #region IList Property
     object System.Collections.IList.this[int index]
     {
+      get
+      {
+        return this[index];
+      }
       set
       {
         if (value == null)

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Runtime;
 using System.Drawing.Imaging;
 using System.Windows;
+using Teigha.Core;
+using static Module1;
 
 namespace Seltevel.Windows
 {
@@ -59,7 +61,7 @@ namespace Seltevel.Windows
         public static unsafe System.Windows.Vector GetDeviceIndependentScale(IntPtr hWnd)
         {
             System.Windows.Vector ret = new System.Windows.Vector(1.0, 1.0);
-            HWND__* phWnd = (HWND__*)hWnd.ToPointer();
+            Teigha.Core.HWND__* phWnd = (Teigha.Core.HWND__*)hWnd.ToPointer();
             HDC__* hDC = GetWindowDC(phWnd);
             if (hDC!=null)
             {
@@ -97,6 +99,22 @@ namespace Seltevel.Windows
 
         public virtual unsafe System.Windows.Point DeviceIndependentLocation
         {
+            get
+            {
+                AcUi.CWnd* pUnmanagedObject = this.GetWnd();
+                if (pUnmanagedObject == null)
+                {
+                    throw new System.NullReferenceException("Window handle is null");
+                }
+                tagRECT rect;
+                pUnmanagedObject->GetWindowRect(&rect);
+                Seltevel.ApplicationServices.Core.POINT location;
+                location.x = rect.left;
+                location.y = rect.top;
+                System.Windows.Point result = Seltevel.ApplicationServices.Core.Application.ConvertToDeviceIndependentCoords(location);
+                GC.KeepAlive(this);
+                return result;
+            }
             set
             {
                 AcUi.CWnd* pUnmanagedObject = this.GetWnd();
@@ -119,6 +137,22 @@ namespace Seltevel.Windows
 
         public virtual unsafe System.Windows.Size DeviceIndependentSize
         {
+            get
+            {
+                AcUi.CWnd* pUnmanagedObject = this.GetWnd();
+                if (pUnmanagedObject == null)
+                {
+                    throw new System.NullReferenceException("Window handle is null");
+                }
+                tagRECT rect;
+                pUnmanagedObject->GetWindowRect(&rect);
+                Seltevel.ApplicationServices.Core.POINT size;
+                size.x = rect.right - rect.left;
+                size.y = rect.bottom - rect.top;
+                System.Windows.Point result = Seltevel.ApplicationServices.Core.Application.ConvertToDeviceIndependentCoords(size);
+                GC.KeepAlive(this);
+                return new System.Windows.Size(result.X, result.Y);
+            }
             set
             {
                 AcUi.CWnd* pUnmanagedObject = this.GetWnd();
@@ -138,6 +172,17 @@ namespace Seltevel.Windows
 
         public virtual unsafe bool Visible
         {
+            get
+            {
+                AcUi.CWnd* pUnmanagedObject = this.GetWnd();
+                if (pUnmanagedObject == null)
+                {
+                    throw new System.NullReferenceException("Window handle is null");
+                }
+                bool result = pUnmanagedObject->IsWindowVisible() != 0;
+                GC.KeepAlive(this);
+                return result;
+            }
             set
             {
                 AcUi.CWnd* pUnmanagedObject = this.GetWnd();

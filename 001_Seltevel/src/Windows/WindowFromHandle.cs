@@ -47,10 +47,10 @@ namespace Seltevel.Windows
     /// Maps the stored HWND to its CWnd each time rather than caching it, so the result follows the
     /// current native handle.
     /// </summary>
-    unsafe private protected override CWnd* GetWnd()
+    unsafe private protected override AcUi.CWnd* GetWnd()
     {
       IntPtr unmanagedObject = (IntPtr)UnmanagedObject;
-      Teigha.Runtime.CWnd* cwnd = Teigha.Runtime.Module1.yhm((Teigha.Core.HWND__*)unmanagedObject.ToPointer());
+      AcUi.CWnd* cwnd = Module1.yhm((HWND__*)unmanagedObject.ToPointer());
       // Keeps this wrapper alive until the native lookup has used the handle taken from
       // UnmanagedObject.
       GC.KeepAlive(this);

@@ -77,7 +77,7 @@ public unsafe bool IsEnabled
         // GC.KeepAlive(this) after the native call keeps the wrapper reachable until the call
         // returns. Without it the finalizer could run DeleteUnmanagedObject while native code
         // still uses the pointer.
-        bool ret = NativeMethods.ConstraintIsEnabled(GetImpObj());
+        bool ret = Module1.ConstraintIsEnabled(GetImpObj());
         global::System.GC.KeepAlive(this);
         return ret;
         }
@@ -86,7 +86,7 @@ public unsafe bool IsEnabled
         {
         // CheckErrStat turns a failing native status into an exception, so a rejected value never
         // fails silently.
-        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(NativeMethods.ConstraintSetEnabled(GetImpObj(), (bool)(value)));
+        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(Module1.ConstraintSetEnabled(GetImpObj(), (bool)(value)));
         global::System.GC.KeepAlive(this);
         }
     }
@@ -96,7 +96,7 @@ public unsafe DirectionsTypes Directions
         {
         // The managed enum is cast straight to the native one, so both must keep the same numeric
         // values. Renumbering DirectionsTypes changes what the native side receives.
-        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(NativeMethods.ConstraintSetDirections(GetImpObj(), (global::AcConstraint.Directions)value));
+        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(Module1.ConstraintSetDirections(GetImpObj(), (global::AcConstraint.Directions)value));
         global::System.GC.KeepAlive(this);
         }
     }
@@ -106,7 +106,7 @@ public unsafe DirectionsTypes Directions
 /// </summary>
 public unsafe void set_Measurement(uint A_0, MeasurementMode A_1)
     {
-    global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(NativeMethods.ConstraintSetMeasurement(GetImpObj(), (global::AcConstraint.MeasurementMode)A_1, A_0));
+    global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(Module1.ConstraintSetMeasurement(GetImpObj(), (global::AcConstraint.MeasurementMode)A_1, A_0));
     global::System.GC.KeepAlive(this);
     }
 /// <summary>
@@ -118,7 +118,7 @@ public unsafe PlacementTypes this[uint A_0]
     {
     set
         {
-        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(NativeMethods.ConstraintSetPlacement(GetImpObj(), (global::AcConstraint.Placement)value, (uint)A_0));
+        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(Module1.ConstraintSetPlacement(GetImpObj(), (global::AcConstraint.Placement)value, (uint)A_0));
         global::System.GC.KeepAlive(this);
         }
     }
@@ -134,8 +134,8 @@ protected sealed override unsafe void DeleteUnmanagedObject()
         {
         // The native object is destroyed before its memory is released. Swapping these two calls
         // would run the destructor on freed memory.
-        NativeMethods.DestroyGeometricalConstraint3d((OdGeometricalConstraint3d*)_unmngObj);
-        NativeMethods.Delete(_unmngObj, 16);
+        Module1.DestroyGeometricalConstraint3d((OdGeometricalConstraint3d*)_unmngObj);
+        Module1.delete(_unmngObj, 16);
         }
 
     global::System.GC.KeepAlive(this);
@@ -144,7 +144,7 @@ internal virtual unsafe AcConstraint* GetImpObj()
     {
     // Converts the owned pointer into the interface pointer that every NativeMethods constraint
     // call expects. It is fetched again on each call and never cached.
-    AcConstraint* __mcret = NativeMethods.GetConstraint((OdGeometricalConstraint3d*)this.UnmanagedObject.ToPointer());
+    AcConstraint* __mcret = Module1.GetConstraint((OdGeometricalConstraint3d*)this.UnmanagedObject.ToPointer());
     global::System.GC.KeepAlive(this);
     return __mcret;
     }
@@ -161,15 +161,15 @@ protected sealed override unsafe void DeleteUnmanagedObject()
 
     if (_unmngObj != null)
         {
-        NativeMethods.DestroyConstraintsGroup3d((ConstraintsGroup3d*)_unmngObj);
-        NativeMethods.Delete(_unmngObj, 16);
+        Module1.DestroyConstraintsGroup3d((ConstraintsGroup3d*)_unmngObj);
+        Module1.delete(_unmngObj, 16);
         }
 
     global::System.GC.KeepAlive(this);
     }
 internal virtual unsafe AcConstraintsGroup* GetImpObj()
     {
-    AcConstraintsGroup* __mcret = NativeMethods.GetConstraintsGroup((ConstraintsGroup3d*)this.UnmanagedObject.ToPointer());
+    AcConstraintsGroup* __mcret = Module1.GetConstraintsGroup((ConstraintsGroup3d*)this.UnmanagedObject.ToPointer());
     global::System.GC.KeepAlive(this);
     return __mcret;
     }
@@ -234,13 +234,13 @@ public unsafe ExposeMode ExposeMode
         {
         // This cast and the reverse one in the setter require ExposeMode to match the native enum
         // value for value.
-        global::AcVariable.ExposeMode ret = NativeMethods.VariableGetExposeMode(GetImpObj());
+        global::AcVariable.ExposeMode ret = Module1.VariableGetExposeMode(GetImpObj());
         global::System.GC.KeepAlive(this);
         return (ExposeMode)ret;
         }
     set
         {
-        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(NativeMethods.VariableSetExposeMode(GetImpObj(), (global::AcVariable.ExposeMode)value));
+        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(Module1.VariableSetExposeMode(GetImpObj(), (global::AcVariable.ExposeMode)value));
         global::System.GC.KeepAlive(this);
         }
     }
@@ -250,13 +250,13 @@ public unsafe GeometryDrivenMode GeometryDrivenMode
         {
         // GeometryDrivenMode values must stay numerically equal to the native EGdMode values for
         // these casts.
-        global::AcVariable.EGdMode ret = NativeMethods.VariableGetGeometryDrivenMode(GetImpObj());
+        global::AcVariable.EGdMode ret = Module1.VariableGetGeometryDrivenMode(GetImpObj());
         global::System.GC.KeepAlive(this);
         return (GeometryDrivenMode)ret;
         }
     set
         {
-        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(NativeMethods.VariableSetGeometryDrivenMode(GetImpObj(), (global::AcVariable.EGdMode)value));
+        global::Seltevel.Runtime.CyvivikInterop.CheckErrStat(Module1.VariableSetGeometryDrivenMode(GetImpObj(), (global::AcVariable.EGdMode)value));
         global::System.GC.KeepAlive(this);
         }
     }
@@ -266,15 +266,15 @@ protected sealed override unsafe void DeleteUnmanagedObject()
 
     if (_unmngObj != null)
         {
-        NativeMethods.DestroyAssocVariable((OdAssocVariable*)_unmngObj);
-        NativeMethods.Delete(_unmngObj, 16);
+        Module1.DestroyAssocVariable((OdAssocVariable*)_unmngObj);
+        Module1.delete(_unmngObj, 16);
         }
 
     global::System.GC.KeepAlive(this);
     }
 internal virtual unsafe AcVariable* GetImpObj()
     {
-    AcVariable* __mcret = NativeMethods.GetVariable((OdAssocVariable*)this.UnmanagedObject.ToPointer());
+    AcVariable* __mcret = Module1.GetVariable((OdAssocVariable*)this.UnmanagedObject.ToPointer());
     global::System.GC.KeepAlive(this);
     return __mcret;
     }
@@ -287,8 +287,8 @@ protected sealed override unsafe void DeleteUnmanagedObject()
 
     if (_unmngObj != null)
         {
-        NativeMethods.DestroyLookupConfig((OdLookupConfig*)_unmngObj);
-        NativeMethods.Delete(_unmngObj, 16);
+        Module1.DestroyLookupConfig((OdLookupConfig*)_unmngObj);
+        Module1.delete(_unmngObj, 16);
         }
 
     global::System.GC.KeepAlive(this);
@@ -302,8 +302,8 @@ protected sealed override unsafe void DeleteUnmanagedObject()
 
     if (_unmngObj != null)
         {
-        NativeMethods.DestroyLookupTable((OdLookupTable*)_unmngObj);
-        NativeMethods.Delete(_unmngObj, 16);
+        Module1.DestroyLookupTable((OdLookupTable*)_unmngObj);
+        Module1.delete(_unmngObj, 16);
         }
 
     global::System.GC.KeepAlive(this);
@@ -317,8 +317,8 @@ protected sealed override unsafe void DeleteUnmanagedObject()
 
     if (_unmngObj != null)
         {
-        NativeMethods.DestroyLookupConfigEntry((OdLookupConfigEntry*)_unmngObj);
-        NativeMethods.Delete(_unmngObj, 16);
+        Module1.DestroyLookupConfigEntry((OdLookupConfigEntry*)_unmngObj);
+        Module1.delete(_unmngObj, 16);
         }
 
     global::System.GC.KeepAlive(this);

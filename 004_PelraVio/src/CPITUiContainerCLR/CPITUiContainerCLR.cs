@@ -177,7 +177,7 @@ namespace CPITUiContainerCLR
 						return;
 					}
 					Rectangle clientRect = m_host.ClientRectangle;
-					Module1.SetWindowPos(ptr, 0L, 0, 0, clientRect.Width, clientRect.Height, 20u);
+					Module1.SetWindowPos(ptr, null, 0, 0, clientRect.Width, clientRect.Height, 20u);
 					GC.KeepAlive(this);
 				}
 			}

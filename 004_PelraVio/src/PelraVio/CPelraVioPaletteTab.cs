@@ -18,6 +18,8 @@ using System.Windows.Forms;
 
 namespace PelraVio
 {
+	using NMarshalledTypes;
+
 	internal partial class CPelraVioPaletteTab : UserControl
 	{
 		private gbsPropertyGrid m_gbsGrid;

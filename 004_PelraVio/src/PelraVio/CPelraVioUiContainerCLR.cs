@@ -9,6 +9,8 @@ using NMarshalledTypes;
 
 namespace PelraVio
 {
+    using NMarshalledTypes;
+
     internal class CPelraVioUiContainerCLR : CPITUiContainerCLR.CPITUiContainerCLR
     {
         private CPelraVioPaletteTab m_SolarPaletteTab;

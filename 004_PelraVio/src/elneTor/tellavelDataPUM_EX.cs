@@ -1,6 +1,6 @@
 namespace elneTor
 {
-	internal class tellavelDataPUM_EX
+	internal class gbsDataPUM_EX
 	{
 		public enumYesNo _DPP_WAHL;
 
@@ -26,7 +26,7 @@ namespace elneTor
 
 		public double _MASS;
 
-		public tellavelDataPUM_EX()
+		public gbsDataPUM_EX()
 		{
 			_DPP_WAHL = enumYesNo.No;
 			_DPP_BER = 0.0;

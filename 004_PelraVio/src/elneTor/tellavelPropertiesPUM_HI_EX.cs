@@ -1,10 +1,10 @@
 namespace elneTor
 {
-	internal class tellavelPropertiesPUM_HI_EX : tellavelPropertiesPUM_HI
+	internal class gbsPropertiesPUM_HI_EX : gbsPropertiesPUM_HI
 	{
 		private double mass;
 
-		public tellavelPropertiesPUM_HI_EX(tellavelDataPUM_EX data)
+		public gbsPropertiesPUM_HI_EX(gbsDataPUM_EX data)
 		{
 			mass = 0.0;
 			OK = false;
@@ -21,7 +21,7 @@ namespace elneTor
 				base.Qdp = data._QDP;
 				base.Dpp_wahl = data._DPP_WAHL;
 				PathStamm = _safeAssign(data.path);
-				Type = tellavelPropertyType.ventilator;
+				Type = gbsPropertyType.ventilator;
 				VentType = elneTor.VentType.ax_lw;
 				OK = true;
 			}

@@ -12,6 +12,11 @@ namespace Seltevel.SheetMetal.Operations
     /// </summary>
     public class AssemblyExport : DisposableWrapper
     {
+        public unsafe AssemblyExport()
+            : base((IntPtr)Module1.ConstructAssemblyExport((CyvivikAssemblyExportImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         /// <summary>
         /// Flags: values combine bitwise. All = 0xF sets all four bits; Default = 3 is
         /// NonSheetMetalSolids | StandardPartComponentSolids.

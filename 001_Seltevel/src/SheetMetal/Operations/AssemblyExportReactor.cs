@@ -255,6 +255,24 @@ namespace Seltevel.SheetMetal.Operations
             return (CyvivikAssemblyExportReactorImp*)value;
         }
 
+        internal unsafe Acad.ErrorStatus FireGetBendTablePath(AcDbObjectId* id, AcDbObjectId* temporaryComponentId, AcDbObjectId* originalSolidId, AcDbObjectId* temporarySolidId, AcString* bendTablePath)
+        {
+            ObjectId value = new ObjectId(new IntPtr((void*)Module1.ykg(temporarySolidId)));
+            ObjectId value2 = new ObjectId(new IntPtr((void*)Module1.ykg(originalSolidId)));
+            ObjectId value3 = new ObjectId(new IntPtr((void*)Module1.ykg(temporaryComponentId)));
+            ObjectId value4 = new ObjectId(new IntPtr((void*)Module1.ykg(id)));
+            string path = this.raise_GetBendTablePathEvent(value4, value3, value2, value);
+            if (path != null)
+            {
+                fixed (char* text = path)
+                {
+                    Module1.AssignAcString(bendTablePath, text);
+                }
+            }
+            GC.KeepAlive(this);
+            return Acad.ErrorStatus.eOk;
+        }
+
         internal unsafe Acad.ErrorStatus FireGetUnfoldAppearance(AcDbObjectId* id, AcDbObjectId* temporaryComponentId, AcDbObjectId* originalSolidId, AcDbObjectId* temporarySolidId, CyvivikIUnfoldAppearance* unfoldAppearance)
         {
             // Ids are built in reverse parameter order but raised as id, temporaryComponentId,

@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class BendCreator : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe BendCreator()
+			: base((IntPtr)Module1.InitBendCreator((CyvivikBendCreatorImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		/// <summary>
 		/// Gets whether this operation has no results.
 		/// </summary>
@@ -36,7 +41,7 @@ namespace Seltevel.SheetMetal.Operations
 				CyvivikBendCreatorImp* pimp = GetImpObj();
 				// The managed collection is converted to a native object id array before being
 				// handed to the native setter.
-				NativeBlockPointer* flanges = NativeModule.ToAcDbObjectIdArray(value);
+				NativeBlockPointer* flanges = Module1.ToAcDbObjectIdArray(value);
 				// A failing native status is turned into an exception, so a rejected value leaves
 				// no silent partial state on this side.
 				CyvivikInterop.CheckErrStat(CyvivikBendCreatorImp.SetFlangesWrap(pimp, flanges));
@@ -51,7 +56,7 @@ namespace Seltevel.SheetMetal.Operations
 			set
 			{
 				CyvivikBendCreatorImp* pimp = GetImpObj();
-				NativeBlockPointer* junctions = NativeModule.ToAcDbObjectIdArray(value);
+				NativeBlockPointer* junctions = Module1.ToAcDbObjectIdArray(value);
 				CyvivikInterop.CheckErrStat(CyvivikBendCreatorImp.SetJunctionsWrap(pimp, junctions));
 				GC.KeepAlive(this);
 			}
@@ -86,7 +91,7 @@ namespace Seltevel.SheetMetal.Operations
 				// reversing the order would destroy freed memory.
 				CyvivikBendCreatorImp.DestroyWrap(impObj);
 				// The size must match the size the implementation object was allocated with.
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

@@ -11,6 +11,11 @@ using Teigha.Runtime;
 namespace Seltevel.SheetMetal.Operations
 {
     public class Converter : DisposableWrapper {
+        public unsafe Converter()
+            : base((IntPtr)Module1.ConstructConverter((CyvivikConverterImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         /// <summary>
         /// Each member ends with GC.KeepAlive(this), so the wrapper stays reachable until the
         /// native call returns; otherwise the finalizer could free the native object while the

@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class Delete : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe Delete()
+			: base((IntPtr)Module1.InitDeleteOperation((CyvivikDeleteImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		/// <summary>
 		/// Gets whether the operation has no results.
 		/// </summary>
@@ -31,7 +36,7 @@ namespace Seltevel.SheetMetal.Operations
 			set
 			{
 				CyvivikDeleteImp* pimp = GetImpObj();
-				NativeBlockPointer* features = NativeModule.ToAcDbObjectIdArray(value);
+				NativeBlockPointer* features = Module1.ToAcDbObjectIdArray(value);
 				// Setting the features is write-only; the ids are converted to a native array
 				// before the call.
 				CyvivikInterop.CheckErrStat(CyvivikDeleteImp.SetFeaturesWrap(pimp, features));
@@ -49,7 +54,7 @@ namespace Seltevel.SheetMetal.Operations
 				// Destroy runs before the 16-byte block is freed; a null pointer means there is
 				// nothing to release.
 				CyvivikDeleteImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

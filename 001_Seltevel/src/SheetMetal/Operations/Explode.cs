@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
   /// </summary>
   public class Explode : DisposableWrapper
   {
+    public unsafe Explode()
+      : base((IntPtr)Module1.ConstructExplode((CyvivikExplodeImp*)Module1.@new(16ul)), true)
+    {
+    }
+
     public unsafe bool IsNull
     {
       get

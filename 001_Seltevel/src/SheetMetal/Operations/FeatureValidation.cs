@@ -11,6 +11,11 @@ namespace Seltevel.SheetMetal.Operations
     /// </summary>
     public class FeatureValidation : DisposableWrapper
     {
+        public unsafe FeatureValidation()
+            : base((IntPtr)Module1.ConstructFeatureValidation((CyvivikFeatureValidationImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         public enum ErrorMode
         {
             StopOnFirstError,

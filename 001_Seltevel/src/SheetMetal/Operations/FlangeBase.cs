@@ -9,6 +9,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class FlangeBase : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe FlangeBase()
+			: base((IntPtr)Module1.InitFlangeBase((CyvivikFlangeBaseImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		/// <summary>Enumaration that describes direction where flange will be applied for a given path.
 		/// </summary>
 		public enum FlangeDirection
@@ -98,7 +103,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// Destroy, then free the 16-byte block; skipped when the pointer is already null.
 				CyvivikFlangeBaseImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

@@ -11,6 +11,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class FlangeBend : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe FlangeBend()
+			: base((IntPtr)Module1.InitFlangeBend((CyvivikFlangeBendImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		/// <summary>
 		/// Writes the operation result into the given solid, converted to its native form; a
 		/// failing status throws.
@@ -18,7 +23,7 @@ namespace Seltevel.SheetMetal.Operations
 		public unsafe void ApplyResult(Solid3d solid)
 		{
 			CyvivikFlangeBendImp* pimp = GetImpObj();
-			AcDb3dSolid* solidn = NativeModule.ToAcDb3dSolid(solid);
+			AcDb3dSolid* solidn = Module1.ToAcDb3dSolid(solid);
 			CyvivikInterop.CheckErrStat(CyvivikFlangeBendImp.ApplyResultWrap(pimp, solidn));
 			GC.KeepAlive(this);
 		}
@@ -29,7 +34,7 @@ namespace Seltevel.SheetMetal.Operations
 		public unsafe void ApplyFeatures(Solid3d solid)
 		{
 			CyvivikFlangeBendImp* pimp = GetImpObj();
-			AcDb3dSolid* solidn = NativeModule.ToAcDb3dSolid(solid);
+			AcDb3dSolid* solidn = Module1.ToAcDb3dSolid(solid);
 			CyvivikInterop.CheckErrStat(CyvivikFlangeBendImp.ApplyFeaturesWrap(pimp, solidn));
 			GC.KeepAlive(this);
 		}
@@ -118,7 +123,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// Destroy is called before the 16-byte block is freed.
 				CyvivikFlangeBendImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class FlangeConnect : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe FlangeConnect()
+			: base((IntPtr)Module1.InitFlangeConnect((CyvivikFlangeConnectImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		public unsafe bool IsNull
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -25,7 +30,7 @@ namespace Seltevel.SheetMetal.Operations
 			set
 			{
 				CyvivikFlangeConnectImp* pimp = GetImpObj();
-				NativeBlockPointer* flanges = NativeModule.ToAcDbObjectIdArray(value);
+				NativeBlockPointer* flanges = Module1.ToAcDbObjectIdArray(value);
 				// The ids are converted to a native array; a failing native status throws.
 				CyvivikInterop.CheckErrStat(CyvivikFlangeConnectImp.SetFlangesWrap(pimp, flanges));
 				GC.KeepAlive(this);
@@ -58,7 +63,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// Destroy first, then free the 16-byte block; nothing happens for a null pointer.
 				CyvivikFlangeConnectImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

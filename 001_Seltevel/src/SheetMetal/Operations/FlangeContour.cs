@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class FlangeContour : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe FlangeContour()
+			: base((IntPtr)Module1.InitFlangeContour((CyvivikFlangeContourImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		public unsafe bool IsNull
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -25,7 +30,7 @@ namespace Seltevel.SheetMetal.Operations
 			set
 			{
 				CyvivikFlangeContourImp* pimp = GetImpObj();
-				NativeBlockPointer* flanges = NativeModule.ToAcDbObjectIdArray(value);
+				NativeBlockPointer* flanges = Module1.ToAcDbObjectIdArray(value);
 				// A failing native status from the setter is raised as an exception.
 				CyvivikInterop.CheckErrStat(CyvivikFlangeContourImp.SetFlangesWrap(pimp, flanges));
 				GC.KeepAlive(this);
@@ -41,7 +46,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// The native object is destroyed before its 16-byte block is freed.
 				CyvivikFlangeContourImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

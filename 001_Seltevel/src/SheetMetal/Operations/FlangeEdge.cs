@@ -11,6 +11,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class FlangeEdge : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe FlangeEdge()
+			: base((IntPtr)Module1.InitFlangeEdge((CyvivikFlangeEdgeImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		/// <summary>
 		/// Asks the native side for the largest allowed bend angle for these values; it does not
 		/// change the operation's own parameters.
@@ -51,7 +56,7 @@ namespace Seltevel.SheetMetal.Operations
 		public unsafe void ApplyResult(Solid3d solid)
 		{
 			CyvivikFlangeEdgeImp* pimp = GetImpObj();
-			AcDb3dSolid* solidn = NativeModule.ToAcDb3dSolid(solid);
+			AcDb3dSolid* solidn = Module1.ToAcDb3dSolid(solid);
 			CyvivikInterop.CheckErrStat(CyvivikFlangeEdgeImp.ApplyResultWrap(pimp, solidn));
 			GC.KeepAlive(this);
 		}
@@ -61,7 +66,7 @@ namespace Seltevel.SheetMetal.Operations
 		public unsafe void ApplyFeatures(Solid3d solid)
 		{
 			CyvivikFlangeEdgeImp* pimp = GetImpObj();
-			AcDb3dSolid* solidn = NativeModule.ToAcDb3dSolid(solid);
+			AcDb3dSolid* solidn = Module1.ToAcDb3dSolid(solid);
 			CyvivikInterop.CheckErrStat(CyvivikFlangeEdgeImp.ApplyFeaturesWrap(pimp, solidn));
 			GC.KeepAlive(this);
 		}
@@ -366,7 +371,7 @@ namespace Seltevel.SheetMetal.Operations
 				// Destroy runs before the 16-byte block is freed; skipped when the pointer is
 				// null.
 				CyvivikFlangeEdgeImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class FlangeFlip : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe FlangeFlip()
+			: base((IntPtr)Module1.InitFlangeFlip((CyvivikFlangeFlipImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		public unsafe bool IsNull
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -25,7 +30,7 @@ namespace Seltevel.SheetMetal.Operations
 			set
 			{
 				CyvivikFlangeFlipImp* pimp = GetImpObj();
-				NativeBlockPointer* flanges = NativeModule.ToAcDbObjectIdArray(value);
+				NativeBlockPointer* flanges = Module1.ToAcDbObjectIdArray(value);
 				// The ids are converted to a native array; a failing status throws.
 				CyvivikInterop.CheckErrStat(CyvivikFlangeFlipImp.SetFlangesWrap(pimp, flanges));
 				GC.KeepAlive(this);
@@ -61,7 +66,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// Destroy, then free the 16-byte block; null pointers are skipped.
 				CyvivikFlangeFlipImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

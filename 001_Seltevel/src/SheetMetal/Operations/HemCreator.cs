@@ -1,5 +1,6 @@
 using Seltevel.Runtime;
 using System;
+using Errors = Acad.ErrorStatus;
 using Teigha.DatabaseServices;
 using Teigha.Runtime;
 #nullable enable
@@ -7,6 +8,11 @@ namespace Seltevel.SheetMetal.Operations
 {
     public partial class HemCreator : DisposableWrapper
     {
+        public unsafe HemCreator()
+            : base((IntPtr)Module1.ConstructHemCreator((CyvivikHemCreatorImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         /// <summary>
         /// The solid is converted to its native form and the operation result is applied to it. A
         /// failing status throws, and the solid may be partly changed by then.
@@ -35,6 +41,13 @@ namespace Seltevel.SheetMetal.Operations
         /// The three-argument overload is not shown. This form passes 0.0 as the third argument.
         /// </summary>
         public double ComputeMaximalAngle(double bendRadius, double sheetThickness) => this.ComputeMaximalAngle(bendRadius, sheetThickness, 0.0);
+
+        public unsafe double ComputeMaximalAngle(double bendRadius, double sheetThickness, double height)
+        {
+            double result = Module1.adir(this.GetImpObj(), bendRadius, sheetThickness, height);
+            GC.KeepAlive((object)this);
+            return result;
+        }
 
         public unsafe bool IsNull
         {

@@ -9,6 +9,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class JunctionCreator : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe JunctionCreator()
+			: base((IntPtr)Module1.InitJunctionCreator((CyvivikJunctionCreatorImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		public unsafe bool IsNull
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -50,7 +55,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// The native object is destroyed before its 16-byte block is released.
 				CyvivikJunctionCreatorImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

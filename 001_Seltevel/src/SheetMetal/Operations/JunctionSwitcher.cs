@@ -9,6 +9,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class JunctionSwitcher : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe JunctionSwitcher()
+			: base((IntPtr)Module1.ConstructJunctionSwitcher((CyvivikJunctionSwitcherImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		public unsafe bool IsNull
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -29,7 +34,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// Destroy first, then free the 16-byte block; nothing is done for a null pointer.
 				CyvivikJunctionSwitcherImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
 	/// </summary>
 	public class Lofter : Teigha.Runtime.DisposableWrapper
 	{
+		public unsafe Lofter()
+			: base((IntPtr)Module1.ConstructLofter((CyvivikLofterImp*)Module1.@new(16ul)), true)
+		{
+		}
+
 		/// <summary>
 		/// The solid is converted to its native form before the result is written into it; errors
 		/// throw.
@@ -17,14 +22,14 @@ namespace Seltevel.SheetMetal.Operations
 		public unsafe void ApplyResult(Solid3d solid)
 		{
 			CyvivikLofterImp* pimp = GetImpObj();
-			AcDb3dSolid* solidn = NativeModule.ToAcDb3dSolid(solid);
+			AcDb3dSolid* solidn = Module1.ToAcDb3dSolid(solid);
 			CyvivikInterop.CheckErrStat(CyvivikLofterImp.ApplyResultWrap(pimp, solidn));
 			GC.KeepAlive(this);
 		}
 		public unsafe void ApplyFeatures(Solid3d solid)
 		{
 			CyvivikLofterImp* pimp = GetImpObj();
-			AcDb3dSolid* solidn = NativeModule.ToAcDb3dSolid(solid);
+			AcDb3dSolid* solidn = Module1.ToAcDb3dSolid(solid);
 			CyvivikInterop.CheckErrStat(CyvivikLofterImp.ApplyFeaturesWrap(pimp, solidn));
 			GC.KeepAlive(this);
 		}
@@ -128,7 +133,7 @@ namespace Seltevel.SheetMetal.Operations
 			{
 				// Destroy is called before the 16-byte block is freed; skipped for a null pointer.
 				CyvivikLofterImp.DestroyWrap(impObj);
-				NativeModule.delete(impObj, 16);
+				Module1.delete(impObj, 16);
 			}
 			GC.KeepAlive(this);
 		}

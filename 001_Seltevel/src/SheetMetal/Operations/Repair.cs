@@ -1,5 +1,6 @@
 using Seltevel.Runtime;
 using System;
+using Errors = Acad.ErrorStatus;
 using Teigha.Runtime;
 
 #nullable enable
@@ -11,6 +12,11 @@ namespace Seltevel.SheetMetal.Operations
     /// </summary>
     public class Repair : DisposableWrapper
     {
+        public unsafe Repair()
+            : base((IntPtr)Module1.ConstructRepair((CyvivikRepairImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         /// <summary>
         /// The threshold is passed to the native side unchanged. A failing status becomes an
         /// exception.

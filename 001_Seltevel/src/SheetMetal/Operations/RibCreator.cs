@@ -1,5 +1,6 @@
 using Seltevel.Runtime;
 using System;
+using Errors = Acad.ErrorStatus;
 using Teigha.Runtime;
 
 #nullable enable
@@ -11,6 +12,11 @@ namespace Seltevel.SheetMetal.Operations
     /// </summary>
     public class RibCreator : DisposableWrapper
     {
+        public unsafe RibCreator()
+            : base((IntPtr)Module1.ConstructRibCreator((CyvivikRibCreatorImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         public unsafe bool IsNull
         {
             get

@@ -9,6 +9,11 @@ namespace Seltevel.SheetMetal.Operations
     /// </summary>
     public class SideSelection : DisposableWrapper
     {
+        public unsafe SideSelection()
+            : base((IntPtr)Module1.ConstructSideSelection((CyvivikSideSelectionImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         public unsafe bool IsNull
         {
             [return: MarshalAs(UnmanagedType.U1)]

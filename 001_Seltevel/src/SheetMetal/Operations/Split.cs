@@ -1,5 +1,6 @@
 using Seltevel.Runtime;
 using System;
+using Errors = Acad.ErrorStatus;
 using Teigha.DatabaseServices;
 using Teigha.Runtime;
 
@@ -12,6 +13,11 @@ namespace Seltevel.SheetMetal.Operations
   /// </summary>
   public class Split : DisposableWrapper
   {
+    public unsafe Split()
+      : base((IntPtr)Module1.ConstructSplit((CyvivikSplitImp*)Module1.@new(16ul)), true)
+    {
+    }
+
     /// <summary>
     /// The solid is passed in native form. A failing status throws after the native call has run.
     /// </summary>

@@ -1,5 +1,6 @@
 using Seltevel.Runtime;
 using System;
+using Errors = Acad.ErrorStatus;
 using Teigha.Runtime;
 #nullable enable
 namespace Seltevel.SheetMetal.Operations
@@ -10,6 +11,11 @@ namespace Seltevel.SheetMetal.Operations
     /// </summary>
     public class TabEdgeCreator : DisposableWrapper
     {
+        public unsafe TabEdgeCreator()
+            : base((IntPtr)Module1.ConstructTabEdgeCreator((CyvivikTabEdgeCreatorImp*)Module1.@new(16ul)), true)
+        {
+        }
+
         public unsafe bool IsNull
         {
             get

@@ -10,6 +10,11 @@ namespace Seltevel.SheetMetal.Operations
   /// </summary>
   public class UnfoldOperation : DisposableWrapper
   {
+    public unsafe UnfoldOperation()
+      : base((IntPtr)Module1.ConstructUnfoldOperation((CyvivikUnfoldOperationImp*)Module1.@new(16ul)), true)
+    {
+    }
+
     /// <summary>
     /// Each step reports failure through CheckErrStat, which turns a native error status into an
     /// exception.

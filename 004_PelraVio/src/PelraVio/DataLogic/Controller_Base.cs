@@ -101,6 +101,25 @@ namespace PelraVio.DataLogic
 
 			return false;
 		}
+
+		/// <summary>
+		/// Checks the data read from the stored attributes: every field holds a value.
+		/// </summary>
+		protected bool IsVariantAttribDataOK( object _gbsData )
+		{
+			if ( _gbsData == null )
+			{
+				return false;
+			}
+			foreach ( System.Reflection.FieldInfo fi in _gbsData.GetType().GetFields() )
+			{
+				if ( fi.GetValue( _gbsData ) == null )
+				{
+					return false;
+				}
+			}
+			return true;
+		}
 	} // class
 } // namespace
 
@@ -122,7 +141,7 @@ namespace PelraVio.DataLogic
 	/// Logic methods.
 	/// </remarks>
 	// Erbt von class DataLogicBase:
-	internal class VentDataHandler : PelraVio.DataLogic.DataLogicBase
+	internal partial class VentDataHandler : PelraVio.DataLogic.DataLogicBase
 	{
 		/// <summary>
 		/// Container für gbs-Daten ...
@@ -300,7 +319,7 @@ namespace PelraVio.DataLogic
 	/// Trinkwasserspeicher.
 	/// </remarks>
 	// Erbt von class DataLogicBase:
-	internal class TsdBinding : PelraVio.DataLogic.DataLogicBase
+	internal partial class TsdBinding : PelraVio.DataLogic.DataLogicBase
 	{
 		/// <summary>
 		/// Container für gbs-Daten ...
@@ -415,7 +434,7 @@ namespace PelraVio.DataLogic
 	/// DataLogic-Adapter für VERB_VENT.
 	/// </summary>
 	// Erbt von class DataLogicBase:
-	internal class VerbVentBinding : PelraVio.DataLogic.DataLogicBase
+	internal partial class VerbVentBinding : PelraVio.DataLogic.DataLogicBase
 	{
 		/// <summary>
 		/// Container für ausgelesene Modell-Daten ...
@@ -536,7 +555,7 @@ namespace PelraVio.DataLogic
 	using PelraVio.Xdata;
 
 	// Erbt von class DataLogicBase:
-	internal class PumExDataHandler : PelraVio.DataLogic.DataLogicBase
+	internal partial class PumExDataHandler : PelraVio.DataLogic.DataLogicBase
 	{
 		/// <summary>
 		/// Container für ausgelesene Modell-Daten ...
@@ -609,7 +628,7 @@ namespace PelraVio.DataLogic
 	/// Vertikalverteiler.
 	/// </remarks>
 	// Erbt von class DataLogicBase:
-	internal class VertVerteilBinding : PelraVio.DataLogic.DataLogicBase
+	internal partial class VertVerteilBinding : PelraVio.DataLogic.DataLogicBase
 	{
 		/// <summary>
 		/// Container für gbs-Daten ...
@@ -707,7 +726,7 @@ namespace PelraVio.DataLogic
 	/// Raum-Sortierung
 	/// </remarks>
 	// Erbt von class DataLogicBase:
-	internal class MiscExBinding : PelraVio.DataLogic.DataLogicBase
+	internal partial class MiscExBinding : PelraVio.DataLogic.DataLogicBase
 	{
 		/// <summary>
 		/// Container für gbs-Daten ...

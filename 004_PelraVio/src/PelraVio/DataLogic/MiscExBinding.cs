@@ -8,7 +8,7 @@ using PelraVio.DataLogic.DataTransfer;
 namespace PelraVio.DataLogic
 {
 	// emulationstechnisch Sonstiges erweiter
-	internal class MiscExBinding : DataLogicBase
+	internal partial class MiscExBinding : DataLogicBase
 	{
 		public override bool SetXdataProperties(XdataProperties _xdProps)
 		{
@@ -19,7 +19,7 @@ namespace PelraVio.DataLogic
 				// Hydraulischen (DataTransfer)
 				gbsDataSONST_MISCH_EX sonst_ex = m_gbsData;
 	
-				if (amk(sonst_ex))
+				if (IsVariantAttribDataOK(sonst_ex))
 				{
 					// geoDB pfade
 					sonst_ex.path = _GbsPathes.MasterDataPath();

@@ -65,6 +65,14 @@ namespace PelraVio.DataLogic
             m_ttDict = null;
         }
 
+        /// <summary>
+        /// The user has changed the value of the property: it (and its group) no longer varies.
+        /// </summary>
+        public void OnDataChanged(string _strPropName)
+        {
+            SetVarying(_strPropName, false);
+        }
+
         protected bool SetVarying(string _strKey, bool _value)
         {
             if (!string.IsNullOrEmpty(_strKey))

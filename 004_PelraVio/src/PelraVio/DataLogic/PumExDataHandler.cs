@@ -8,7 +8,7 @@ using PelraVio.DataLogic.DataTransfer;
 namespace PelraVio.DataLogic
 {
 	// emulationstechnisch Pumme erweiter
-	internal class PumExDataHandler : DataLogicBase
+	internal partial class PumExDataHandler : DataLogicBase
 	{
 		public override bool SetXdataProperties(XdataProperties _xdProps)
 		{
@@ -19,7 +19,7 @@ namespace PelraVio.DataLogic
 				// Hydraulischen (DataTransfer)
 				gbsDataPUM_EX pum_ex = m_gbsData;
 	
-				if (amm(pum_ex))
+				if (IsVariantAttribDataOK(pum_ex))
 				{
 					// geoDB pfade
 					pum_ex.path = _GbsPathes.MasterDataPath();

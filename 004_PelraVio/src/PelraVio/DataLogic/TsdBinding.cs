@@ -7,7 +7,7 @@ using PelraVio.DataLogic.DataTransfer;
 
 namespace PelraVio.DataLogic
 {
-	internal class TsdBinding : DataLogicBase
+	internal partial class TsdBinding : DataLogicBase
 	{
 		public override bool SetXdataProperties(XdataProperties _xdProps)
 		{

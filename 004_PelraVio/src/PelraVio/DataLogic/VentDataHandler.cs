@@ -7,7 +7,7 @@ using PelraVio.DataLogic.DataTransfer;
 
 namespace PelraVio.DataLogic
 {
-	internal class VentDataHandler : DataLogicBase
+	internal partial class VentDataHandler : DataLogicBase
 	{
 		public override bool SetXdataProperties(XdataProperties _xdProps)
 		{

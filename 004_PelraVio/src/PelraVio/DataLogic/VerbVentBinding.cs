@@ -8,7 +8,7 @@ using PelraVio.DataLogic.DataTransfer;
 namespace PelraVio.DataLogic
 {
 	// Gebäudeschutzlüfter
-	internal class VerbVentBinding : DataLogicBase
+	internal partial class VerbVentBinding : DataLogicBase
 	{
 		public override bool SetXdataProperties(XdataProperties _xdProps)
 		{

@@ -8,7 +8,7 @@ using PelraVio.DataLogic.DataTransfer;
 namespace PelraVio.DataLogic
 {
 	// Zuluft-Abluft
-	internal class VertVerteilBinding : DataLogicBase
+	internal partial class VertVerteilBinding : DataLogicBase
 	{
         public override bool SetXdataProperties(XdataProperties _xdProps)
 		{

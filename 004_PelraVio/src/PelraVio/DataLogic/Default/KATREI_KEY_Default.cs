@@ -61,18 +61,18 @@ namespace PelraVio.DataLogic.Default
             return(null);
 		}
 
-        public KATREI_KEY_Data ReadNormalKey(PelraVio.Xdata.XdataProperties _xdProps, string _key1, int _dft1, string _key2, int _dft2, KATREI_KEY_Default.ReadMode _kReadMode) {
+        public KATREI_KEY_Data ReadNormalKey(PelraVio.Xdata.XdataProperties _xdProps, string typeAttributeName, int typeValue, string sortAttributeName, int sortValue, KATREI_KEY_Default.ReadMode _kReadMode) {
             /*
 			 *	KATREI_KEY_Data - KeyVL generisch lesen
 			 * 
 			 */
-            if(!string.IsNullOrEmpty(_key1) && !string.IsNullOrEmpty(_key2)) {
-                int k1 = _dft1;
+            if(!string.IsNullOrEmpty(typeAttributeName) && !string.IsNullOrEmpty(sortAttributeName)) {
+                int k1 = typeValue;
                 int k2cnt = 1;
-                bool IsValid_1 = AccessAttributeValueAsInt(_xdProps, _key1, _dft1, ref k1, ref k2cnt);
-				int k2 = _dft2;
+                bool IsValid_1 = AccessAttributeValueAsInt(_xdProps, typeAttributeName, typeValue, ref k1, ref k2cnt);
+				int k2 = sortValue;
 				int k2cnt2 = 1;
-                bool IsValid_2 = AccessAttributeValueAsInt(_xdProps, _key2, _dft2, ref k2, ref k2cnt2);
+                bool IsValid_2 = AccessAttributeValueAsInt(_xdProps, sortAttributeName, sortValue, ref k2, ref k2cnt2);
                 if(IsValid_1 && IsValid_2 && (k2cnt == 1) && (k2cnt2 == 1)) {
                     try {
                         var kVORG = m_dftSettings;

@@ -47,7 +47,7 @@ namespace PelraVio.DataLogic.DataTransfer.Tables.Converter
 		{
 			if (_av != null)
 			{
-				Type type = _av.DataType;
+				var type = _av.DataType;
 				Boolean xx = _av.AsBool;
 				return xx;
 			}
@@ -60,7 +60,7 @@ namespace PelraVio.DataLogic.DataTransfer.Tables.Converter
 				Int32 iRet = 0;
 				try
 				{
-					iRet = Convert.ToInt32(_dynValue);
+					iRet = System.Convert.ToInt32(_dynValue);
 				}
 				catch(Exception ex)
 				{

@@ -99,7 +99,7 @@ namespace PelraVio.DataLogic.DataTransfer.Tables.Converter
 					// Convert.ToInt32 throws on non-numeric strings, on out-of-range numbers and
 					// on non-convertible types; every such failure is logged and the method
 					// returns null.
-					Int32 iType = Convert.ToInt32(_dynValue);
+					Int32 iType = System.Convert.ToInt32(_dynValue);
 					elneTor.Leitungsart kType = (elneTor.Leitungsart)iType;
 					return kType;
 				}

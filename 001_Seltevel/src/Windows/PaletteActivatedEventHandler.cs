@@ -1,0 +1,3 @@
+namespace Seltevel.Windows;
+
+public delegate void PaletteActivatedEventHandler(object sender, PaletteActivatedEventArgs e);

@@ -1,0 +1,3 @@
+namespace Seltevel.Windows;
+
+public delegate void PalettePersistEventHandler(object sender, PalettePersistEventArgs e);

@@ -1,0 +1,3 @@
+namespace Seltevel.Windows;
+
+public delegate void PaletteSetFocusedEventHandler(object sender, PaletteSetFocusedEventArgs e);

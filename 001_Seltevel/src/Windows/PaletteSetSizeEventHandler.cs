@@ -1,0 +1,3 @@
+namespace Seltevel.Windows;
+
+public delegate void PaletteSetSizeEventHandler(object sender, PaletteSetSizeEventArgs e);

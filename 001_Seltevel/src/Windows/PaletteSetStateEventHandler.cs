@@ -1,0 +1,3 @@
+namespace Seltevel.Windows;
+
+public delegate void PaletteSetStateEventHandler(object sender, PaletteSetStateEventArgs e);

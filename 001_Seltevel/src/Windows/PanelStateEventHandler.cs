@@ -1,0 +1,3 @@
+namespace Seltevel.Windows;
+
+public delegate void PanelStateEventHandler(object sender, PanelStateEventArgs e);

@@ -1,0 +1,3 @@
+namespace Seltevel.Windows;
+
+public delegate void TrayItemBubbleWindowClosedEventHandler(object sender, TrayItemBubbleWindowClosedEventArgs e);

@@ -1,0 +1,12 @@
+namespace PelraVio.Constants
+{
+    /// <summary>
+    /// Kind of value an attribute holds.
+    /// </summary>
+    internal enum DataTypes
+    {
+        kString,
+        kDouble,
+        kInt
+    }
+}

@@ -1,0 +1,7 @@
+namespace NMarshalledTypes
+{
+    /// <summary>
+    /// Called when the user has changed a value in the palette.
+    /// </summary>
+    internal delegate void PropertyValueChangedCallback();
+}

@@ -1,0 +1,19 @@
+// Stand-in for the host's managed API (Teigha.DatabaseServices): only the members that the project calls.
+// A wrapper of a native database object.
+using System;
+using Teigha.Runtime;
+
+namespace Teigha.DatabaseServices
+{
+    public partial class DBObject : RXObject
+    {
+        protected DBObject()
+        {
+        }
+
+        protected internal DBObject(IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the host's managed API (Teigha.DatabaseServices): only the members that the project calls.
+namespace Teigha.DatabaseServices
+{
+    public partial class Solid3d : Entity
+    {
+        protected internal Solid3d(System.IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+    }
+}

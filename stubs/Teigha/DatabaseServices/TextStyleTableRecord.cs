@@ -1,0 +1,11 @@
+// Stand-in for the host's managed API (Teigha.DatabaseServices): only the members that the project calls.
+namespace Teigha.DatabaseServices
+{
+    public partial class TextStyleTableRecord : DBObject
+    {
+        protected internal TextStyleTableRecord(System.IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the host's managed API (Teigha.Geometry): only the members that the project calls.
+namespace Teigha.Geometry
+{
+    public partial struct Matrix3d
+    {
+    }
+}
