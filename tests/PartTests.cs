@@ -1,4 +1,9 @@
+extern alias partAsm;
 using Xunit;
+using CPITExlRepConsPvtConsLstPvtCons = partAsm::CPITExlRepConsPvtConsLstPvtCons;
+using CPITExlRepConsPvtConsLstPvtConsDf = partAsm::CPITExlRepConsPvtConsLstPvtConsDf;
+using CPITExlRepConsPvtLst = partAsm::CPITExlRepConsPvtLst;
+using CPITExlRepConsPvtLstPvt = partAsm::CPITExlRepConsPvtLstPvt;
 
 namespace Tests
 {

@@ -1,17 +1,18 @@
+extern alias PelraVioAsm;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PelraVio;
-using PelraVio.Convert;
-using PelraVio.DataLogic.DataTransfer.Details;
-using PelraVio.DataLogic.DataTransfer.Tables;
-using PelraVio.DataLogic.DataTransfer.Tables.Converter;
-using PelraVio.DataLogic.Default;
-using PelraVio.Xdata;
+using PelraVioAsm::PelraVio;
+using PelraVioAsm::PelraVio.Convert;
+using PelraVioAsm::PelraVio.DataLogic.DataTransfer.Details;
+using PelraVioAsm::PelraVio.DataLogic.DataTransfer.Tables;
+using PelraVioAsm::PelraVio.DataLogic.DataTransfer.Tables.Converter;
+using PelraVioAsm::PelraVio.DataLogic.Default;
+using PelraVioAsm::PelraVio.Xdata;
 using Xunit;
 
 namespace Tests
 {
-    using NMarshalledTypes;
+    using PelraVioAsm::NMarshalledTypes;
 
     // Part 004: the palette's data logic (attribute maps, stored attributes, transfer tables and
     // their converters, default catalogue keys) and the net-name dialog.

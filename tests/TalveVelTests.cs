@@ -1,7 +1,8 @@
+extern alias talveVelAsm;
 using System.Collections.Generic;
 using System.IO;
 using Xunit;
-using talveVel;
+using talveVelAsm::talveVel;
 
 namespace Tests
 {

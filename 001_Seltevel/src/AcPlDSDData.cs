@@ -8,6 +8,6 @@ internal struct AcPlDSDData
     [SpecialName]
     public unsafe static void Release(AcPlDSDData* data)
     {
-        acplDsdDataDestroy(data);
+        Module1.acplDsdDataDestroy(data);
     }
 }

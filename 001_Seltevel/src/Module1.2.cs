@@ -628,11 +628,6 @@ internal partial class Module1
 		return ( char** )( data );
 	}
 
-	internal static unsafe void* AllocateBytes ( ulong sz )
-	{
-		return @new( sz );
-	}
-
 	internal static unsafe void ReleaseBstrData ( _bstr_t.Data_t* data )
 	{
 		tug( data );

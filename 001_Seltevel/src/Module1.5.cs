@@ -184,7 +184,7 @@ internal unsafe partial class Module1
             nint a = unmanagedOdObject;
             // Converts the Teigha object handle to its native AcDbObject through yci with the flag
             // set to true.
-            return (AcDbObject*)yci((OdRxObject*)a.ToPointer(), true);
+            return (AcDbObject*)yci((OdRxObject*)((System.IntPtr)a).ToPointer(), true);
         }
     }
 
@@ -397,7 +397,7 @@ internal unsafe partial class Module1
             if (tinStatus != CyvivikCvDbGrading.EGradingStatus.eOk)
             {
                 // The cast relies on both enums sharing the same numeric values.
-                System.Exception ex = new System.Exception(((Seltevel.Civil.GradingStatus)tinStatus).ToString());
+                System.Exception ex = new System.Exception(((Seltevel.CivilTin.TinGradingStatus)tinStatus).ToString());
                 throw ex;
             }
         }
@@ -918,7 +918,7 @@ internal unsafe partial class Module1
     {
         {
             nint intPtr = ((DisposableWrapper)entity).UnmanagedObject;
-            return (AcDbEntity*)yci((OdRxObject*)intPtr.ToPointer(), true);
+            return (AcDbEntity*)yci((OdRxObject*)((System.IntPtr)intPtr).ToPointer(), true);
         }
     }
 

@@ -49,7 +49,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ReleaseSessionLibrary(ox.__l2.importWTSUnRegisterSessionNotification* library)
+	internal static unsafe void ReleaseSessionLibrary(ke.__l2.importWTSUnRegisterSessionNotification* library)
 	{
 		// The library slot stores a module handle in its first eight bytes. Zero means nothing was
 		// loaded, so FreeLibrary is skipped.
@@ -147,7 +147,7 @@ internal partial class Module1
 		return handle;
 	}
 
-	internal static unsafe void ReleaseSessionLibraryHandle(oy.__l2.importWTSUnRegisterSessionNotification* library)
+	internal static unsafe void ReleaseSessionLibraryHandle(Seltevel.Windows.kh.__l2.importWTSUnRegisterSessionNotification* library)
 	{
 		ulong num = (ulong)(*(long*)library);
 		if (num != 0)

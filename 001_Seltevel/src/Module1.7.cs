@@ -9,11 +9,6 @@ using Seltevel.Windows;
 
 internal partial class Module1
 {
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DestructBubbleControl(AcTrayItemBubbleWindowControl* control);
-
     /// <summary>
     /// Iterators are equal exactly when their first 8 bytes, the stored position pointer, are
     /// equal. No other state takes part in the comparison.

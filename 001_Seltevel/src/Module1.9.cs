@@ -1434,14 +1434,14 @@ internal partial class Module1
 
     /// <summary>
     /// The MarshalAs U1 attribute marshals the bool to native callers as a single byte. The method
-    /// returns true exactly when xvh returns a non-null value.
+    /// returns true exactly when GetColor returns a non-null value.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool HasColor()
     {
-        System.ValueType color = (xvh());
+        System.ValueType color = (GetColor());
         byte result;
         if (color == null)
         {

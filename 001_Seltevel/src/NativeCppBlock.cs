@@ -15,5 +15,5 @@ internal struct NativeCppBlock
 
   [SpecialName]
   public static unsafe void ReleaseNative(NativeCppBlock* A_0)
-  { Seltevel.Runtime.Interop.RibbonItemInterop.abyn(A_0); }
+  { Module1.abyn(A_0); }
 }

@@ -67,16 +67,6 @@ namespace Seltevel.ApplicationServices
       remove { m_pIdleEvent -= value; }
     }
 
-    internal static void OnPreTranslateMessage(PreTranslateMessageEventArgs e)
-    {
-      m_pPreTranslateMessageEvent?.Invoke(null, e);
-    }
-
-    internal static void OnIdle(EventArgs e)
-    {
-      m_pIdleEvent?.Invoke(null, e);
-    }
-
     /// <summary>
     /// The value of the named system variable, or null when the host knows no such variable.
     /// </summary>
@@ -92,19 +82,19 @@ namespace Seltevel.ApplicationServices
 
     public static System.Drawing.Point ToSystemDrawingPoint(System.Windows.Point point)
     {
-      POINT pt = Core.Application.ConvertToPixelCoords(point);
+      Core.POINT pt = Core.Application.ConvertToPixelCoords(point);
       return new System.Drawing.Point(pt.x, pt.y);
     }
 
     public static System.Drawing.Size ToSystemDrawingSize(System.Windows.Size size)
     {
-      POINT pt = Core.Application.ConvertToPixelCoords(new System.Windows.Point(size.Width, size.Height));
+      Core.POINT pt = Core.Application.ConvertToPixelCoords(new System.Windows.Point(size.Width, size.Height));
       return new System.Drawing.Size(pt.x, pt.y);
     }
 
     public static System.Windows.Point ToSystemWindowsPoint(System.Drawing.Point point)
     {
-      POINT pt;
+      Core.POINT pt;
       pt.x = point.X;
       pt.y = point.Y;
       return Core.Application.ConvertToDeviceIndependentCoords(pt);
@@ -112,7 +102,7 @@ namespace Seltevel.ApplicationServices
 
     public static System.Windows.Size ToSystemWindowsSize(System.Drawing.Size size)
     {
-      POINT pt;
+      Core.POINT pt;
       pt.x = size.Width;
       pt.y = size.Height;
       System.Windows.Point result = Core.Application.ConvertToDeviceIndependentCoords(pt);

@@ -48,7 +48,7 @@ namespace Seltevel.ApplicationServices
 					m_completed = true;
 					m_continuation?.Invoke();
 				}
-				catch (Exception)
+				catch (System.Exception)
 				{
 				}
 				GC.KeepAlive(this);

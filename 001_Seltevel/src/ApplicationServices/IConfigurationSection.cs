@@ -14,8 +14,6 @@ namespace Seltevel.ApplicationServices
 
     IConfigurationSection OpenSubsection(string name);
 
-    bool ContainsSubsection(string name);
-
     /// <summary>
     /// The stored value, or defaultValue when the property was never written.
     /// </summary>

@@ -23,6 +23,31 @@ namespace Seltevel.Bim
             GC.KeepAlive(this);
             return (BimAttributeSetImp*)value;
         }
+
+        /// <summary>
+        /// Gets the label and name of each attribute set of nameSpace in database; a null database means the working drawing.
+        /// </summary>
+        public static Dictionary<string, string> ListAttributeSets(string nameSpace, Database database)
+        {
+            Dictionary<string, string> sets = new Dictionary<string, string>();
+            BimUtilityFunctions.CheckBimStatus(Module1.BimAttributeSet_list(nameSpace, BIMProfile.DatabasePointer(database), sets));
+            return sets;
+        }
+
+        public static bool HasAttributeSet(string nameOrLabel, string nameSpace, Database database)
+        {
+            return Module1.BimAttributeSet_has(nameOrLabel, nameSpace, BIMProfile.DatabasePointer(database));
+        }
+
+        public static BimResStatus CreateAttributeSet(string name, string label, string nameSpace, bool visible, Database database)
+        {
+            return (BimResStatus)Module1.BimAttributeSet_create(name, label, nameSpace, visible, BIMProfile.DatabasePointer(database));
+        }
+
+        public static BimResStatus DeleteAttributeSet(string nameOrLabel, string nameSpace, Database database)
+        {
+            return (BimResStatus)Module1.BimAttributeSet_delete(nameOrLabel, nameSpace, BIMProfile.DatabasePointer(database));
+        }
     }
 
     public static class BIMAttributeSetExtension

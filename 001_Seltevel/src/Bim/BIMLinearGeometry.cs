@@ -90,7 +90,7 @@ namespace Seltevel.Bim
             {
                 EntityId = objId;
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 return false;
             }

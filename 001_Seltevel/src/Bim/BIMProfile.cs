@@ -104,7 +104,7 @@ namespace Seltevel.Bim
             {
                 SetFromEntityId(objId);
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 return false;
             }

@@ -29,6 +29,43 @@ namespace Seltevel.Bim
         }
 
         #endregion
+
+        #region Methods
+        /// <summary>
+        /// Gets the label and name of each property set of nameSpace in database; a null database means the working drawing.
+        /// </summary>
+        public static Dictionary<string, string> ListPropertySets(string nameSpace, Database database)
+        {
+            Dictionary<string, string> sets = new Dictionary<string, string>();
+            BimUtilityFunctions.CheckBimStatus(Module1.BimPropertySet_list(nameSpace, BIMProfile.DatabasePointer(database), sets));
+            return sets;
+        }
+
+        /// <summary>
+        /// Whether a property set of this name or label exists in nameSpace of database.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool HasPropertySet(string nameOrLabel, string nameSpace, Database database)
+        {
+            return Module1.BimPropertySet_has(nameOrLabel, nameSpace, BIMProfile.DatabasePointer(database));
+        }
+
+        /// <summary>
+        /// Creates a property set in nameSpace of database.
+        /// </summary>
+        public static BimResStatus CreatePropertySet(string name, string label, string nameSpace, [MarshalAs(UnmanagedType.U1)] bool visible, [MarshalAs(UnmanagedType.U1)] bool perInstance, Database database)
+        {
+            return (BimResStatus)Module1.BimPropertySet_create(name, label, nameSpace, visible, perInstance, BIMProfile.DatabasePointer(database));
+        }
+
+        /// <summary>
+        /// Deletes the property set of this name or label from nameSpace of database.
+        /// </summary>
+        public static BimResStatus DeletePropertySet(string nameOrLabel, string nameSpace, Database database)
+        {
+            return (BimResStatus)Module1.BimPropertySet_delete(nameOrLabel, nameSpace, BIMProfile.DatabasePointer(database));
+        }
+        #endregion
     }
 
     /// <summary>

@@ -117,10 +117,10 @@ namespace Seltevel.Bim
         /// </summary>
         public override string Name
         {
-            // Only a setter is overridden here; it forwards every rename to RoomName.
+            // Only a setter is overridden here; it forwards every rename to the base Name.
             set
             {
-                RoomName = value;
+                base.Name = value;
             }
         }
 

@@ -8,6 +8,8 @@ using System;
 using System.Runtime.InteropServices;
 using Teigha.Runtime;
 
+using ArcDirection = Seltevel.Civil.HorizontalArcDirection;
+
 namespace Seltevel.Civil
 {
 	[Wrapper("CivilDbHAlignmentArc")]

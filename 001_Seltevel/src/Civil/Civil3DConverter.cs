@@ -56,13 +56,21 @@ namespace Seltevel.Civil
     /// allocated on the first entry. Because the list is passed by ref, the caller's variable
     /// receives the new list.
     /// </summary>
-    static unsafe private void AddEntInfo(ref List<Civil3DObject> list, CyvivikCvCivil3dEntityInfo* info)
+    static unsafe private void AddEntInfo(ref List<Civil3DObject> list, CyvivikCivil3dEntityInfo* info)
     {
       if (list == null)
       {
         list = new List<Civil3DObject>(1);
       }
       list.Add(ToMgd(info, null));
+    }
+
+    /// <summary>
+    /// Wraps one native entity record as a Civil3DObject with the given relatives.
+    /// </summary>
+    static unsafe private Civil3DObject ToMgd(CyvivikCivil3dEntityInfo* info, IEnumerable<Civil3DObject> relatives)
+    {
+      return new Civil3DObject(Module1.Civil3dEntityInfoGetId(info), new string(Module1.Civil3dEntityInfoGetName(info)), new string(Module1.Civil3dEntityInfoGetDescription(info)), relatives);
     }
 
     private Civil3DConversionOptions m_convOptions;

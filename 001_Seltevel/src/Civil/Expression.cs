@@ -1,7 +1,5 @@
 using Seltevel.ApplicationServices;
-using Seltevel.DatabaseServices;
 using System;
-using Seltevel.Geometry;
 using Teigha.Geometry;
 using Seltevel.Runtime;
 

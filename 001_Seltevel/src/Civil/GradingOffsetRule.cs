@@ -28,13 +28,13 @@ namespace Seltevel.Civil
     {
       get { double ret = Module1.GradingOffsetRuleGetSlope((CyvivikCvGradingSlopeOffsetRule*)GetImpObj()); GC.KeepAlive(this); return ret; }
       // A false native result goes through Interop.CheckBool.
-      set { Interop.CheckBool(Module1.GradingOffsetRuleSetSlope((CyvivikCvGradingSlopeOffsetRule*)GetImpObj(), value)); GC.KeepAlive(this); }
+      set { Interop.CheckBoolean(Module1.GradingOffsetRuleSetSlope((CyvivikCvGradingSlopeOffsetRule*)GetImpObj(), value)); GC.KeepAlive(this); }
     }
 
     public unsafe double Offset
     {
       get { double ret = Module1.GradingOffsetRuleGetOffset((CyvivikCvGradingSlopeOffsetRule*)GetImpObj()); GC.KeepAlive(this); return ret; }
-      set { Interop.CheckBool(Module1.GradingOffsetRuleSetOffset((CyvivikCvGradingSlopeOffsetRule*)GetImpObj(), value)); GC.KeepAlive(this); }
+      set { Interop.CheckBoolean(Module1.GradingOffsetRuleSetOffset((CyvivikCvGradingSlopeOffsetRule*)GetImpObj(), value)); GC.KeepAlive(this); }
     }
     #endregion Public Properties
   }

@@ -7,6 +7,10 @@ using Teigha.Runtime;
 
 using Seltevel.ApplicationServices;
 
+using GradingType = Seltevel.CivilTin.TinGradingType;
+using GradingFormat = Seltevel.CivilTin.TinSlopeFormat;
+using GradingSide = Seltevel.CivilTin.TinGradingSide;
+
 namespace Seltevel.Civil
 {
   /// <summary>
@@ -33,23 +37,23 @@ namespace Seltevel.Civil
 
     public unsafe GradingType Type
     {
-      // A null rule reports GradingType.None instead of throwing.
-      get { if (IsNull) return GradingType.None; CyvivikCvGradingRule.EGradingType ret = Module1.GradingRuleGetType((CyvivikCvGradingRule*)GetImpObj()); GC.KeepAlive(this); return (GradingType)ret; }
+      // A null rule reports GradingType.GradingTypeNone instead of throwing.
+      get { if (IsNull) return GradingType.GradingTypeNone; CyvivikCvGradingRule.EGradingType ret = Module1.GradingRuleGetType((CyvivikCvGradingRule*)GetImpObj()); GC.KeepAlive(this); return (GradingType)ret; }
     }
 
     public unsafe GradingFormat SlopeFormat
     {
-      get { if (IsNull) return GradingFormat.NoFormat; CyvivikCvGradingRule.EGradingSlopeFormat ret = Module1.GradingRuleGetSlopeFormat((CyvivikCvGradingRule*)GetImpObj()); GC.KeepAlive(this); return (GradingFormat)ret; }
+      get { if (IsNull) return GradingFormat.SlopeNoFormat; CyvivikCvGradingRule.EGradingSlopeFormat ret = Module1.GradingRuleGetSlopeFormat((CyvivikCvGradingRule*)GetImpObj()); GC.KeepAlive(this); return (GradingFormat)ret; }
       // The setter throws InvalidOperationException on a null rule. A false result from native
       // code is passed to Interop.CheckBool.
-      set { if (IsNull) throw new InvalidOperationException(); Interop.CheckBool(Module1.GradingRuleSetSlopeFormat((CyvivikCvGradingRule*)GetImpObj(), (CyvivikCvGradingRule.EGradingSlopeFormat)value)); GC.KeepAlive(this); }
+      set { if (IsNull) throw new InvalidOperationException(); Interop.CheckBoolean(Module1.GradingRuleSetSlopeFormat((CyvivikCvGradingRule*)GetImpObj(), (CyvivikCvGradingRule.EGradingSlopeFormat)value)); GC.KeepAlive(this); }
     }
 
     public unsafe GradingSide Side
     {
-      get { if (IsNull) return GradingSide.None; CyvivikCvGradingRule.EGradingSide ret = Module1.GradingRuleGetSide((CyvivikCvGradingRule*)GetImpObj()); GC.KeepAlive(this); return (GradingSide)ret; }
+      get { if (IsNull) return GradingSide.GradingSideNone; CyvivikCvGradingRule.EGradingSide ret = Module1.GradingRuleGetSide((CyvivikCvGradingRule*)GetImpObj()); GC.KeepAlive(this); return (GradingSide)ret; }
       // Has the same null guard and CheckBool handling as SlopeFormat.
-      set { if (IsNull) throw new InvalidOperationException(); Interop.CheckBool(Module1.GradingRuleSetSide((CyvivikCvGradingRule*)GetImpObj(), (CyvivikCvGradingRule.EGradingSide)value)); GC.KeepAlive(this); }
+      set { if (IsNull) throw new InvalidOperationException(); Interop.CheckBoolean(Module1.GradingRuleSetSide((CyvivikCvGradingRule*)GetImpObj(), (CyvivikCvGradingRule.EGradingSide)value)); GC.KeepAlive(this); }
     }
 
     #endregion Public Properties
@@ -61,7 +65,7 @@ namespace Seltevel.Civil
     /// </summary>
     public static double ConvertSlopeToRad(GradingFormat format, double slope)
     {
-      if (format == GradingFormat.NoFormat)
+      if (format == GradingFormat.SlopeNoFormat)
         return slope;
 
       return Module1.GradingRuleSlopeToRad((CyvivikCvGradingRule.EGradingSlopeFormat)format, slope);
@@ -72,7 +76,7 @@ namespace Seltevel.Civil
     /// </summary>
     public static double ConvertRadToSlope(GradingFormat format, double angle)
     {
-      if (format == GradingFormat.NoFormat)
+      if (format == GradingFormat.SlopeNoFormat)
         return angle;
 
       return Module1.GradingRuleRadToSlope((CyvivikCvGradingRule.EGradingSlopeFormat)format, angle);

@@ -26,13 +26,13 @@ namespace Seltevel.Civil
     public unsafe double CutSlope
     {
       get { double ret = Module1.GradingSurfaceRuleGetCutSlope((CyvivikCvGradingSlopeSurfaceRule*)GetImpObj()); GC.KeepAlive(this); return ret; }
-      set { Interop.CheckBool(Module1.GradingSurfaceRuleSetCutSlope((CyvivikCvGradingSlopeSurfaceRule*)GetImpObj(), value)); GC.KeepAlive(this); }
+      set { Interop.CheckBoolean(Module1.GradingSurfaceRuleSetCutSlope((CyvivikCvGradingSlopeSurfaceRule*)GetImpObj(), value)); GC.KeepAlive(this); }
     }
 
     public unsafe double FillSlope
     {
       get { double ret = Module1.GradingSurfaceRuleGetFillSlope((CyvivikCvGradingSlopeSurfaceRule*)GetImpObj()); GC.KeepAlive(this); return ret; }
-      set { Interop.CheckBool(Module1.GradingSurfaceRuleSetFillSlope((CyvivikCvGradingSlopeSurfaceRule*)GetImpObj(), value)); GC.KeepAlive(this); }
+      set { Interop.CheckBoolean(Module1.GradingSurfaceRuleSetFillSlope((CyvivikCvGradingSlopeSurfaceRule*)GetImpObj(), value)); GC.KeepAlive(this); }
     }
     #endregion Public Properties
   }

@@ -28,7 +28,7 @@ namespace Seltevel.Civil
             // These pointer casts are not checked at runtime. The native object behind this
             // wrapper must really provide the label-style implementation, or every member below
             // reads the wrong memory.
-            return (CivilLabelStyleImp*) ((OdRxObject*) p.ToPointer())->GetIImp(true);
+            return (CivilLabelStyleImp*) Module1.yci((OdRxObject*) p.ToPointer(), true);
         }
 
         /// <summary>

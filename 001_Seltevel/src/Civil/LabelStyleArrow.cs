@@ -24,7 +24,7 @@ namespace Seltevel.Civil
             IntPtr p = this.UnmanagedObject;
             // The unchecked cast assumes the native object is an arrow component. The wrapper's
             // type must match the native object, or reads and writes land in the wrong memory.
-            return (CivilLabelArrowImp*) ((OdRxObject*) p.ToPointer())->GetIImp(true);
+            return (CivilLabelArrowImp*) Module1.yci((OdRxObject*) p.ToPointer(), true);
         }
 
         protected internal LabelStyleArrow(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)

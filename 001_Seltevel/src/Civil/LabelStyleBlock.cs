@@ -20,7 +20,7 @@ namespace Seltevel.Civil
             IntPtr p = this.UnmanagedObject;
             // The unchecked cast depends on the native object really being a block component,
             // matching this wrapper's type.
-            return (CivilLabelStyleBlockImp*) ((OdRxObject*) p.ToPointer())->GetIImp(true);
+            return (CivilLabelStyleBlockImp*) Module1.yci((OdRxObject*) p.ToPointer(), true);
         }
 
         protected internal LabelStyleBlock(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)

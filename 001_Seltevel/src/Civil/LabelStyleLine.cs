@@ -21,7 +21,7 @@ namespace Seltevel.Civil
             IntPtr p = this.UnmanagedObject;
             // The unchecked cast assumes the native object is a line component. A mismatch between
             // wrapper and native type is not caught here.
-            return (CivilLabelStyleLineImp*) ((OdRxObject*) p.ToPointer())->GetIImp(true);
+            return (CivilLabelStyleLineImp*) Module1.yci((OdRxObject*) p.ToPointer(), true);
         }
 
         protected internal LabelStyleLine(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)

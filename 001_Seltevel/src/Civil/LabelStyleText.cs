@@ -11,7 +11,6 @@ using System;
 using System.Runtime.InteropServices;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
-using Seltevel.DatabaseServices;
 
 namespace Seltevel.Civil
 {

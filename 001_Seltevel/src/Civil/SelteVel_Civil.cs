@@ -530,7 +530,7 @@ namespace Seltevel.Civil
             if (impObj != null)
             {
                 Module1.aabt((CyvivikCvAttribVariant*)impObj);
-                MgdDbgInvokeWrapper.@delete(impObj, 8ul);
+                Module1.@delete(impObj, 8ul);
             }
             GC.KeepAlive(this);
         }

@@ -2,6 +2,10 @@ using System;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 
+using GradingStatus = Seltevel.CivilTin.TinGradingStatus;
+using GradingCalculationMethod = Seltevel.CivilTin.TinGradingCalculationMethod;
+using GradingVisualStyle = Seltevel.CivilTin.TinGradingVisualStyle;
+
 namespace Seltevel.Civil
 {
     [Wrapper("BsysCvDbGrading")]
@@ -36,7 +40,7 @@ namespace Seltevel.Civil
         {
             if (pCurve == null)
             {
-                return GradingStatus.IncorrectInputData;
+                return GradingStatus.GradingIncorrectInputData;
             }
 
             // The curve's native object is resolved from its own wrapper; pCurve is not kept alive
@@ -87,7 +91,7 @@ namespace Seltevel.Civil
             {
                 // The managed enum is cast directly to the native enum, so both must keep
                 // identical numeric values.
-                Interop.CheckBool(ModelerGeometryInterop.GradingInterop.SetCalculationMethod((ModelerGeometryInterop.CyvivikCvDbGrading*)GetImpObj(), (ModelerGeometryInterop.CyvivikCvDbGrading.EGradingCalculationMethod)value));
+                Interop.CheckBoolean(ModelerGeometryInterop.GradingInterop.SetCalculationMethod((ModelerGeometryInterop.CyvivikCvDbGrading*)GetImpObj(), (ModelerGeometryInterop.CyvivikCvDbGrading.EGradingCalculationMethod)value));
                 GC.KeepAlive(this);
             }
         }
@@ -196,7 +200,7 @@ namespace Seltevel.Civil
             }
             set
             {
-                Interop.CheckBool(ModelerGeometryInterop.GradingInterop.SetAssociative((ModelerGeometryInterop.CyvivikCvDbGrading*)GetImpObj(), value));
+                Interop.CheckBoolean(ModelerGeometryInterop.GradingInterop.SetAssociative((ModelerGeometryInterop.CyvivikCvDbGrading*)GetImpObj(), value));
                 GC.KeepAlive(this);
             }
         }
@@ -212,7 +216,7 @@ namespace Seltevel.Civil
             set
             {
                 // Relies on GradingVisualStyle matching EGradingVisualStyle value for value.
-                Interop.CheckBool(ModelerGeometryInterop.GradingInterop.SetVisualStyle((ModelerGeometryInterop.CyvivikCvDbGrading*)GetImpObj(), (ModelerGeometryInterop.CyvivikCvDbGrading.EGradingVisualStyle)value));
+                Interop.CheckBoolean(ModelerGeometryInterop.GradingInterop.SetVisualStyle((ModelerGeometryInterop.CyvivikCvDbGrading*)GetImpObj(), (ModelerGeometryInterop.CyvivikCvDbGrading.EGradingVisualStyle)value));
                 GC.KeepAlive(this);
             }
         }

@@ -37,7 +37,7 @@ namespace Seltevel.Civil
             {
                 if (m_surface != null && !m_surface.IsDisposed)
                 {
-                    ModelerGeometryInterop.CivilSurfaceImp* surf_ptr_target = m_surface.GetImpObj();
+                    ModelerGeometryInterop.CivilSurfaceImp* surf_ptr_target = (ModelerGeometryInterop.CivilSurfaceImp*)m_surface.GetImpObj();
                     // The flag is inverted: includeInvisible true yields 0, so the native call
                     // receives false, and the default false sends true.
                     byte b_include_invisible = (byte)(m_includeInvisible ? 0 : 1);
@@ -56,7 +56,7 @@ namespace Seltevel.Civil
             {
                 if (m_surface != null && !m_surface.IsDisposed)
                 {
-                    ModelerGeometryInterop.CivilSurfaceImp* surf_ptr_target = m_surface.GetImpObj();
+                    ModelerGeometryInterop.CivilSurfaceImp* surf_ptr_target = (ModelerGeometryInterop.CivilSurfaceImp*)m_surface.GetImpObj();
                     byte b_include_invisible = (byte)(m_includeInvisible ? 0 : 1);
                     double rt = ModelerGeometryInterop.GeneralSurfacePropertiesInterop.MinElevation((ModelerGeometryInterop.CyvivikCvDbTinSurface*)surf_ptr_target, b_include_invisible > 0);
                     GC.KeepAlive(this);
@@ -73,7 +73,7 @@ namespace Seltevel.Civil
             {
                 if (m_surface != null && !m_surface.IsDisposed)
                 {
-                    ModelerGeometryInterop.CivilSurfaceImp* surf_ptr_target = m_surface.GetImpObj();
+                    ModelerGeometryInterop.CivilSurfaceImp* surf_ptr_target = (ModelerGeometryInterop.CivilSurfaceImp*)m_surface.GetImpObj();
                     byte b_include_invisible = (byte)(m_includeInvisible ? 0 : 1);
                     double rt = ModelerGeometryInterop.GeneralSurfacePropertiesInterop.MaxElevation((ModelerGeometryInterop.CyvivikCvDbTinSurface*)surf_ptr_target, b_include_invisible > 0);
                     GC.KeepAlive(this);
@@ -108,7 +108,7 @@ namespace Seltevel.Civil
             {
                 if (Surface != null && !Surface.IsDisposed)
                 {
-                    ModelerGeometryInterop.CivilTinSurfaceStaticImp* static_ptr_target = Surface.GetImpObj();
+                    ModelerGeometryInterop.CivilTinSurfaceStaticImp* static_ptr_target = (ModelerGeometryInterop.CivilTinSurfaceStaticImp*)Surface.GetImpObj();
                     // Same inversion as elsewhere: the native argument is the opposite of
                     // m_includeInvisible.
                     byte b_include_invisible = (byte)(m_includeInvisible ? 0 : 1);
@@ -141,7 +141,7 @@ namespace Seltevel.Civil
             {
                 if (Surface != null && !Surface.IsDisposed)
                 {
-                    ModelerGeometryInterop.CivilTinSurfaceStaticImp* static_ptr_target = Surface.GetImpObj();
+                    ModelerGeometryInterop.CivilTinSurfaceStaticImp* static_ptr_target = (ModelerGeometryInterop.CivilTinSurfaceStaticImp*)Surface.GetImpObj();
                     // Inverted flag as in the other statistics; true includeInvisible passes
                     // false.
                     byte b_include_invisible = (byte)(m_includeInvisible ? 0 : 1);
@@ -160,7 +160,7 @@ namespace Seltevel.Civil
             {
                 if (Surface != null && !Surface.IsDisposed)
                 {
-                    ModelerGeometryInterop.CivilTinSurfaceStaticImp* static_ptr_target = Surface.GetImpObj();
+                    ModelerGeometryInterop.CivilTinSurfaceStaticImp* static_ptr_target = (ModelerGeometryInterop.CivilTinSurfaceStaticImp*)Surface.GetImpObj();
                     byte b_include_invisible = (byte)(m_includeInvisible ? 0 : 1);
                     double rt = ModelerGeometryInterop.TerrainSurfacePropertiesInterop.SurfaceArea3d((ModelerGeometryInterop.CyvivikCvDbTinSurface*)static_ptr_target, (b_include_invisible > 0));
                     GC.KeepAlive(this);

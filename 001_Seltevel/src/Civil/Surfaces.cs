@@ -12,6 +12,10 @@ namespace Seltevel.Civil {
   public abstract class TinSurfaceObject : DisposableWrapper {
     TinSurfaceStatic m_surface;
 
+    protected TinSurfaceObject(TinSurfaceStatic surface) {
+      m_surface = surface;
+    }
+
     protected override void DeleteUnmanagedObject() {
     }
 
@@ -170,6 +174,17 @@ namespace Seltevel.Civil {
     /// </summary>
     public IEnumerable<TinSurfaceTriangle> Triangles => GetTriangles(false);
 
+    /// <summary>Returns the surface's triangles.</summary>
+    /// <param name="includeInvisible">Include invisible triangles</param>
+    public unsafe IEnumerable<TinSurfaceTriangle> GetTriangles([MarshalAs(UnmanagedType.U1)] bool includeInvisible) {
+      List<TinSurfaceTriangle> triangles = new List<TinSurfaceTriangle>();
+      ulong count = Module1.TinSurfaceTriangleCount((CyvivikCvDbTinSurface*)GetImpObj(), includeInvisible);
+      for (ulong i = 0; i < count; i++)
+        triangles.Add(new TinSurfaceTriangle(this, Module1.TinSurfaceTriangleAt((CyvivikCvDbTinSurface*)GetImpObj(), i, includeInvisible)));
+      GC.KeepAlive(this);
+      return triangles;
+    }
+
     public unsafe TinSurfaceStyle Style {
       get {
         CyvivikCvDbTinSurface.ETinSurfaceStyle result = Module1.aaya((CyvivikCvDbTinSurface*)GetImpObj());
@@ -179,7 +194,7 @@ namespace Seltevel.Civil {
       set {
         // CheckBool turns a false native result into an exception, so a style the native side
         // rejects is not silently ignored.
-        Teigha.Runtime.Interop.CheckBool(Module1.aaxz((CyvivikCvDbTinSurface*)GetImpObj(), (CyvivikCvDbTinSurface.ETinSurfaceStyle)value));
+        Teigha.Runtime.Interop.CheckBoolean(Module1.aaxz((CyvivikCvDbTinSurface*)GetImpObj(), (CyvivikCvDbTinSurface.ETinSurfaceStyle)value));
         GC.KeepAlive(this);
       }
     }
@@ -199,7 +214,7 @@ namespace Seltevel.Civil {
     public double MinorContoursInterval {
       set {
         unsafe {
-          Teigha.Runtime.Interop.CheckBool(Module1.aaxw((CyvivikCvDbTinSurface*)GetImpObj(), value));
+          Teigha.Runtime.Interop.CheckBoolean(Module1.aaxw((CyvivikCvDbTinSurface*)GetImpObj(), value));
           GC.KeepAlive(this);
         }
       }
@@ -208,7 +223,7 @@ namespace Seltevel.Civil {
     public double MajorContoursInterval {
       set {
         unsafe {
-          Teigha.Runtime.Interop.CheckBool(Module1.aaxu((CyvivikCvDbTinSurface*)GetImpObj(), value));
+          Teigha.Runtime.Interop.CheckBoolean(Module1.aaxu((CyvivikCvDbTinSurface*)GetImpObj(), value));
           GC.KeepAlive(this);
         }
       }
@@ -217,7 +232,7 @@ namespace Seltevel.Civil {
     public ushort MinorContoursColor {
       set {
         unsafe {
-          Teigha.Runtime.Interop.CheckBool(Module1.aaxs((CyvivikCvDbTinSurface*)GetImpObj(), value));
+          Teigha.Runtime.Interop.CheckBoolean(Module1.aaxs((CyvivikCvDbTinSurface*)GetImpObj(), value));
           GC.KeepAlive(this);
         }
       }
@@ -226,7 +241,7 @@ namespace Seltevel.Civil {
     public ushort MajorContoursColor {
       set {
         unsafe {
-          Teigha.Runtime.Interop.CheckBool(Module1.aaxq((CyvivikCvDbTinSurface*)GetImpObj(), value));
+          Teigha.Runtime.Interop.CheckBoolean(Module1.aaxq((CyvivikCvDbTinSurface*)GetImpObj(), value));
           GC.KeepAlive(this);
         }
       }

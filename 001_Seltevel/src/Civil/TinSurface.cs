@@ -207,7 +207,7 @@ namespace Seltevel.Civil
             set
             {
                 // CheckBool converts a false native result into an exception.
-                Interop.CheckBool(ModelerGeometryInterop.TinSurfaceInterop.SetAssociative((ModelerGeometryInterop.CyvivikCvDbTinSurface*)GetImpObj(), value));
+                Interop.CheckBoolean(ModelerGeometryInterop.TinSurfaceInterop.SetAssociative((ModelerGeometryInterop.CyvivikCvDbTinSurface*)GetImpObj(), value));
                 GC.KeepAlive(this);
             }
         }

@@ -15,6 +15,9 @@ namespace Seltevel.Civil
   {
     #region Internal Methods
     internal new unsafe TinSurfaceConstraintImp* GetImpObj() { void* ret = UnmanagedObject.ToPointer(); GC.KeepAlive(this); return (TinSurfaceConstraintImp*)ret; }
+
+    protected internal TinSurfaceConstraint(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base(unmanagedPointer, autoDelete) {}
     #endregion Internal Methods
 
     #region Public Properties

@@ -51,5 +51,35 @@ namespace Seltevel.Civil
     internal TinSurfaceDefinitionAddFromFiles(TinSurfaceDefinitionAddFromFilesImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
+
+    public IEnumerable<string> FilePaths
+    {
+      get
+      {
+        IEnumerable<string> result = Module1.AddFromFilesGetFilePaths((CyvivikCvDbTinSurfaceDefinitionAddFromFiles*) this.GetImpObj());
+        System.GC.KeepAlive((object) this);
+        return result;
+      }
+      set
+      {
+        Module1.AddFromFilesSetFilePaths((CyvivikCvDbTinSurfaceDefinitionAddFromFiles*) this.GetImpObj(), value);
+        System.GC.KeepAlive((object) this);
+      }
+    }
+
+    public ObjectId FormatId
+    {
+      get
+      {
+        ObjectId result = Module1.AddFromFilesGetFormatId((CyvivikCvDbTinSurfaceDefinitionAddFromFiles*) this.GetImpObj());
+        System.GC.KeepAlive((object) this);
+        return result;
+      }
+      set
+      {
+        Module1.AddFromFilesSetFormatId((CyvivikCvDbTinSurfaceDefinitionAddFromFiles*) this.GetImpObj(), value);
+        System.GC.KeepAlive((object) this);
+      }
+    }
   }
 }

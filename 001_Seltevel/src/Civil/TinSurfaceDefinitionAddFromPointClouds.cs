@@ -48,5 +48,20 @@ namespace Seltevel.Civil
     internal TinSurfaceDefinitionAddFromPointClouds(TinSurfaceDefinitionAddFromPointCloudsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
+
+    public ObjectIdCollection PointClouds
+    {
+      get
+      {
+        ObjectIdCollection result = Module1.AddFromPointCloudsGetPointClouds((CyvivikCvDbTinSurfaceDefinitionAddFromPointClouds*) this.GetImpObj());
+        System.GC.KeepAlive((object) this);
+        return result;
+      }
+      set
+      {
+        Module1.AddFromPointCloudsSetPointClouds((CyvivikCvDbTinSurfaceDefinitionAddFromPointClouds*) this.GetImpObj(), value);
+        System.GC.KeepAlive((object) this);
+      }
+    }
   }
 }

@@ -48,5 +48,20 @@ namespace Seltevel.Civil
     internal TinSurfaceDefinitionAddPointGroups(TinSurfaceDefinitionAddPointGroupsImp* imp, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(Module1.CloneSurfaceDefinition((CyvivikCvDbTinSurfaceDefinition*) imp), autoDelete)
     {
     }
+
+    public ObjectIdCollection PointGroups
+    {
+      get
+      {
+        ObjectIdCollection result = Module1.AddPointGroupsGetPointGroups((CyvivikCvDbTinSurfaceDefinitionAddPointGroups*) this.GetImpObj());
+        System.GC.KeepAlive((object) this);
+        return result;
+      }
+      set
+      {
+        Module1.AddPointGroupsSetPointGroups((CyvivikCvDbTinSurfaceDefinitionAddPointGroups*) this.GetImpObj(), value);
+        System.GC.KeepAlive((object) this);
+      }
+    }
   }
 }

@@ -64,6 +64,14 @@ namespace Seltevel.Civil
         }
         return result;
       }
+      set
+      {
+        fixed (char* text = value)
+        {
+          Module1.CreateFromC3DSetFilePath((CyvivikCvDbTinSurfaceDefinitionCreateFromC3D*) this.GetImpObj(), text);
+        }
+        GC.KeepAlive((object) this);
+      }
     }
 
     public string SurfaceName
@@ -78,6 +86,14 @@ namespace Seltevel.Civil
           return null;
         }
         return result;
+      }
+      set
+      {
+        fixed (char* text = value)
+        {
+          Module1.CreateFromC3DSetSurfaceName((CyvivikCvDbTinSurfaceDefinitionCreateFromC3D*) this.GetImpObj(), text);
+        }
+        GC.KeepAlive((object) this);
       }
     }
   }

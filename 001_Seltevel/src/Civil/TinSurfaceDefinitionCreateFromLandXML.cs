@@ -68,6 +68,14 @@ namespace Seltevel.Civil
         }
         return result;
       }
+      set
+      {
+        fixed (char* text = value)
+        {
+          Module1.CreateFromLandXMLSetFilePath((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj(), text);
+        }
+        GC.KeepAlive((object) this);
+      }
     }
 
     public string SurfaceName
@@ -83,6 +91,14 @@ namespace Seltevel.Civil
           return null;
         }
         return result;
+      }
+      set
+      {
+        fixed (char* text = value)
+        {
+          Module1.CreateFromLandXMLSetSurfaceName((CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML*) this.GetImpObj(), text);
+        }
+        GC.KeepAlive((object) this);
       }
     }
 

@@ -70,5 +70,20 @@ namespace Seltevel.Civil
         GC.KeepAlive((object) this);
       }
     }
+
+    public Point2dCollection Positions
+    {
+      get
+      {
+        Point2dCollection result = Module1.TrianglesVisibilityGetPositions((CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility*) this.GetImpObj());
+        System.GC.KeepAlive((object) this);
+        return result;
+      }
+      set
+      {
+        Module1.TrianglesVisibilitySetPositions((CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility*) this.GetImpObj(), value);
+        System.GC.KeepAlive((object) this);
+      }
+    }
   }
 }

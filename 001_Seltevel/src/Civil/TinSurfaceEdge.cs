@@ -22,6 +22,32 @@ namespace Seltevel.Civil
 			return m_imp;
 		}
 
+		internal unsafe TinSurfaceEdge(TinSurfaceStatic surface, TinSurfaceEdgeImp* imp)
+			: base(surface)
+		{
+			m_imp = imp;
+		}
+
+		/// <summary>
+		/// Works like the vertex and triangle comparisons: edges on different surfaces compare as 0,
+		/// and a null argument throws ArgumentException.
+		/// </summary>
+		public virtual unsafe int CompareTo(TinSurfaceEdge rhs)
+		{
+			if (rhs == null)
+			{
+				throw new ArgumentException();
+			}
+			if (Surface != rhs.Surface)
+			{
+				GC.KeepAlive(this);
+				return 0;
+			}
+			int result = Module1.TinEdgeCompare((CyvivikCvTinEdge*)m_imp, (CyvivikCvTinEdge*)rhs.m_imp);
+			GC.KeepAlive(this);
+			return result;
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool Equals(object rhs)
 		{
@@ -75,6 +101,22 @@ namespace Seltevel.Civil
 				}
 				TinSurfaceEdgeImp* imp = m_imp;
 				TinSurfaceVertex result = new TinSurfaceVertex(Surface, LandXML_Module.TINSurfaceVertex_create((CyvivikCvTinPoint*)imp));
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		public unsafe TinSurfaceVertex Vertex2
+		{
+			get
+			{
+				if (!IsValid)
+				{
+					throw new InvalidOperationException();
+				}
+				// The native edge holds its two end points one after the other, 16 bytes each.
+				TinSurfaceEdgeImp* imp = m_imp;
+				TinSurfaceVertex result = new TinSurfaceVertex(Surface, LandXML_Module.TINSurfaceVertex_create((CyvivikCvTinPoint*)((byte*)imp + 16)));
 				GC.KeepAlive(this);
 				return result;
 			}

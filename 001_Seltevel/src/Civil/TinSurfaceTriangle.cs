@@ -12,6 +12,12 @@ namespace Seltevel.Civil
   {
     #region Internal Methods
     internal new unsafe TinSurfaceTriangleImp* GetImpObj() { return m_imp; }
+
+    internal unsafe TinSurfaceTriangle(TinSurfaceStatic surface, TinSurfaceTriangleImp* imp)
+      : base(surface)
+    {
+      m_imp = imp;
+    }
     #endregion Internal Methods
 
     #region IComparable Interface

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Teigha.Geometry;
 using Teigha.DatabaseServices;
@@ -95,6 +96,24 @@ namespace Seltevel.Civil
         }
         GC.KeepAlive(this);
         return false;
+      }
+    }
+
+    /// <summary>
+    /// The triangles that have this vertex as a corner.
+    /// </summary>
+    public unsafe IEnumerable<TinSurfaceTriangle> Triangles
+    {
+      get
+      {
+        if (!IsValid)
+          throw new InvalidOperationException();
+        List<TinSurfaceTriangle> triangles = new List<TinSurfaceTriangle>();
+        ulong count = Module1.TinPointTriangleCount((CyvivikCvTinPoint*)m_imp);
+        for (ulong i = 0; i < count; i++)
+          triangles.Add(new TinSurfaceTriangle(Surface, Module1.TinPointTriangleAt((CyvivikCvTinPoint*)m_imp, i)));
+        GC.KeepAlive(this);
+        return triangles;
       }
     }
     #endregion Public Properties

@@ -11,7 +11,6 @@ using System.Runtime.InteropServices;
 using Teigha.Runtime;
 using Teigha.Geometry;
 using Teigha.DatabaseServices;
-using Seltevel.DatabaseServices;
 
 namespace Seltevel.Civil
 {

@@ -35,7 +35,7 @@ public class CivilTinSurface : Entity
         {
             // When the native merge returns null, that failure is reported to the caller as a null
             // surface.
-            var result = CivilTin.acdbCivilMergeTinSurfaces(theOne.GetImpObj(), theOther.GetImpObj());
+            var result = Module1.acdbCivilMergeTinSurfaces(theOne.GetImpObj(), theOther.GetImpObj());
             if (result == null)
                 return null;
             IntPtr unmanagedPointer = new IntPtr(result);
@@ -53,7 +53,7 @@ public class CivilTinSurface : Entity
     {
         get
         {
-            var name = new string(CivilTin.AcDbCivilTinSurface_name(GetImpObj()));
+            var name = new string(Module1.AcDbCivilTinSurface_name(GetImpObj()));
             // An empty native name is returned as null, so callers only have to check for null.
             return string.IsNullOrEmpty(name) ? null : name;
         }
@@ -65,7 +65,7 @@ public class CivilTinSurface : Entity
     {
         get
         {
-            var description = new string(CivilTin.AcDbCivilTinSurface_description(GetImpObj()));
+            var description = new string(Module1.AcDbCivilTinSurface_description(GetImpObj()));
             // Like Name, an empty description is turned into null.
             return string.IsNullOrEmpty(description) ? null : description;
         }

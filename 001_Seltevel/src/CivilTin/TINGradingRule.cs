@@ -38,7 +38,7 @@ public class TINGradingRule : DisposableWrapper
             return slope;
         // The value is converted to radians according to the given format. For example,
         // SlopePercent 100 corresponds to 45 degrees.
-        return CivilTin.acgetRadiansFromSlopeFormat((ETinSlopeFormat)format, slope);
+        return Module1.acgetRadiansFromSlopeFormat((ETinSlopeFormat)format, slope);
     }
     /// <summary>
     /// 转换斜率格式
@@ -51,6 +51,6 @@ public class TINGradingRule : DisposableWrapper
         // This mirrors ConvertSlopeToRad. With SlopeNoFormat, the angle is returned unchanged.
         if (format == TinSlopeFormat.SlopeNoFormat)
             return angle;
-        return CivilTin.acgetSlopeFormatFromRadians((ETinSlopeFormat)format, angle);
+        return Module1.acgetSlopeFormatFromRadians((ETinSlopeFormat)format, angle);
     }
 }

@@ -11,4 +11,9 @@ public class TINSlopeOffsetRule : TINGradingRule
         IntPtr ptr = UnmanagedObject;
         return (TinSlopeOffsetRule*)ptr.ToPointer();
     }
+
+    private protected TINSlopeOffsetRule(IntPtr unmanagedPointer, bool autoDelete)
+         : base(unmanagedPointer, autoDelete)
+    {
+    }
 }

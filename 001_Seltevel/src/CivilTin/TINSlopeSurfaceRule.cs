@@ -11,4 +11,9 @@ public class TINSlopeSurfaceRule : TINGradingRule
         IntPtr ptr = UnmanagedObject;
         return (TinSlopeSurfaceRule*)ptr.ToPointer();
     }
+
+    private protected TINSlopeSurfaceRule(IntPtr unmanagedPointer, bool autoDelete)
+         : base(unmanagedPointer, autoDelete)
+    {
+    }
 }

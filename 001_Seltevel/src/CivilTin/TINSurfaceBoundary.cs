@@ -11,4 +11,9 @@ public class TINSurfaceBoundary : TINSurfaceConstraint
         IntPtr ptr = UnmanagedObject;
         return (TinSurfaceBoundary*)ptr.ToPointer();
     }
+
+    private protected TINSurfaceBoundary(IntPtr unmanagedPointer, bool autoDelete)
+         : base(unmanagedPointer, autoDelete)
+    {
+    }
 }

@@ -11,4 +11,9 @@ public class TINSurfaceBreakline : TINSurfaceConstraint
         IntPtr ptr = UnmanagedObject;
         return (TinSurfaceBreakline*)ptr.ToPointer();
     }
+
+    private protected TINSurfaceBreakline(IntPtr unmanagedPointer, bool autoDelete)
+         : base(unmanagedPointer, autoDelete)
+    {
+    }
 }

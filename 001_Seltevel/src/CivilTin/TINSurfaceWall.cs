@@ -11,4 +11,9 @@ public class TINSurfaceWall : TINSurfaceConstraint
         IntPtr ptr = UnmanagedObject;
         return (TinSurfaceWall*)ptr.ToPointer();
     }
+
+    private protected TINSurfaceWall(IntPtr unmanagedPointer, bool autoDelete)
+         : base(unmanagedPointer, autoDelete)
+    {
+    }
 }

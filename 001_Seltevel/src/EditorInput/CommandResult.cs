@@ -57,7 +57,7 @@ namespace Seltevel.EditorInput
 
                 return 5100;
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 return -5002;
             }

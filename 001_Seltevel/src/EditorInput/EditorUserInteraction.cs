@@ -59,7 +59,7 @@ namespace Seltevel.EditorInput
         /// </summary>
         internal EditorUserInteraction(Editor editor, nint hwnd)
         {
-            if ((nint)hwnd.ToPointer() != (nint)Module1.GetActiveWindow())
+            if ((nint)((IntPtr)hwnd).ToPointer() != (nint)Module1.GetActiveWindow())
                 throw new ArgumentException("Window is not active");
 
             var mem = (MgUserInteraction*)Module1.@new(40UL);

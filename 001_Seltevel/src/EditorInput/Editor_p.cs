@@ -320,11 +320,11 @@ namespace Seltevel.EditorInput
         ///</returns>
         public DBObjectCollection TraceBoundary(Point3d seedPoint, [MarshalAs(UnmanagedType.U1)] bool detectIslands)
         {
-            // Maps the flag onto a depth: true gives IslandDetectionDepth.Unlimited and false
-            // gives IslandDetectionDepth.None. No intermediate depth can be reached through this
+            // Maps the flag onto a depth: true gives IslandDetectionDepth.Nested and false
+            // gives IslandDetectionDepth.Ignore. No intermediate depth can be reached through this
             // overload.
             IslandDetectionDepth idd = detectIslands ? 
-                IslandDetectionDepth.Unlimited : IslandDetectionDepth.None;
+                IslandDetectionDepth.Nested : IslandDetectionDepth.Ignore;
             return TraceBoundary(seedPoint, idd);
         }
 

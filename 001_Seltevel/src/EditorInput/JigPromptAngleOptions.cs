@@ -40,6 +40,10 @@ public sealed class JigPromptAngleOptions : JigPromptGeometryOptions {
   public JigPromptAngleOptions(string msg) : base(msg) {
   }
 
+  /// <summary>Creates a new JigPromptAngleOptions object with an empty prompt message.</summary>
+  public JigPromptAngleOptions() {
+  }
+
   /// <summary>
   /// Only a stored double is formatted, with AngularUnitFormat.Current and -1 as the last argument
   /// of Converter.AngleToString; any other default gives null.

@@ -40,6 +40,10 @@ public sealed class JigPromptDistanceOptions : JigPromptGeometryOptions {
   public JigPromptDistanceOptions(string msg) : base(msg) {
   }
 
+  /// <summary>Creates a new JigPromptDistanceOptions object with an empty prompt message.</summary>
+  public JigPromptDistanceOptions() {
+  }
+
   /// <summary>
   /// Formats the default only when it is a double, with DistanceUnitFormat.Current and -1 as the
   /// last argument of Converter.DistanceToString.

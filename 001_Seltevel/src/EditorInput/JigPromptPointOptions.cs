@@ -38,6 +38,10 @@ public class JigPromptPointOptions : JigPromptGeometryOptions {
   public JigPromptPointOptions(string msg) : base(msg) {
   }
 
+  /// <summary>Creates a new JigPromptPointOptions object with an empty prompt message.</summary>
+  public JigPromptPointOptions() {
+  }
+
   /// <summary>
   /// Gets or sets the default value of this JigPromptPointOptions.
   /// </summary>

@@ -289,5 +289,17 @@ namespace Seltevel.EditorInput
     }
     #endregion
 
+
+    /// <summary>
+    /// Asks the native editor for an angle, from the base point when UseBasePoint is set.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      double val;
+      int status = Module1.acedGetAngle( FormatPrompt(), m_getFlags, m_useBasePoint, m_bPnt, out val, out kword );
+      object res = ApplyDefaults( &status, ref kword, val );
+      return new PromptDoubleResult( (PromptStatus)status, kword, (double)res );
+    }
   }
 }

@@ -173,5 +173,17 @@ namespace Seltevel.EditorInput
         }
       }
     }
+
+    /// <summary>
+    /// Asks the native editor for the corner of a rectangle from the base point.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      Point3d val;
+      int status = Module1.acedGetCorner( this.FormatPrompt(), this.m_getFlags, this.m_bPnt, out val, out kword );
+      object res = this.ApplyDefaults( &status, ref kword, val );
+      return new PromptPointResult( (PromptStatus)status, kword, (Point3d)res );
+    }
   }
 }

@@ -154,5 +154,17 @@ namespace Seltevel.EditorInput
     }
 
     #endregion
+
+    /// <summary>
+    /// Asks the native editor for a distance, from the base point when UseBasePoint is set.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      double val;
+      int status = Module1.acedGetDist( FormatPrompt(), m_getFlags, m_useBasePnt, m_basePnt, out val, out kword );
+      object res = ApplyDefaults( &status, ref kword, val );
+      return new PromptDoubleResult( (PromptStatus)status, kword, (double)res );
+    }
   }
 }

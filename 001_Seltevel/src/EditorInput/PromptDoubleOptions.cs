@@ -30,5 +30,17 @@ namespace Seltevel.EditorInput
         DefaultValWorker = value;
       }
     }
+
+    /// <summary>
+    /// Asks the native editor for a real number.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      double val;
+      int status = Module1.acedGetReal( FormatPrompt(), m_getFlags, out val, out kword );
+      object res = ApplyDefaults( &status, ref kword, val );
+      return new PromptDoubleResult( (PromptStatus)status, kword, (double)res );
+    }
   }
 }

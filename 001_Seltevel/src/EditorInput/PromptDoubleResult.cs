@@ -14,7 +14,7 @@ namespace Seltevel.EditorInput {
 public sealed class PromptDoubleResult : PromptResult {
   private double m_Val;
 
-  internal PromptDoubleResult(int retRes, string strRes, double val) : base(retRes, strRes)
+  internal PromptDoubleResult(int retRes, string strRes, double val) : base((PromptStatus)retRes, strRes)
   {
     // Only status code 5100, marked as OK in the selection result, stores val; any other code
     // leaves Value at 0.

@@ -136,5 +136,18 @@ namespace Seltevel.EditorInput
         this.m_permitObjectOnLockedLayer = value;
       }
     }
+
+    /// <summary>
+    /// Asks the native editor to pick one entity; the result holds its id and the picked point.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      Teigha.DatabaseServices.ObjectId id;
+      Teigha.Geometry.Point3d pnt;
+      int status = Module1.acedEntSel( this.FormatPrompt(), this.m_getFlags, out id, out pnt, out kword );
+      this.ApplyDefaults( &status, ref kword );
+      return new PromptEntityResult( (PromptStatus)status, kword, id, pnt );
+    }
   }
 }

@@ -54,6 +54,25 @@ namespace Seltevel.EditorInput
         }
 
         /// <summary>
+        /// Shows the native file dialog with the caption, dialog name, filter, initial folder and
+        /// file, and the flags; the answer is the chosen file name.
+        /// </summary>
+        internal unsafe PromptFileNameResult DoIt()
+        {
+            string path = m_hInitDirectory == null ? m_hInitFileName : m_hInitDirectory + m_hInitFileName;
+            string fileName;
+            bool readOnly;
+            int status = Module1.acedGetFileNavDialog(GetDialogCaption(), path, GetExtensions(), GetDialogName(),
+                m_flags, m_showReadOn, out fileName, out readOnly);
+            fixed (char* res = fileName)
+            {
+                PromptFileNameResult result = new PromptFileNameResult(status, res, readOnly);
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        /// <summary>
         /// Bit 7 (128) set means URLs are blocked. Turning it on clears that bit; turning it off
         /// sets it and clears bit 6 (remote transfer).
         /// </summary>

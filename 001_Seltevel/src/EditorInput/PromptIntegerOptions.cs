@@ -77,5 +77,17 @@ namespace Seltevel.EditorInput
         m_upperBound = value;
       }
     }
+
+    /// <summary>
+    /// Asks the native editor for an integer between the lower and upper limits.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      int val;
+      int status = Module1.acedGetInt( FormatPrompt(), m_getFlags, m_lowerBound, m_upperBound, out val, out kword );
+      object res = ApplyDefaults( &status, ref kword, val );
+      return new PromptIntegerResult( (PromptStatus)status, kword, (int)res );
+    }
   }
 }

@@ -29,7 +29,7 @@ namespace Seltevel.EditorInput
     //**************************************************************************
     // Notes : The function initializes a PromptIntegerResult object and the overload
     //**************************************************************************
-    internal PromptIntegerResult( Int32 retNum, String strRes, Int32 val ) : base( retNum, strRes )
+    internal PromptIntegerResult( Int32 retNum, String strRes, Int32 val ) : base( (PromptStatus)retNum, strRes )
     {
       // The value is stored only for status 5100; any other status leaves Value at 0.
       if ( retNum == 5100 )

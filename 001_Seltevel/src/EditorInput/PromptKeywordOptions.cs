@@ -62,5 +62,17 @@ namespace Seltevel.EditorInput
         return ( ( ( ~( this.m_getFlags ) & 1 ) != 0 ) );
       }
     }
+
+    /// <summary>
+    /// Asks the native editor for one of the keywords; the answer is the keyword's global name.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      int status = Module1.acedGetKword( this.FormatPrompt(), this.m_getFlags, out kword );
+      this.ApplyDefaults( &status, ref kword );
+      // The default keyword comes back as a keyword answer, which is this prompt's OK.
+      return new PromptResult( status == (int)PromptStatus.Keyword ? PromptStatus.OK : (PromptStatus)status, kword );
+    }
   }
 }

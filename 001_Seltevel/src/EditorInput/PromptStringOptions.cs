@@ -91,5 +91,16 @@ namespace Seltevel.EditorInput
       }
     }
     #endregion
+
+    /// <summary>
+    /// Asks the native editor for a string; AllowSpaces lets the string hold spaces.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string val;
+      int status = Module1.acedGetString( m_spaces, FormatPrompt(), out val );
+      object res = ApplyDefaults( &status, ref val, val );
+      return new PromptResult( (PromptStatus)status, (string)res );
+    }
   }
 }

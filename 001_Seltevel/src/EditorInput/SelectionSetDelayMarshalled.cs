@@ -30,6 +30,26 @@ namespace Seltevel.EditorInput
         {
         }
 
+        /// <summary>
+        /// Wraps one native set of the selection service; isSubIndex marks the added or removed
+        /// subset. The ids are read once here.
+        /// </summary>
+        internal unsafe SelectionSetDelayMarshalled(NativeBlockPointer* selectionSet, AcEdSelectionSetService* service, bool isSubIndex)
+            : base((IntPtr)selectionSet, false)
+        {
+            m_ssService = service;
+            m_bIsSubIndex = isSubIndex;
+            m_ids = Module1.ToObjectIdArray(selectionSet);
+        }
+
+        public sealed override SelectedObject this[int idx]
+        {
+            get
+            {
+                return new SelectedObject(m_ids[idx], SelectionMethod.Unavailable, IntPtr.Zero);
+            }
+        }
+
         private unsafe void ReleaseData()
         {
             m_ssService = null;

@@ -12,7 +12,7 @@ using Teigha.Runtime;
 
 namespace Seltevel.Global
 {
-    internal class ObjectIdPropertyAccessor : PropertyAccessor
+    internal partial class ObjectIdPropertyAccessor : PropertyAccessor
     {
         private string m_namespace;
 

@@ -28,6 +28,13 @@ namespace Seltevel.GraphicsSystem {
     protected override void DeleteUnmanagedObject() { }
 
     /// <summary>
+    /// Looks the text up in the native string table, which holds one string per text.
+    /// </summary>
+    public static unsafe UniqueString Intern(string name) {
+      return new UniqueString((IntPtr)Module1.acgsInternUniqueString(name));
+    }
+
+    /// <summary>
     /// Reinterprets the held native pointer; GC.KeepAlive keeps this wrapper reachable until the
     /// pointer has been read, but callers must keep the wrapper alive themselves while they use the
     /// returned pointer, which is why the methods below call KeepAlive after their native calls.
@@ -45,7 +52,7 @@ namespace Seltevel.GraphicsSystem {
     /// Runs the native destructor and then frees the block explicitly, giving delete its byte size;
     /// a null pointer skips both steps.
     /// </summary>
-    protected internal override unsafe void DeleteUnmanagedObject() {
+    protected override unsafe void DeleteUnmanagedObject() {
       KernelDescriptorImp* ptr = this.GetImpObj();
       if ((ptr != null))
       {
@@ -124,7 +131,7 @@ namespace Seltevel.GraphicsSystem {
   /// ReleaseGraphicsKernel clears AutoDelete to take over that job.
   /// </summary>
   public class GraphicsKernel : Teigha.Runtime.DisposableWrapper {
-    protected internal override unsafe void DeleteUnmanagedObject() {
+    protected override unsafe void DeleteUnmanagedObject() {
       Module1.DestroyGraphicsKernel(((AcGsGraphicsKernel*)this.GetImpObj()));
       GC.KeepAlive(this);
     }
@@ -316,7 +323,7 @@ namespace Seltevel.GraphicsSystem {
         }
       }
     }
-    protected internal override void DeleteUnmanagedObject() {
+    protected override void DeleteUnmanagedObject() {
     }
     /// <summary>
     /// Internal entry points that forward to the matching On...Event method, which raises the event

@@ -21,7 +21,7 @@ namespace Seltevel.Ifc
   /// BimIfcExportReactor::OnEntity(), and BimIfcExportReactor::OnEndIfcModelSetup().
   /// It allows to interact with the conversion context of current IFC export.
   /// </summary>
-  public class ExportContext : DisposableWrapper
+  public partial class ExportContext : DisposableWrapper
   {
     /// <summary>
     /// Reinterprets the wrapped pointer as the native context. Callers cast it again to the

@@ -20,7 +20,7 @@ namespace Seltevel.Ifc
   /// <summary>
   /// Represents the IFC export reactor.
   /// </summary>
-  public abstract class IFCExportReactor : DisposableWrapper
+  public abstract partial class IFCExportReactor : DisposableWrapper
   {
     /// <summary>
     /// Shared state for the deprecated helpers. Only the CurrentContext setter assigns it, so it

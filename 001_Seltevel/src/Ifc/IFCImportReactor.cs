@@ -10,7 +10,7 @@ namespace Seltevel.Ifc
   /// Base for add-ins that customise IFC import. A subclass only receives callbacks between a
   /// successful AttachReactor and the matching DetachReactor.
   /// </summary>
-  public abstract class IFCImportReactor : DisposableWrapper
+  public abstract partial class IFCImportReactor : DisposableWrapper
   {
     /// <summary>
     /// GC.KeepAlive keeps this wrapper reachable until the pointer has been read, so a finalizer

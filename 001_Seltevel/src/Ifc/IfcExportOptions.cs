@@ -50,7 +50,7 @@ namespace Seltevel.Ifc
     /// <summary>
     /// If true allows elements that are on frozen or hidden layers to be exported.
     /// </summary>
-    public unsafe bool IsIncludeFrozenHidden { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer, value); GC.KeepAlive(this); } }
+    public unsafe bool IsIncludeFrozenHidden { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.IncludeFrozenHidden); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.IncludeFrozenHidden, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// Should an external reference be exploded before being exported.
@@ -60,17 +60,17 @@ namespace Seltevel.Ifc
     /// <summary>
     /// If true, multi-ply elements are exported as aggregated elements.
     /// </summary>
-    public unsafe bool IsAggregateMultiPly { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated, value); GC.KeepAlive(this); } }
+    public unsafe bool IsAggregateMultiPly { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.AggregateMultiPly); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.AggregateMultiPly, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, GUIDs are merged for blocks.
     /// </summary>
-    public unsafe bool IsMergeGuidForBlocks { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlock); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlock, value); GC.KeepAlive(this); } }
+    public unsafe bool IsMergeGuidForBlocks { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlocks); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForBlocks, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, GUIDs are merged for external references.
     /// </summary>
-    public unsafe bool IsMergeGuidForXrefs { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXref); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXref, value); GC.KeepAlive(this); } }
+    public unsafe bool IsMergeGuidForXrefs { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXrefs); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.MergeGuidForXrefs, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, B-splines are tesselated on export.
@@ -85,12 +85,12 @@ namespace Seltevel.Ifc
     /// <summary>
     /// If set the profile origin is set at the center of gravity.
     /// </summary>
-    public unsafe bool IsProfileCenterOfGravity { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.Profile); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.Profile, value); GC.KeepAlive(this); } }
+    public unsafe bool IsProfileCenterOfGravity { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ProfileCenterOfGravity); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ProfileCenterOfGravity, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// If true, all visibility states are exported.
     /// </summary>
-    public unsafe bool IsAllVisibilityStates { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportAllVisibilityStates); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportAllVisibilityStates, value); GC.KeepAlive(this); } }
+    public unsafe bool IsAllVisibilityStates { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.AllVisibilityStates); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.AllVisibilityStates, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// Adds Base Quantities to exported elements.
@@ -102,7 +102,7 @@ namespace Seltevel.Ifc
     /// If true allows elements that are on frozen or hidden layers to be exported.
     /// </summary>
     [ObsoleteAttribute("This property has been renamed to IsIncludeFrozenHidden.", false)]
-    public unsafe bool ExportElementsOnFrozenAndHiddenLayer { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportOnFrozenAndHiddenLayer, value); GC.KeepAlive(this); } }
+    public unsafe bool ExportElementsOnFrozenAndHiddenLayer { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.IncludeFrozenHidden); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.IncludeFrozenHidden, value); GC.KeepAlive(this); } }
 
     /// <summary>
     /// Should an external reference be exploded before being exported.
@@ -114,6 +114,6 @@ namespace Seltevel.Ifc
     /// If true, multi-ply elements are exported as aggregated elements.
     /// </summary>
     [ObsoleteAttribute("This property has been renamed to IsAggregateMultiPly.", false)]
-    public unsafe bool ExportMultiPlyElementsAsAggregated { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.ExportMultiPlyAsAggregated, value); GC.KeepAlive(this); } }
+    public unsafe bool ExportMultiPlyElementsAsAggregated { [return: MarshalAs(UnmanagedType.U1)] get { var ret = Module1.BimApi_CyvivikIfcExportOptions_testOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.AggregateMultiPly); GC.KeepAlive(this); return ret; } [param: MarshalAs(UnmanagedType.U1)] set { Module1.BimApi_CyvivikIfcExportOptions_setOption(GetImpObj(), (BimApi.CyvivikIfcExportOptions.EOptionFlags)ExportOptionType.AggregateMultiPly, value); GC.KeepAlive(this); } }
   }
 }

@@ -75,7 +75,7 @@ public sealed class IfcVariant : DisposableWrapper
             IntPtr impl = new IntPtr(ptr);
             // If the allocation failed, ptr is null and a wrapper is still made around a zero
             // pointer.
-            return IfcString.CreateIfcString(impl, autoDelete: true);
+            return IfcString.CreateIfcString(impl, autodelete: true);
         }
     }
 
@@ -100,7 +100,7 @@ public sealed class IfcVariant : DisposableWrapper
                 throw;
             }
             IntPtr impl = new IntPtr(ptr);
-            return IfcEntity.CreateIfcEntity(impl, autoDelete: true);
+            return IfcEntity.CreateIfcEntity(impl, autodelete: true);
         }
     }
 
@@ -124,7 +124,7 @@ public sealed class IfcVariant : DisposableWrapper
                 throw;
             }
             IntPtr impl = new IntPtr(ptr);
-            return IfcLogical.CreateIfcLogical(impl, autoDelete: true);
+            return IfcLogical.CreateIfcLogical(impl, autodelete: true);
         }
     }
 
@@ -148,7 +148,7 @@ public sealed class IfcVariant : DisposableWrapper
                 throw;
             }
             IntPtr impl = new IntPtr(ptr);
-            return IfcEnumValue.CreateIfcEnumValue(impl, autoDelete: true);
+            return IfcEnumValue.CreateIfcEnumValue(impl, autodelete: true);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Seltevel.Ifc
   /// BimIfcImportReactor::OnEntity(), and BimIfcImportReactor::OnEndIfcModelSetup().
   /// It allows to interact with the conversion context of current IFC import.
   /// </summary>
-  public class ImportContext : DisposableWrapper
+  public partial class ImportContext : DisposableWrapper
   {
     /// <summary>
     /// Reinterprets the wrapped pointer. Every caller casts it to the reactor-instance context type

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Teigha.Runtime;
 using System.Runtime.CompilerServices;
 using Teigha.Geometry;
-using Teigha.UiSystem;
 
 namespace Seltevel.Opm
 {

@@ -1,7 +1,6 @@
 using Seltevel.Internal;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices.ComTypes;
-using Teigha.BoundaryRepresentation;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
 

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
 using Teigha.Runtime;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {
@@ -355,12 +356,12 @@ namespace Seltevel.PlottingServices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                throw new Exception("Not implemented yet!");
+                throw new System.Exception("Not implemented yet!");
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                throw new Exception("Not implemented yet!");
+                throw new System.Exception("Not implemented yet!");
             }
         }
         internal unsafe AcPlDSDData* GetImpObj()

@@ -2,6 +2,7 @@ using System;
 
 using Teigha.Core;
 using Teigha.Runtime;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {

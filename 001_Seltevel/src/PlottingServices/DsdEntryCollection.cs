@@ -4,6 +4,7 @@ using Teigha.Core;
 using Teigha.Runtime;
 using System.Runtime.InteropServices;
 using Seltevel.PlottingServices;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {

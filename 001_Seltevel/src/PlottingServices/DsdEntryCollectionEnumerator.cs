@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {

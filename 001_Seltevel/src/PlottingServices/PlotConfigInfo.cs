@@ -5,6 +5,7 @@ using Teigha.Core;
 using Teigha.Runtime;
 using Teigha.Colors;
 using Teigha.DatabaseServices;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {

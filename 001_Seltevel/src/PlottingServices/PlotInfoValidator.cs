@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 using Teigha.Core;
 using Teigha.Runtime;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {

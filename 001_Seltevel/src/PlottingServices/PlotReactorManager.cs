@@ -25,7 +25,7 @@ namespace Seltevel.PlottingServices
         /// </summary>
         int m_handler;
         /// <summary>
-        /// Replaced on every subscription. Only the latest reactor is kept here.
+        /// The reactor registered for the first subscription, released with the last.
         /// </summary>
         unsafe CPlReactorImpl* pPlSRct;
 
@@ -46,11 +46,15 @@ namespace Seltevel.PlottingServices
         }
 
         /// <summary>
-        /// Allocates a fresh 48-byte native reactor bound to this manager on every call, even when
-        /// the count is above zero.
+        /// Allocates a 48-byte native reactor bound to this manager when the count is zero.
         /// </summary>
         unsafe void IncrementHandlerCount()
         {
+            if (m_handler != 0)
+            {
+                m_handler += 1;
+                return;
+            }
             CPlReactorImpl* ctemp = (CPlReactorImpl*)Module1.@new(48UL);
             bool tempFlag = false;
             CPlReactorImpl* tempVal;
@@ -76,8 +80,7 @@ namespace Seltevel.PlottingServices
                 }
             }
             pPlSRct = tempVal;
-            // Registers with the global plot reactor manager only for the first subscriber. Later
-            // reactors are built but never registered.
+            // Registers with the global plot reactor manager only for the first subscriber.
             if (m_handler == 0)
             {
                 Module1.AddPlotReactor(Module1.acplPlotReactorMgrPtr(), (AcPlPlotReactor*)pPlSRct);

@@ -303,4 +303,44 @@ namespace Seltevel.PlottingServices
             get { return m_st; }
         }
     }
+
+    /// <summary>
+    /// Handles the BeginDocument event of the PlotReactorManager.
+    /// </summary>
+    public delegate void BeginDocumentEventHandler(object sender, BeginDocumentEventArgs e);
+
+    /// <summary>
+    /// Handles the BeginPage event of the PlotReactorManager.
+    /// </summary>
+    public delegate void BeginPageEventHandler(object sender, BeginPageEventArgs e);
+
+    /// <summary>
+    /// Handles the BeginPlot event of the PlotReactorManager.
+    /// </summary>
+    public delegate void BeginPlotEventHandler(object sender, BeginPlotEventArgs e);
+
+    /// <summary>
+    /// Handles the EndDocument event of the PlotReactorManager.
+    /// </summary>
+    public delegate void EndDocumentEventHandler(object sender, EndDocumentEventArgs e);
+
+    /// <summary>
+    /// Handles the EndPage event of the PlotReactorManager.
+    /// </summary>
+    public delegate void EndPageEventHandler(object sender, EndPageEventArgs e);
+
+    /// <summary>
+    /// Handles the EndPlot event of the PlotReactorManager.
+    /// </summary>
+    public delegate void EndPlotEventHandler(object sender, EndPlotEventArgs e);
+
+    /// <summary>
+    /// Handles the PageCancelled event of the PlotReactorManager.
+    /// </summary>
+    public delegate void PageCancelledEventHandler(object sender, EventArgs e);
+
+    /// <summary>
+    /// Handles the PlotCancelled event of the PlotReactorManager.
+    /// </summary>
+    public delegate void PlotCancelledEventHandler(object sender, EventArgs e);
 }

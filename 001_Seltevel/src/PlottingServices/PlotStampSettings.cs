@@ -1,6 +1,7 @@
 using Teigha.Core;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
 using Teigha.Runtime;
+using static Module1;
 
 namespace Seltevel.PlottingServices
 {

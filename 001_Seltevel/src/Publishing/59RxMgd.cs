@@ -546,7 +546,7 @@ namespace Seltevel.Publishing
             {
                 if ( m_pAboutToBeginBackgroundPublishingEvent == null )
                 {
-                    addPublishEvent( 10 );
+                    addPublishEvent( 11 );
                 }
 
                 m_pAboutToBeginBackgroundPublishingEvent = (AboutToBeginBackgroundPublishingEventHandler)Delegate.Combine(m_pAboutToBeginBackgroundPublishingEvent, value);
@@ -560,7 +560,7 @@ namespace Seltevel.Publishing
 
                 if(tempVar == null)
                 {
-                    removePublishEvent( 10 );
+                    removePublishEvent( 11 );
                 }
             }
         }

@@ -5,7 +5,6 @@ using Teigha.Core;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
 using Teigha.Colors;
-using Teigha.Display;
 
 namespace Seltevel.Publishing
 {

@@ -35,7 +35,7 @@ using global::Teigha.Runtime;
 using global::Seltevel.Runtime;
 using global::Seltevel.EditorInput;
 using global::Seltevel.PlottingServices;
-using global::Seltevel.PropertyWindow;
+using global::Seltevel.Opm;
 using global::Seltevel.Windows;
 namespace Seltevel.Runtime
 {

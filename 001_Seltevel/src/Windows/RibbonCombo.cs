@@ -1,6 +1,5 @@
 using System;
 using Teigha.Runtime;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -34,8 +33,8 @@ namespace Seltevel.Windows
     /// </summary>
     internal unsafe void NotifyPropertyChangedBool(AcRibbonUtils.RibbonBoolPropertyArgs* A_0)
     {
-      if (AcInterop.RibbonComboInterop.abxt(A_0) == AcRibbonUtils.RibbonProperty.ObservableWantsToOpen)
-        if (AcInterop.RibbonComboInterop.abxu(A_0))
+      if (Module1.abxt(A_0) == AcRibbonUtils.RibbonProperty.ObservableWantsToOpen)
+        if (Module1.abxu(A_0))
           raise_DropDownOpened(this, new EventArgs());
         else
           raise_DropDownClosed(this, new EventArgs());
@@ -46,7 +45,7 @@ namespace Seltevel.Windows
     /// </summary>
     internal unsafe void NotifyPropertyChangedInt(AcRibbonUtils.RibbonIntPropertyArgs* A_0)
     {
-      if (AcInterop.RibbonComboInterop.abxs(A_0) == AcRibbonUtils.RibbonProperty.CurrentIndex)
+      if (Module1.abxs(A_0) == AcRibbonUtils.RibbonProperty.CurrentIndex)
         raise_CurrentChanged(this, new EventArgs());
     }
   }

@@ -71,7 +71,7 @@ namespace Seltevel.Windows
     /// </summary>
     private static unsafe void ExecuteCommand(AcRibbonItem* sender, void* param)
     {
-      RibbonCommandItem item = GetRibbonItem(sender, false) as RibbonCommandItem;
+      RibbonCommandItem item = wpm(sender, false) as RibbonCommandItem;
       if( item != null && item.CommandHandler != null && item.CommandHandler.CanExecute(item) )
       {
         item.CommandHandler.Execute(item);

@@ -1,6 +1,7 @@
 /*
  * The ribbon shown in the ribbon palette set. Native notifications reach it through
- * NotifyLoaded and NotifyVisibilityChanged, which raise Loaded and VisibilityChanged.
+ * NotifyLoaded and NotifyVisibilityChanged, which raise Loaded and VisibilityChanged; the wrapper
+ * registers itself under its native control so that those notices find it.
  */
 using System;
 
@@ -13,6 +14,7 @@ namespace Seltevel.Windows
     internal unsafe RibbonControl(AcRibbonControl* impObj)
     {
       m_pImpObj = impObj;
+      Module1.RegisterControl(this);
     }
 
     internal unsafe AcRibbonControl* GetImpObj()

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Teigha.Runtime;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -49,7 +48,7 @@ namespace Seltevel.Windows
       get
       {
         var list = GetImpObj();
-        var res = AcInterop.RibbonListInterop.wpm(AcInterop.RibbonListCollectionInterop.abyb(list), true);
+        var res = Module1.wpm(Module1.abyb(list), true);
         GC.KeepAlive(this);
         return res;
       }
@@ -59,7 +58,7 @@ namespace Seltevel.Windows
         // A null value throws a NullReferenceException here, before any native call.
         AcRibbonItem* impValue = value.GetImpObj();
 
-        AcInterop.RibbonListInterop.abyc(pAcObj, impValue);
+        Module1.abyc(pAcObj, impValue);
         GC.KeepAlive(this);
       }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -44,6 +43,16 @@ namespace Seltevel.Windows
 
     #region Properties
 
+    public RibbonItemCollection Items
+    {
+      get
+      {
+        if (m_items == null)
+          m_items = new RibbonItemCollection(0);
+        return m_items;
+      }
+    }
+
     /// <summary>
     /// Reads the selected item from native code; setting a null value throws before the native
     /// call.
@@ -53,8 +62,8 @@ namespace Seltevel.Windows
       get
       {
         var list = GetImpObj();
-        var res = AcInterop.RibbonListButtonInterop.wpm(
-          AcInterop.RibbonListInterop.abzm(list), true);
+        var res = Module1.wpm(
+          Module1.abzm(list), true);
         GC.KeepAlive(this);
         return res;
       }
@@ -63,7 +72,7 @@ namespace Seltevel.Windows
         AcRibbonListButton* pAcObj = GetImpObj();
         AcRibbonItem* impValue = value.GetImpObj();
 
-        AcInterop.RibbonListButtonInterop.abzl(pAcObj, impValue);
+        Module1.abzl(pAcObj, impValue);
         GC.KeepAlive(this);
       }
     }

@@ -105,7 +105,7 @@ namespace Seltevel.Windows
     private void looper()
     {
       UnregisterPanel(this);
-      GetPanelRegistry().Remove(this);
+      wpx().Remove(this);
     }
 
     internal unsafe AcRibbonPanel* GetImpObj()
@@ -157,7 +157,7 @@ namespace Seltevel.Windows
       get 
       {
         RibbonPanelSource tmp = m_source; 
-        m_source = GetRibbonPanelSource(AcRibbonPanel_Get_Source(this.GetImpObj()), true); 
+        m_source = wpl(AcRibbonPanel_Get_Source(this.GetImpObj()), true); 
         GC.KeepAlive(tmp);
         GC.KeepAlive(this);
         return m_source;
@@ -185,7 +185,7 @@ namespace Seltevel.Windows
     {
       get 
       {
-        RibbonTab tmp2 = GetRibbonTab(AcRibbonPanel_Get_Tab(this.GetImpObj()), true); 
+        RibbonTab tmp2 = wpf(AcRibbonPanel_Get_Tab(this.GetImpObj()), true); 
         GC.KeepAlive(this);
         return tmp2;
       }

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Teigha.Runtime;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -38,7 +37,7 @@ namespace Seltevel.Windows
 
       try
       {
-        AcInterop.RibbonPanelSourceInterop.wpt(this);
+        Module1.wpt(this);
 
         bComplete = true;
       }
@@ -111,9 +110,9 @@ namespace Seltevel.Windows
     /// </summary>
     internal unsafe void NotifyPropertyChanged(AcRibbonUtils.RibbonPropertyArgs* A_0)
     {
-      if (AcInterop.RibbonPanelSourceInterop.acan(A_0) == AcRibbonUtils.RibbonProperty.Title)
+      if (Module1.AcRibbonUtils_Get_RibbonProperty(A_0) == AcRibbonUtils.RibbonProperty.Title)
         NotifyPropertyChanged(TitlePropertyName);
-      else if (AcInterop.RibbonPanelSourceInterop.acan(A_0) == AcRibbonUtils.RibbonProperty.Name)
+      else if (Module1.AcRibbonUtils_Get_RibbonProperty(A_0) == AcRibbonUtils.RibbonProperty.Name)
         NotifyPropertyChanged(NamePropertyName);
     }
 
@@ -159,7 +158,7 @@ namespace Seltevel.Windows
       if (A_0)
         try {
 
-          AcInterop.RibbonPanelSourceInterop.wpu(this);
+          Module1.wpu(this);
 
         }
         finally {

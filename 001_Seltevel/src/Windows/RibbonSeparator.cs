@@ -1,6 +1,5 @@
 using System;
 using Teigha.Runtime;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -53,7 +52,7 @@ namespace Seltevel.Windows
       get
       {
         // Any native style other than Spacer reads as Line.
-        if (AcInterop.RibbonSeparatorInterop.acbo(GetImpObj()) == 
+        if (Module1.acbo(GetImpObj()) == 
           AcRibbonUtils.RibbonSeparatorStyle.Spacer)
         {
           GC.KeepAlive(this);
@@ -73,10 +72,10 @@ namespace Seltevel.Windows
           // Values other than Line or Spacer reach no native call but are still stored and
           // announced.
           if (value == RibbonSeparatorStyle.Line)
-            AcInterop.RibbonSeparatorInterop.acbn(GetImpObj(),
+            Module1.acbn(GetImpObj(),
               AcRibbonUtils.RibbonSeparatorStyle.Line);
           else if (value == RibbonSeparatorStyle.Spacer)
-            AcInterop.RibbonSeparatorInterop.acbn(GetImpObj(),
+            Module1.acbn(GetImpObj(),
               AcRibbonUtils.RibbonSeparatorStyle.Spacer);
 
           mnSeparatorStyle = value;

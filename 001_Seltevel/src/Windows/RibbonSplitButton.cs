@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -72,7 +71,7 @@ namespace Seltevel.Windows
       get
       {
         // Unknown native values fall back to DropDownFollow.
-        switch (AcInterop.RibbonSplitButtonInterop.acbs(GetImpObj()))
+        switch (Module1.acbs(GetImpObj()))
         {
           case AcRibbonUtils.RibbonSplitButtonBehavior.DropDownFollow:
             GC.KeepAlive(this);
@@ -121,7 +120,7 @@ namespace Seltevel.Windows
             break;
         }
 
-        AcInterop.RibbonSplitButtonInterop.acbr(GetImpObj(), imValue);
+        Module1.acbr(GetImpObj(), imValue);
         GC.KeepAlive(this);
       }
     }

@@ -12,7 +12,7 @@ namespace Seltevel.Windows
     private string m_name;
 
     public unsafe RibbonTab()
-      : this((IntPtr)AcRibbonTab_Create(), true)
+      : this((IntPtr)Module1.AcRibbonTab_Create(), true)
     {
       m_panels = new RibbonPanelCollection(0);
     }
@@ -53,8 +53,8 @@ namespace Seltevel.Windows
     }
 
     /// <summary>
-    /// Looks through the panels' sources for the item with this id; with searchPanels false the
-    /// search stops at the first match in panel order.
+    /// Looks through the panels' sources, in panel order, for the item with this id; searchPanels
+    /// is handed on to each panel (true also searches the slide-out items).
     /// </summary>
     public RibbonItem FindItem(string id, bool searchPanels)
     {

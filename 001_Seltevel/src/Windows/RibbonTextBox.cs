@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using Teigha.Runtime;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -21,8 +20,8 @@ namespace Seltevel.Windows
       {
         // Copies the native show-text state into the managed property, then turns the native image
         // off and mirrors that in ShowImage.
-        ShowText = AcInterop.RibbonTextBoxInterop.acct(GetImpObj());
-        AcInterop.RibbonTextBoxInterop.accs(GetImpObj(), false);
+        ShowText = Module1.acct(GetImpObj());
+        Module1.accs(GetImpObj(), false);
         ShowImage = false;
 
         bComplete = true;
@@ -67,9 +66,9 @@ namespace Seltevel.Windows
 
       // Only ShowText and ShowImage changes are pushed to the native text box.
       if (propertyName == nameof(ShowText))
-        AcInterop.RibbonTextBoxInterop.accp(GetImpObj(), ShowText);
+        Module1.accp(GetImpObj(), ShowText);
       else if (propertyName == nameof(ShowImage))
-        AcInterop.RibbonTextBoxInterop.accs(GetImpObj(), ShowImage);
+        Module1.accs(GetImpObj(), ShowImage);
 
       GC.KeepAlive(this);
     }

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using Teigha.Runtime;
-using AcInterop = Seltevel.Runtime.Interop;
 
 namespace Seltevel.Windows
 {
@@ -51,7 +50,7 @@ namespace Seltevel.Windows
       [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
       get
       {
-        bool res = AcInterop.RibbonToggleButtonInterop.accw(GetImpObj());
+        bool res = Module1.accw(GetImpObj());
         GC.KeepAlive(this);
         return res;
       }
@@ -60,9 +59,9 @@ namespace Seltevel.Windows
       {
         // Native code is written and a change raised only when the value really differs, so
         // setting the same state is silent.
-        if (AcInterop.RibbonToggleButtonInterop.accw(GetImpObj()) != value)
+        if (Module1.accw(GetImpObj()) != value)
         {
-          AcInterop.RibbonToggleButtonInterop.accv(GetImpObj(), value);
+          Module1.accv(GetImpObj(), value);
           NotifyPropertyChanged(nameof(CheckState));
         }
       }

@@ -15,5 +15,21 @@ namespace Teigha.DatabaseServices
             : base(unmanagedPointer, autoDelete)
         {
         }
+
+        /// <summary>
+        /// The stand-in names an object by its native pointer.
+        /// </summary>
+        public ObjectId ObjectId
+        {
+            get { return new ObjectId(UnmanagedObject); }
+        }
+
+        /// <summary>
+        /// The stand-in database keeps no handles: every object has the empty handle.
+        /// </summary>
+        public Handle Handle
+        {
+            get { return default(Handle); }
+        }
     }
 }

@@ -3,6 +3,11 @@ namespace Teigha.DatabaseServices
 {
     public partial class DBText : Entity
     {
+        public ObjectId TextStyleId
+        {
+            get { return ObjectId.Null; }
+        }
+
         protected internal DBText(System.IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
         {

@@ -13,6 +13,14 @@ namespace Teigha.DatabaseServices
         {
         }
 
+        /// <summary>
+        /// Wraps a native database; a null pointer gives null.
+        /// </summary>
+        public static Database Create(IntPtr unmanagedPointer, bool autoDelete)
+        {
+            return (Database)DisposableWrapper.Create(typeof(Database), unmanagedPointer, autoDelete);
+        }
+
         public TransactionManager TransactionManager
         {
             get { return new TransactionManager(UnmanagedObject, false); }

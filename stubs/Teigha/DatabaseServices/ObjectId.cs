@@ -20,11 +20,41 @@ namespace Teigha.DatabaseServices
         }
 
         /// <summary>
+        /// The stand-in engine keeps no owner database of its objects.
+        /// </summary>
+        public Database Database
+        {
+            get { return null; }
+        }
+
+        /// <summary>
         /// The id that names no object.
         /// </summary>
         public static ObjectId Null
         {
             get { return new ObjectId(IntPtr.Zero); }
+        }
+
+        public bool IsNull
+        {
+            get { return m_id == IntPtr.Zero; }
+        }
+
+        /// <summary>
+        /// The class of the object the id names; null for the null id.
+        /// </summary>
+        public Teigha.Runtime.RXClass ObjectClass
+        {
+            get { return m_id == IntPtr.Zero ? null : Teigha.Runtime.RXObject.GetClass(typeof(DBObject)); }
+        }
+
+        /// <summary>
+        /// A wrapper over the object the id names, which the database keeps owning; null for the
+        /// null id.
+        /// </summary>
+        public DBObject Open(OpenMode mode, bool openErased, bool forceOpenOnLockedLayer)
+        {
+            return m_id == IntPtr.Zero ? null : new DBObject(m_id, false);
         }
     }
 }

@@ -3,5 +3,7 @@ namespace Teigha.DatabaseServices
 {
     public enum OpenMode
     {
+        ForRead,
+        ForWrite
     }
 }

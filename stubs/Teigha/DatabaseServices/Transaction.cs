@@ -21,6 +21,14 @@ namespace Teigha.DatabaseServices
             get { return Owner; }
         }
 
+        /// <summary>
+        /// Wraps the object that the id names (see RXObject.Create); a null id gives null.
+        /// </summary>
+        public virtual DBObject GetObject(ObjectId id, OpenMode mode)
+        {
+            return (DBObject)RXObject.Create(id.OldIdPtr, false);
+        }
+
         public virtual void Commit()
         {
             Owner?.Ended(this);

@@ -37,6 +37,14 @@ namespace Teigha.DatabaseServices
             return transaction;
         }
 
+        /// <summary>
+        /// A transaction that opens and closes each object on its own: here the same kind.
+        /// </summary>
+        public virtual Transaction StartOpenCloseTransaction()
+        {
+            return StartTransaction();
+        }
+
         public virtual Transaction TopTransaction
         {
             get

@@ -3,5 +3,6 @@ namespace Teigha.GraphicsSystem
 {
     public enum ViewUpdateFlags
     {
+        None = 0
     }
 }

@@ -4,12 +4,12 @@ namespace Teigha.Runtime
     public partial class Interop
     {
         /// <summary>
-        /// Turns a nonzero native error status into an exception; zero (OK) passes.
+        /// Turns a nonzero native error status into a host exception; zero (OK) passes.
         /// </summary>
         public static void ThrowExceptionForErrorStatus(int errorStatus)
         {
             if (errorStatus != 0)
-                throw new System.Exception(string.Format("ErrorStatus {0}", errorStatus));
+                throw new Exception((ErrorStatus)errorStatus);
         }
 
         /// <summary>
@@ -27,6 +27,15 @@ namespace Teigha.Runtime
         public static void SetAutoDelete(DisposableWrapper wrapper, bool autoDelete)
         {
             wrapper.AutoDelete = autoDelete;
+        }
+
+        /// <summary>
+        /// Turns a nonzero native error status into a host exception; zero (OK) passes.
+        /// </summary>
+        public static void Check(int errorStatus)
+        {
+            if (errorStatus != 0)
+                throw new Exception((ErrorStatus)errorStatus);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Teigha.Runtime
             : base(unmanagedPointer, autoDelete)
         {
         }
-    
+
         private Type m_runtimeType;
 
         /// <summary>
@@ -24,6 +24,14 @@ namespace Teigha.Runtime
         public string Name
         {
             get { return m_runtimeType == null ? string.Empty : m_runtimeType.Name; }
+        }
+
+        /// <summary>
+        /// True when this class is the other class or derives from it.
+        /// </summary>
+        public bool IsDerivedFrom(RXClass other)
+        {
+            return other != null && m_runtimeType != null && other.m_runtimeType != null && other.m_runtimeType.IsAssignableFrom(m_runtimeType);
         }
 
         /// <summary>

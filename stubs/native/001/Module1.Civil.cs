@@ -82,11 +82,11 @@ public unsafe partial struct CyvivikCvDbHAlignmentArc
 {
   internal static bool IsClockwise(CivilAlignmentHorizontalArcImp* a0) => default;
   internal static bool IsLessThan180(CivilAlignmentHorizontalArcImp* a0) => default;
-  internal static bool SetIsClockwise(CivilAlignmentHorizontalArcImp* a0, bool a1) => default;
-  internal static bool SetIsCompound(CivilAlignmentHorizontalArcImp* a0, bool a1) => default;
-  internal static bool SetIsLessThan180(CivilAlignmentHorizontalArcImp* a0, bool a1) => default;
-  internal static bool SetLengthParam(CivilAlignmentHorizontalArcImp* a0, double a1) => default;
-  internal static bool SetRadius(CivilAlignmentHorizontalArcImp* a0, double a1) => default;
+  internal static bool SetIsClockwise(CivilAlignmentHorizontalArcImp* a0, bool a1) => true;
+  internal static bool SetIsCompound(CivilAlignmentHorizontalArcImp* a0, bool a1) => true;
+  internal static bool SetIsLessThan180(CivilAlignmentHorizontalArcImp* a0, bool a1) => true;
+  internal static bool SetLengthParam(CivilAlignmentHorizontalArcImp* a0, double a1) => true;
+  internal static bool SetRadius(CivilAlignmentHorizontalArcImp* a0, double a1) => true;
   internal static double GetLengthParam(CivilAlignmentHorizontalArcImp* a0) => default;
   internal static double GetRadius(CivilAlignmentHorizontalArcImp* a0) => default;
   internal static bool IsCompound(CivilAlignmentHorizontalArcImp* a0) => default;
@@ -94,23 +94,23 @@ public unsafe partial struct CyvivikCvDbHAlignmentArc
 
 public unsafe partial struct CyvivikCvDbHAlignmentLine
 {
-  internal static bool SetLengthParam(CivilAlignmentHorizontalLineImp* a0, double a1) => default;
+  internal static bool SetLengthParam(CivilAlignmentHorizontalLineImp* a0, double a1) => true;
   internal static double GetLengthParam(CivilAlignmentHorizontalLineImp* a0) => default;
 }
 
 public unsafe partial struct CyvivikCvDbHAlignmentSpiral
 {
   internal static bool IsClockwise(CivilAlignmentHorizontalSpiralImp* a0) => default;
-  internal static bool SetEndDirection(CivilAlignmentHorizontalSpiralImp* a0, double a1) => default;
-  internal static bool SetIsClockwise(CivilAlignmentHorizontalSpiralImp* a0, bool a1) => default;
-  internal static bool SetIsCompound(CivilAlignmentHorizontalSpiralImp* a0, bool a1) => default;
-  internal static bool SetLength(CivilAlignmentHorizontalSpiralImp* a0, double a1) => default;
-  internal static bool SetParamA(CivilAlignmentHorizontalSpiralImp* a0, double a1) => default;
-  internal static bool SetRadiusIn(CivilAlignmentHorizontalSpiralImp* a0, double a1) => default;
-  internal static bool SetRadiusOut(CivilAlignmentHorizontalSpiralImp* a0, double a1) => default;
-  internal static bool SetSpiralCurveType(CivilAlignmentHorizontalSpiralImp* a0, CyvivikCvDbHAlignmentSpiral.ESpiralCurveType a1) => default;
-  internal static bool SetSpiralDefinition(CivilAlignmentHorizontalSpiralImp* a0, CyvivikCvDbHAlignmentSpiral.ESpiralDefinitionType a1) => default;
-  internal static bool SetStartDirection(CivilAlignmentHorizontalSpiralImp* a0, double a1) => default;
+  internal static bool SetEndDirection(CivilAlignmentHorizontalSpiralImp* a0, double a1) => true;
+  internal static bool SetIsClockwise(CivilAlignmentHorizontalSpiralImp* a0, bool a1) => true;
+  internal static bool SetIsCompound(CivilAlignmentHorizontalSpiralImp* a0, bool a1) => true;
+  internal static bool SetLength(CivilAlignmentHorizontalSpiralImp* a0, double a1) => true;
+  internal static bool SetParamA(CivilAlignmentHorizontalSpiralImp* a0, double a1) => true;
+  internal static bool SetRadiusIn(CivilAlignmentHorizontalSpiralImp* a0, double a1) => true;
+  internal static bool SetRadiusOut(CivilAlignmentHorizontalSpiralImp* a0, double a1) => true;
+  internal static bool SetSpiralCurveType(CivilAlignmentHorizontalSpiralImp* a0, CyvivikCvDbHAlignmentSpiral.ESpiralCurveType a1) => true;
+  internal static bool SetSpiralDefinition(CivilAlignmentHorizontalSpiralImp* a0, CyvivikCvDbHAlignmentSpiral.ESpiralDefinitionType a1) => true;
+  internal static bool SetStartDirection(CivilAlignmentHorizontalSpiralImp* a0, double a1) => true;
   internal static Seltevel.Civil.SpiralCurveType GetSpiralCurveType(CivilAlignmentHorizontalSpiralImp* a0) => default;
   internal static Seltevel.Civil.SpiralDefinitionType GetSpiralDefinition(CivilAlignmentHorizontalSpiralImp* a0) => default;
   internal static double GetEndDirection(CivilAlignmentHorizontalSpiralImp* a0) => default;
@@ -124,7 +124,7 @@ public unsafe partial struct CyvivikCvDbHAlignmentSpiral
 
 public unsafe partial struct CyvivikCvDbHAlignmentSTS
 {
-  internal static bool SetSpiralRatio(CyvivikCvDbHAlignmentSTS* a0, double a1) => default;
+  internal static bool SetSpiralRatio(CyvivikCvDbHAlignmentSTS* a0, double a1) => true;
   internal static double GetSpiralRatio(CyvivikCvDbHAlignmentSTS* a0) => default;
 }
 
@@ -261,8 +261,8 @@ public unsafe partial struct CyvivikCvDbSubObject
 public unsafe partial struct CyvivikCvDbVAlignment
 {
   internal static bool DeleteElement(CyvivikCvDbVAlignment* a0, ulong a1) => default;
-  internal static bool SetAlignmentType(CyvivikCvDbVAlignment* a0, CyvivikCvDbVAlignment.EVAlignmentType a1) => default;
-  internal static bool SetStyle(CyvivikCvDbVAlignment* a0, uint a1) => default;
+  internal static bool SetAlignmentType(CyvivikCvDbVAlignment* a0, CyvivikCvDbVAlignment.EVAlignmentType a1) => true;
+  internal static bool SetStyle(CyvivikCvDbVAlignment* a0, uint a1) => true;
   internal static bool Update(CyvivikCvDbVAlignment* a0, bool a1) => default;
   internal static double GetLength(CyvivikCvDbVAlignment* a0) => default;
   internal static double GetMaximumElevation(CyvivikCvDbVAlignment* a0) => default;
@@ -286,8 +286,8 @@ public unsafe partial struct CyvivikCvDbVAlignment
 public unsafe partial struct CyvivikCvDbVAlignmentArc
 {
   internal static bool IsClockwise(CivilAlignmentVerticalArcImp* a0) => default;
-  internal static bool SetIsClockwise(CivilAlignmentVerticalArcImp* a0, bool a1) => default;
-  internal static bool SetRadius(CivilAlignmentVerticalArcImp* a0, double a1) => default;
+  internal static bool SetIsClockwise(CivilAlignmentVerticalArcImp* a0, bool a1) => true;
+  internal static bool SetRadius(CivilAlignmentVerticalArcImp* a0, double a1) => true;
   internal static double GetGradeIn(CivilAlignmentVerticalArcImp* a0) => default;
   internal static double GetGradeOut(CivilAlignmentVerticalArcImp* a0) => default;
   internal static double GetRadius(CivilAlignmentVerticalArcImp* a0) => default;
@@ -300,10 +300,10 @@ public unsafe partial struct CyvivikCvDbVAlignmentCurve
 
 public unsafe partial struct CyvivikCvDbVAlignmentElement
 {
-  internal static bool SetNextId(CyvivikCvDbVAlignmentElement* a0, ulong a1) => default;
-  internal static bool SetParameterConstraint(CyvivikCvDbVAlignmentElement* a0, CyvivikCvDbVAlignmentElement.EParameterConstraint a1) => default;
-  internal static bool SetPreviousId(CyvivikCvDbVAlignmentElement* a0, ulong a1) => default;
-  internal static bool SetTangencyConstraint(CyvivikCvDbVAlignmentElement* a0, CyvivikCvDbVAlignmentElement.ETangencyConstraint a1) => default;
+  internal static bool SetNextId(CyvivikCvDbVAlignmentElement* a0, ulong a1) => true;
+  internal static bool SetParameterConstraint(CyvivikCvDbVAlignmentElement* a0, CyvivikCvDbVAlignmentElement.EParameterConstraint a1) => true;
+  internal static bool SetPreviousId(CyvivikCvDbVAlignmentElement* a0, ulong a1) => true;
+  internal static bool SetTangencyConstraint(CyvivikCvDbVAlignmentElement* a0, CyvivikCvDbVAlignmentElement.ETangencyConstraint a1) => true;
   internal static CyvivikCvDbVAlignmentElement.EElementType GetElementType(CyvivikCvDbVAlignmentElement* a0) => default;
   internal static Seltevel.Civil.VAParameterConstraint GetParameterConstraint(CyvivikCvDbVAlignmentElement* a0) => default;
   internal static Seltevel.Civil.VATangencyConstraint GetTangencyConstraint(CyvivikCvDbVAlignmentElement* a0) => default;
@@ -314,7 +314,7 @@ public unsafe partial struct CyvivikCvDbVAlignmentElement
 
 public unsafe partial struct CyvivikCvDbVAlignmentParabola
 {
-  internal static bool SetRadius(CivilAlignmentVerticalParabolaImp* a0, double a1) => default;
+  internal static bool SetRadius(CivilAlignmentVerticalParabolaImp* a0, double a1) => true;
   internal static double GetGradeIn(CivilAlignmentVerticalParabolaImp* a0) => default;
   internal static double GetGradeOut(CivilAlignmentVerticalParabolaImp* a0) => default;
   internal static double GetRadius(CivilAlignmentVerticalParabolaImp* a0) => default;
@@ -329,8 +329,8 @@ internal static unsafe partial class LandXML_Module
   internal static CyvivikCvDbTinSurfaceWall.ETinWallSide TINSurfaceWall_wallSide(CyvivikCvDbTinSurfaceWall* a0) => default;
   internal static CyvivikCvDbTinSurfaceWall.ETinWallType TINSurfaceWall_wallType(CyvivikCvDbTinSurfaceWall* a0) => default;
   internal static double TINSurfaceWall_height(CyvivikCvDbTinSurfaceWall* a0) => default;
-  internal static int TINSurfaceConstraint_toImp(CyvivikCvDbTinSurfaceConstraint* a0) => default;
-  internal static int TINSurfaceTriangle_create(CyvivikCvTinTriangle* a0) => default;
+  internal static IntPtr TINSurfaceConstraint_toImp(CyvivikCvDbTinSurfaceConstraint* a0) => (IntPtr)a0;
+  internal static TinSurfaceTriangleImp* TINSurfaceTriangle_create(CyvivikCvTinTriangle* a0) => default;
   internal static TinSurfaceVertexImp* TINSurfaceVertex_create(CyvivikCvTinPoint* a0) => default;
   internal static void SetTINSurfaceBreakline_intersectElev(CyvivikCvDbTinSurfaceBreakline* a0, CyvivikCvDbTinSurfaceBreakline.ETinIntersectionElevation a1) { }
   internal static void SetTINSurfaceWall_height(CyvivikCvDbTinSurfaceWall* a0, double a1) { }
@@ -433,7 +433,6 @@ internal unsafe partial class Module1
   internal static char* CreateFromLandXMLGetSurfaceName(CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML* a0) => default;
   internal static char* ssi(AcDbCivilDbCurve* a0) => default;
   internal static char* ssk(AcDbCivilDbCurve* a0) => default;
-  internal static CivilAlignmentCurveImp* rsl(OdRxObject* a0, bool a1) => default;
   internal static CyvivikCvDbLabelStyleComponent.LabelAnchor aanl(CyvivikCvDbLabelStyleComponent* a0) => default;
   internal static CyvivikCvDbTinSurface.ETinSurfaceStyle aaya(CyvivikCvDbTinSurface* a0) => default;
   internal static CyvivikCvDbTinSurfaceConstraint.ETinConstraintType TinConstraintGetType(CyvivikCvDbTinSurfaceConstraint* a0) => default;
@@ -481,23 +480,23 @@ internal unsafe partial class Module1
   internal static EGisAttrType adrr(CyvivikCvGisFeatureAttribute* a0) => default;
   internal static EGisAttrType adrv(CyvivikCvGisFeatureAttributeDefinition* a0) => default;
   internal static int aann(CyvivikCvDbLabelStyleComponent* a0) => default;
-  internal static int aaxq(CyvivikCvDbTinSurface* a0, ushort a1) => default;
-  internal static int aaxs(CyvivikCvDbTinSurface* a0, ushort a1) => default;
-  internal static int aaxu(CyvivikCvDbTinSurface* a0, double a1) => default;
-  internal static int aaxw(CyvivikCvDbTinSurface* a0, double a1) => default;
-  internal static int aaxz(CyvivikCvDbTinSurface* a0, CyvivikCvDbTinSurface.ETinSurfaceStyle a1) => default;
+  internal static bool aaxq(CyvivikCvDbTinSurface* a0, ushort a1) => true;
+  internal static bool aaxs(CyvivikCvDbTinSurface* a0, ushort a1) => true;
+  internal static bool aaxu(CyvivikCvDbTinSurface* a0, double a1) => true;
+  internal static bool aaxw(CyvivikCvDbTinSurface* a0, double a1) => true;
+  internal static bool aaxz(CyvivikCvDbTinSurface* a0, CyvivikCvDbTinSurface.ETinSurfaceStyle a1) => true;
   internal static int AddDrawingObjectsGetCrossingsElevation(CyvivikCvDbTinSurfaceDefinitionAddDrawingObjects* a0) => default;
   internal static int adro(CyvivikCvGisFeatureAttribute* a0) => default;
   internal static TinSurfaceDefinitionImp* CloneSurfaceDefinition(CyvivikCvDbTinSurfaceDefinition* a0) => default;
   internal static int CreateFromLandXMLGetDwgUnits(CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML* a0) => default;
-  internal static int GetDensifyData(NativeBlockC* a0) => default;
-  internal static int GetSimplifyData(NativeBlockB* a0) => default;
-  internal static int GradingOffsetRuleSetOffset(CyvivikCvGradingSlopeOffsetRule* a0, double a1) => default;
-  internal static int GradingOffsetRuleSetSlope(CyvivikCvGradingSlopeOffsetRule* a0, double a1) => default;
-  internal static int GradingRuleSetSide(CyvivikCvGradingRule* a0, CyvivikCvGradingRule.EGradingSide a1) => default;
-  internal static int GradingRuleSetSlopeFormat(CyvivikCvGradingRule* a0, CyvivikCvGradingRule.EGradingSlopeFormat a1) => default;
-  internal static int GradingSurfaceRuleSetCutSlope(CyvivikCvGradingSlopeSurfaceRule* a0, double a1) => default;
-  internal static int GradingSurfaceRuleSetFillSlope(CyvivikCvGradingSlopeSurfaceRule* a0, double a1) => default;
+  internal static void* GetDensifyData(NativeBlockC* a0) => default;
+  internal static void* GetSimplifyData(NativeBlockB* a0) => default;
+  internal static bool GradingOffsetRuleSetOffset(CyvivikCvGradingSlopeOffsetRule* a0, double a1) => default;
+  internal static bool GradingOffsetRuleSetSlope(CyvivikCvGradingSlopeOffsetRule* a0, double a1) => default;
+  internal static bool GradingRuleSetSide(CyvivikCvGradingRule* a0, CyvivikCvGradingRule.EGradingSide a1) => default;
+  internal static bool GradingRuleSetSlopeFormat(CyvivikCvGradingRule* a0, CyvivikCvGradingRule.EGradingSlopeFormat a1) => default;
+  internal static bool GradingSurfaceRuleSetCutSlope(CyvivikCvGradingSlopeSurfaceRule* a0, double a1) => default;
+  internal static bool GradingSurfaceRuleSetFillSlope(CyvivikCvGradingSlopeSurfaceRule* a0, double a1) => default;
   internal static TinSurfaceDefinitionImp* NewAddDrawingObjects() => default;
   internal static TinSurfaceDefinitionImp* NewAddFromFiles() => default;
   internal static TinSurfaceDefinitionImp* NewAddFromPointClouds() => default;
@@ -742,4 +741,349 @@ public unsafe partial struct TinSurfaceDefinitionImp
   public TinSurfaceDefinitionRemoveOuterEdgesImp* RemoveOuterEdges() => default;
   public TinSurfaceDefinitionTrianglesVisibilityImp* TrianglesVisibility() => default;
   public TinSurfaceDefinitionRemoveElevationsImp* RemoveElevations() => default;
+}
+public unsafe partial struct RenmeFen
+{
+  public unsafe partial struct TinSurfaceDefinitionTransformImp
+  {
+    internal static Teigha.Geometry.Matrix3d get_transform(CyvivikCvDbTinSurfaceDefinitionTransform* a0) => default;
+    internal static void set_transform(CyvivikCvDbTinSurfaceDefinitionTransform* a0, Teigha.Geometry.Matrix3d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionAddPointImp
+  {
+    internal static Teigha.Geometry.Point3d get_position(CyvivikCvDbTinSurfaceDefinitionAddPoint* a0) => default;
+    internal static void set_position(CyvivikCvDbTinSurfaceDefinitionAddPoint* a0, Teigha.Geometry.Point3d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionAddPointsImp
+  {
+    internal static Teigha.Geometry.Point3dCollection get_positions(CyvivikCvDbTinSurfaceDefinitionAddPoints* a0) => default;
+    internal static void set_positions(CyvivikCvDbTinSurfaceDefinitionAddPoints* a0, Teigha.Geometry.Point3dCollection a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionDeletePointImp
+  {
+    internal static Teigha.Geometry.Point2d get_position(CyvivikCvDbTinSurfaceDefinitionDeletePoint* a0) => default;
+    internal static void set_position(CyvivikCvDbTinSurfaceDefinitionDeletePoint* a0, Teigha.Geometry.Point2d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionDeletePointsImp
+  {
+    internal static Teigha.Geometry.Point2dCollection get_positions(CyvivikCvDbTinSurfaceDefinitionDeletePoints* a0) => default;
+    internal static void set_positions(CyvivikCvDbTinSurfaceDefinitionDeletePoints* a0, Teigha.Geometry.Point2dCollection a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionSwapEdgeImp
+  {
+    internal static Teigha.Geometry.Point2d get_position(CyvivikCvDbTinSurfaceDefinitionSwapEdge* a0) => default;
+    internal static void set_position(CyvivikCvDbTinSurfaceDefinitionSwapEdge* a0, Teigha.Geometry.Point2d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionMovePointImp
+  {
+    internal static Teigha.Geometry.Point2d get_position(CyvivikCvDbTinSurfaceDefinitionMovePoint* a0) => default;
+    internal static void set_position(CyvivikCvDbTinSurfaceDefinitionMovePoint* a0, Teigha.Geometry.Point2d a1) { }
+    internal static Teigha.Geometry.Vector2d get_displacement(CyvivikCvDbTinSurfaceDefinitionMovePoint* a0) => default;
+    internal static void set_displacement(CyvivikCvDbTinSurfaceDefinitionMovePoint* a0, Teigha.Geometry.Vector2d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionMovePointsImp
+  {
+    internal static Teigha.Geometry.Point2dCollection get_positions(CyvivikCvDbTinSurfaceDefinitionMovePoints* a0) => default;
+    internal static void set_positions(CyvivikCvDbTinSurfaceDefinitionMovePoints* a0, Teigha.Geometry.Point2dCollection a1) { }
+    internal static Teigha.Geometry.Vector2d get_displacement(CyvivikCvDbTinSurfaceDefinitionMovePoints* a0) => default;
+    internal static void set_displacement(CyvivikCvDbTinSurfaceDefinitionMovePoints* a0, Teigha.Geometry.Vector2d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionDeleteEdgeImp
+  {
+    internal static Teigha.Geometry.Point2d get_position(CyvivikCvDbTinSurfaceDefinitionDeleteEdge* a0) => default;
+    internal static void set_position(CyvivikCvDbTinSurfaceDefinitionDeleteEdge* a0, Teigha.Geometry.Point2d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionDeleteEdgesImp
+  {
+    internal static System.Collections.Generic.IEnumerable<Seltevel.Civil.TinSurfaceDefinitionDeleteEdges.EdgePolygon> get_edgePolygons(CyvivikCvDbTinSurfaceDefinitionDeleteEdges* a0) => default;
+    internal static void set_edgePolygons(CyvivikCvDbTinSurfaceDefinitionDeleteEdges* a0, System.Collections.Generic.IEnumerable<Seltevel.Civil.TinSurfaceDefinitionDeleteEdges.EdgePolygon> a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionAddLineImp
+  {
+    internal static Teigha.Geometry.LineSegment2d get_line(CyvivikCvDbTinSurfaceDefinitionAddLine* a0) => default;
+    internal static void set_line(CyvivikCvDbTinSurfaceDefinitionAddLine* a0, Teigha.Geometry.LineSegment2d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionAddLinesImp
+  {
+    internal static System.Collections.Generic.IEnumerable<Teigha.Geometry.LineSegment2d> get_lines(CyvivikCvDbTinSurfaceDefinitionAddLines* a0) => default;
+    internal static void set_lines(CyvivikCvDbTinSurfaceDefinitionAddLines* a0, System.Collections.Generic.IEnumerable<Teigha.Geometry.LineSegment2d> a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionModifyPointElevationImp
+  {
+    internal static Teigha.Geometry.Point2d get_position(CyvivikCvDbTinSurfaceDefinitionModifyPointElevation* a0) => default;
+    internal static void set_position(CyvivikCvDbTinSurfaceDefinitionModifyPointElevation* a0, Teigha.Geometry.Point2d a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionModifyPointsElevationImp
+  {
+    internal static Teigha.Geometry.Point2dCollection get_positions(CyvivikCvDbTinSurfaceDefinitionModifyPointsElevation* a0) => default;
+    internal static void set_positions(CyvivikCvDbTinSurfaceDefinitionModifyPointsElevation* a0, Teigha.Geometry.Point2dCollection a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionModifyPointsElevationsImp
+  {
+    internal static System.Collections.Generic.IEnumerable<Seltevel.Civil.TinSurfaceDefinitionModifyPointsElevations.PointElevation> get_elevations(CyvivikCvDbTinSurfaceDefinitionModifyPointsElevations* a0) => default;
+    internal static void set_elevations(CyvivikCvDbTinSurfaceDefinitionModifyPointsElevations* a0, System.Collections.Generic.IEnumerable<Seltevel.Civil.TinSurfaceDefinitionModifyPointsElevations.PointElevation> a1) { }
+  }
+  public unsafe partial struct TinSurfaceDefinitionCreateFromFacesImp
+  {
+    internal static System.Collections.Generic.IEnumerable<Teigha.DatabaseServices.Face> get_faces(CyvivikCvDbTinSurfaceDefinitionCreateFromFaces* a0) => default;
+    internal static void set_faces(CyvivikCvDbTinSurfaceDefinitionCreateFromFaces* a0, System.Collections.Generic.IEnumerable<Teigha.DatabaseServices.Face> a1) { }
+  }
+}
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionAddLine { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionAddLines { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionAddPoint { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionAddPoints { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionDeleteEdge { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionDeleteEdges { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionDeletePoint { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionDeletePoints { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionModifyPointsElevations { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionMovePoint { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionMovePoints { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionSwapEdge { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionTransform { }
+
+// Native member functions of the civil objects, called through their pointers.
+public unsafe partial struct CyvivikCvStationEquations
+{
+  public double refStartingLength() => default;
+  public bool setRefStartingLength(double a1) => default;
+  public double refRawStartingStation() => default;
+  public bool setRefRawStartingStation(double a1) => default;
+  public double startingStation() => default;
+  public ulong count() => default;
+  public double getStationBack(ulong a1) => default;
+  public double getStation(double a1) => default;
+  public double getRawStation(double a1) => default;
+  public double getLength(double a1) => default;
+  public bool addStationEquation(CyvivikCvStationEquation* a1) => default;
+  public bool removeAllStationEquations() => default;
+  public bool update() => default;
+}
+public unsafe partial struct CyvivikCvStationEquation
+{
+  public bool isNull() => default;
+  public CyvivikCvStationEquation.EStationEquationType equationType() => default;
+  public bool setEquationType(CyvivikCvStationEquation.EStationEquationType a1) => default;
+  public double rawStation() => default;
+  public bool setRawStation(double a1) => default;
+  public double stationForward() => default;
+  public bool setStationForward(double a1) => default;
+}
+public unsafe partial struct CivilLabelStyleTextImp
+{
+  public double textHeight() => default;
+  public Acad.ErrorStatus setTextHeight(double a1) => default;
+  public int textHeightExprIndex() => default;
+  public Acad.ErrorStatus setTextHeightExprIndex(int a1) => default;
+  public double textAngle() => default;
+  public Acad.ErrorStatus setTextAngle(double a1) => default;
+  public int textAngleExprIndex() => default;
+  public Acad.ErrorStatus setTextAngleExprIndex(int a1) => default;
+  public Teigha.DatabaseServices.AttachmentPoint textAttachment() => default;
+  public Acad.ErrorStatus setTextAttachment(Teigha.DatabaseServices.AttachmentPoint a1) => default;
+  public Teigha.DatabaseServices.LineWeight textLineWeight() => default;
+  public Acad.ErrorStatus setTextLineWeight(Teigha.DatabaseServices.LineWeight a1) => default;
+  public double textMaximumWidth() => default;
+  public Acad.ErrorStatus setTextMaximumWidth(double a1) => default;
+  public int textMaximumWidthExprIndex() => default;
+  public Acad.ErrorStatus setTextMaximumWidthExprIndex(int a1) => default;
+  public bool allowCurvedText() => default;
+  public Acad.ErrorStatus setAllowCurvedText(bool a1) => default;
+  public bool borderIsVisible() => default;
+  public Acad.ErrorStatus setBorderIsVisible(bool a1) => default;
+  public int borderType() => default;
+  public Acad.ErrorStatus setBorderType(CyvivikCvDbLabelStyle.BorderType a1) => default;
+  public bool borderBackgroudMask() => default;
+  public Acad.ErrorStatus setBorderBackgroudMask(bool a1) => default;
+  public double borderGap() => default;
+  public Acad.ErrorStatus setBorderGap(double a1) => default;
+  public int borderGapExprIndex() => default;
+  public Acad.ErrorStatus setBorderGapExprIndex(int a1) => default;
+  public Teigha.DatabaseServices.LineWeight borderLineWeight() => default;
+  public Acad.ErrorStatus setBorderLineWeight(Teigha.DatabaseServices.LineWeight a1) => default;
+  public Teigha.DatabaseServices.TextHorizontalMode textHorizontalAlignment() => default;
+  public Acad.ErrorStatus setTextHorizontalAlignment(Teigha.DatabaseServices.TextHorizontalMode a1) => default;
+}
+public unsafe partial struct CyvivikCvDbHAlignmentCurve
+{
+  public double startStation() => default;
+  public double endStation() => default;
+  public double length() => default;
+}
+public unsafe partial struct CivilSymbolStyleImp
+{
+  public int symbolType() => default;
+  public Acad.ErrorStatus setSymbolType(CyvivikCvDbSymbolStyle.SymbolType a1) => default;
+  public int customSymbol() => default;
+  public Acad.ErrorStatus setCustomSymbol(CyvivikCvDbSymbolStyle.CustomSymbol a1) => default;
+  public bool squareFrame() => default;
+  public Acad.ErrorStatus setSquareFrame(bool a1) => default;
+  public bool circleFrame() => default;
+  public Acad.ErrorStatus setCircleFrame(bool a1) => default;
+  public double size() => default;
+  public Acad.ErrorStatus setSize(double a1) => default;
+  public double rotationAngle() => default;
+  public Acad.ErrorStatus setRotationAngle(double a1) => default;
+  public int scalingType() => default;
+  public Acad.ErrorStatus setScalingType(CyvivikCvDbStyle.ScalingType a1) => default;
+  public int orientationReference() => default;
+  public Acad.ErrorStatus setOrientationReference(CyvivikCvDbStyle.OrientationRef a1) => default;
+  public double maximumSize() => default;
+  public Acad.ErrorStatus setMaximumSize(double a1) => default;
+  public uint PDMODE() => default;
+  public Acad.ErrorStatus setPDMODE(uint a1) => default;
+}
+
+public unsafe partial struct CyvivikCvDbVAlignmentElement
+{
+  public enum EElementType { eUndefined = 0, eTangent = 1, eArc = 2, eParabola = 3, ePVI = 100 }
+}
+
+public enum ETinGradingStatus { GradingNoStatus = 0, GradingOk = 1 }
+
+public unsafe partial struct CvAttribVariant
+{
+  public void* mVal;
+}
+
+internal unsafe partial class Module1
+{
+  // A new native attribute value of the given type: the variant followed by its 8-byte storage.
+  internal static void* CreateAttribVariant(Seltevel.Civil.DataType type) => @new(16uL);
+}
+
+public unsafe partial struct ModelerGeometryInterop
+{
+  internal static unsafe partial class GradingInterop { }
+  internal static unsafe partial class TinSurfaceInterop { }
+  internal static unsafe partial class VolumeSurfacePropertiesInterop { }
+  internal static unsafe partial class TerrainSurfacePropertiesInterop { }
+  internal static unsafe partial class TinVolumeSurfaceInterop { }
+  internal static unsafe partial class TinSurfacePropertiesInterop { }
+  internal static unsafe partial class GeneralSurfacePropertiesInterop { }
+}
+public unsafe partial struct ModelerGeometryInterop
+{
+  internal static unsafe partial class GeneralSurfacePropertiesInterop
+  {
+    internal static double MaxElevation(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, bool a1) => default;
+    internal static double MinElevation(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, bool a1) => default;
+    internal static ulong NumberOfPoints(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, bool a1) => default;
+  }
+  internal static unsafe partial class GradingInterop
+  {
+    internal static bool IsAssociative(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static bool IsClosed(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static bool IsDrawInfill(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static double MidOrdinateDist(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static double RegionEnd(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static double RegionStart(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static double SegmentMaxAngle(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static double SegmentMaxLength(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static bool SetAssociative(ModelerGeometryInterop.CyvivikCvDbGrading* a0, bool a1) => default;
+    internal static bool SetCalculationMethod(ModelerGeometryInterop.CyvivikCvDbGrading* a0, ModelerGeometryInterop.CyvivikCvDbGrading.EGradingCalculationMethod a1) => default;
+    internal static Seltevel.CivilTin.TinGradingStatus SetDrawInfill(ModelerGeometryInterop.CyvivikCvDbGrading* a0, bool a1) => Seltevel.CivilTin.TinGradingStatus.GradingOk;
+    internal static Seltevel.CivilTin.TinGradingStatus SetMidOrdinateDist(ModelerGeometryInterop.CyvivikCvDbGrading* a0, double a1) => Seltevel.CivilTin.TinGradingStatus.GradingOk;
+    internal static Seltevel.CivilTin.TinGradingStatus SetRegionEnd(ModelerGeometryInterop.CyvivikCvDbGrading* a0, double a1) => Seltevel.CivilTin.TinGradingStatus.GradingOk;
+    internal static Seltevel.CivilTin.TinGradingStatus SetRegionStart(ModelerGeometryInterop.CyvivikCvDbGrading* a0, double a1) => Seltevel.CivilTin.TinGradingStatus.GradingOk;
+    internal static Seltevel.CivilTin.TinGradingStatus SetRule(ModelerGeometryInterop.CyvivikCvDbGrading* a0, ModelerGeometryInterop.CyvivikCvGradingRule* a1) => default;
+    internal static Seltevel.CivilTin.TinGradingStatus SetSegmentMaxAngle(ModelerGeometryInterop.CyvivikCvDbGrading* a0, double a1) => Seltevel.CivilTin.TinGradingStatus.GradingOk;
+    internal static Seltevel.CivilTin.TinGradingStatus SetSegmentMaxLength(ModelerGeometryInterop.CyvivikCvDbGrading* a0, double a1) => Seltevel.CivilTin.TinGradingStatus.GradingOk;
+    internal static bool SetVisualStyle(ModelerGeometryInterop.CyvivikCvDbGrading* a0, ModelerGeometryInterop.CyvivikCvDbGrading.EGradingVisualStyle a1) => default;
+    internal static Seltevel.CivilTin.TinGradingCalculationMethod GetCalculationMethod(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static Seltevel.CivilTin.TinGradingStatus SetInputData(ModelerGeometryInterop.CyvivikCvDbGrading* a0, ModelerGeometryInterop.AcDbCurve* a1) => default;
+    internal static Seltevel.CivilTin.TinGradingStatus Update(ModelerGeometryInterop.CyvivikCvDbGrading* a0, bool a1) => default;
+    internal static Seltevel.CivilTin.TinGradingVisualStyle VisualStyle(ModelerGeometryInterop.CyvivikCvDbGrading* a0) => default;
+    internal static void ThrowIfGradingStatusInvalid(Seltevel.CivilTin.TinGradingStatus a0) { }
+  }
+  internal static unsafe partial class TerrainSurfacePropertiesInterop
+  {
+    internal static double SurfaceArea2d(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, bool a1) => default;
+    internal static double SurfaceArea3d(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, bool a1) => default;
+  }
+  internal static unsafe partial class TinSurfaceInterop
+  {
+    internal static bool AddConstraint(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, ModelerGeometryInterop.CyvivikCvDbTinSurfaceConstraint* a1, bool a2) => default;
+    internal static bool EraseConstraint(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, ulong a1, bool a2) => default;
+    internal static bool MergeWith(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, ModelerGeometryInterop.CyvivikCvDbTinSurface* a1) => default;
+    internal static bool RaiseSurface(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, double a1) => default;
+    internal static bool SetSurfaceElevation(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, double a1) => default;
+    internal static bool UpdateConstraint(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, ModelerGeometryInterop.CyvivikCvDbTinSurfaceConstraint* a1) => default;
+    internal static ModelerGeometryInterop.CyvivikCvDbTinSurface* Merge(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, ModelerGeometryInterop.CyvivikCvDbTinSurface* a1) => default;
+    internal static bool SetAssociative(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, bool a1) => default;
+    internal static void UpdateObjectData(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0) { }
+  }
+  internal static unsafe partial class TinSurfacePropertiesInterop
+  {
+    internal static ulong NumberOfTriangles(ModelerGeometryInterop.CyvivikCvDbTinSurface* a0, bool a1) => default;
+  }
+  internal static unsafe partial class TinVolumeSurfaceInterop
+  {
+    internal static Seltevel.Civil.TinVolumeSurfaceType GetType(ModelerGeometryInterop.CyvivikCvDbVolumeSurface* a0) => default;
+  }
+  internal static unsafe partial class VolumeSurfacePropertiesInterop
+  {
+    internal static double CutVolume(ModelerGeometryInterop.CyvivikCvDbVolumeSurface* a0) => default;
+    internal static double DepthElevation(ModelerGeometryInterop.CyvivikCvDbVolumeSurface* a0) => default;
+    internal static double FillVolume(ModelerGeometryInterop.CyvivikCvDbVolumeSurface* a0) => default;
+  }
+}
+
+internal unsafe partial class Module1
+{
+  // TIN topology: triangles of a surface and around a point, edge order.
+  internal static ulong TinSurfaceTriangleCount(CyvivikCvDbTinSurface* surface, bool includeInvisible) => 0;
+  internal static TinSurfaceTriangleImp* TinSurfaceTriangleAt(CyvivikCvDbTinSurface* surface, ulong index, bool includeInvisible) => null;
+  internal static ulong TinPointTriangleCount(CyvivikCvTinPoint* point) => 0;
+  internal static TinSurfaceTriangleImp* TinPointTriangleAt(CyvivikCvTinPoint* point, ulong index) => null;
+  internal static int TinEdgeCompare(CyvivikCvTinEdge* a0, CyvivikCvTinEdge* a1) => default;
+
+  // CivilTin's native functions.
+  internal static double acgetRadiansFromSlopeFormat(ETinSlopeFormat format, double slope) => default;
+  internal static double acgetSlopeFormatFromRadians(ETinSlopeFormat format, double angle) => default;
+  internal static AcDbCivilTinSurface* acdbCivilMergeTinSurfaces(AcDbCivilTinSurface* theOne, AcDbCivilTinSurface* theOther) => null;
+  internal static char* AcDbCivilTinSurface_name(AcDbCivilTinSurface* surface) => null;
+  internal static char* AcDbCivilTinSurface_description(AcDbCivilTinSurface* surface) => null;
+}
+
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionAddFromFiles { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionAddPointGroups { }
+public unsafe partial struct CyvivikCvDbTinSurfaceDefinitionAddFromPointClouds { }
+
+internal unsafe partial class Module1
+{
+  // Surface definitions' inputs.
+  internal static void CreateFromC3DSetFilePath(CyvivikCvDbTinSurfaceDefinitionCreateFromC3D* a0, char* a1) { }
+  internal static void CreateFromC3DSetSurfaceName(CyvivikCvDbTinSurfaceDefinitionCreateFromC3D* a0, char* a1) { }
+  internal static void CreateFromLandXMLSetFilePath(CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML* a0, char* a1) { }
+  internal static void CreateFromLandXMLSetSurfaceName(CyvivikCvDbTinSurfaceDefinitionCreateFromLandXML* a0, char* a1) { }
+  internal static System.Collections.Generic.IEnumerable<string> AddFromFilesGetFilePaths(CyvivikCvDbTinSurfaceDefinitionAddFromFiles* a0) => null;
+  internal static void AddFromFilesSetFilePaths(CyvivikCvDbTinSurfaceDefinitionAddFromFiles* a0, System.Collections.Generic.IEnumerable<string> a1) { }
+  internal static Teigha.DatabaseServices.ObjectId AddFromFilesGetFormatId(CyvivikCvDbTinSurfaceDefinitionAddFromFiles* a0) => default;
+  internal static void AddFromFilesSetFormatId(CyvivikCvDbTinSurfaceDefinitionAddFromFiles* a0, Teigha.DatabaseServices.ObjectId a1) { }
+  internal static Teigha.DatabaseServices.ObjectIdCollection AddPointGroupsGetPointGroups(CyvivikCvDbTinSurfaceDefinitionAddPointGroups* a0) => null;
+  internal static void AddPointGroupsSetPointGroups(CyvivikCvDbTinSurfaceDefinitionAddPointGroups* a0, Teigha.DatabaseServices.ObjectIdCollection a1) { }
+  internal static Teigha.DatabaseServices.ObjectIdCollection AddFromPointCloudsGetPointClouds(CyvivikCvDbTinSurfaceDefinitionAddFromPointClouds* a0) => null;
+  internal static void AddFromPointCloudsSetPointClouds(CyvivikCvDbTinSurfaceDefinitionAddFromPointClouds* a0, Teigha.DatabaseServices.ObjectIdCollection a1) { }
+  internal static Teigha.Geometry.Point2dCollection TrianglesVisibilityGetPositions(CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility* a0) => null;
+  internal static void TrianglesVisibilitySetPositions(CyvivikCvDbTinSurfaceDefinitionTrianglesVisibility* a0, Teigha.Geometry.Point2dCollection a1) { }
+}
+
+internal unsafe partial class Module1
+{
+  // A converted civil entity's record.
+  internal static Teigha.DatabaseServices.ObjectId Civil3dEntityInfoGetId(CyvivikCivil3dEntityInfo* info) => default;
+  internal static char* Civil3dEntityInfoGetName(CyvivikCivil3dEntityInfo* info) => null;
+  internal static char* Civil3dEntityInfoGetDescription(CyvivikCivil3dEntityInfo* info) => null;
+}
+
+internal unsafe partial class Module1
+{
+  // The drawing's civil style managers (CivilExtensions); no drawing holds one here.
+  internal static Teigha.DatabaseServices.ObjectId GetCivilSymbolStyleManager(AcDbDatabase* db, bool createIfNeeded) => default;
+  internal static Teigha.DatabaseServices.ObjectId GetCivilPointLabelStyleManager(AcDbDatabase* db, bool createIfNeeded) => default;
+  internal static Teigha.DatabaseServices.ObjectId GetCivilSurfaceContourLabelStyleManager(AcDbDatabase* db, bool createIfNeeded) => default;
+  internal static Teigha.DatabaseServices.ObjectId GetCivilSurfaceElevationLabelStyleManager(AcDbDatabase* db, bool createIfNeeded) => default;
+  internal static Teigha.DatabaseServices.ObjectId GetCivilSurfaceSlopeLabelStyleManager(AcDbDatabase* db, bool createIfNeeded) => default;
 }

@@ -1,7 +1,10 @@
 // Stand-in for the native engine's functions called by the start path (Module1.cs,
 // ApplicationServices, Runtime): operator new/delete on real memory, the application object and
-// the open documents as real allocated blocks, the application's message dispatch, and the
-// runtime-library helpers that Module1.cs calls. Everything else returns success or a default.
+// the open documents as real allocated blocks (made by the host through hostNewApplication and
+// hostNewDocument), the application's load/unload message dispatch, the document iterator, the
+// command line (it knows no commands, so each input comes back to the document as an unknown
+// command), the user profile as values kept by key, and the runtime-library helpers that
+// Module1.cs calls. Everything else returns success or a default.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -28,16 +31,9 @@ public unsafe partial struct resbuf_resval
   [FieldOffset(0)] public short rint;
   [FieldOffset(0)] public int rlong;
   [FieldOffset(0)] public char* rstring;
-  [FieldOffset(0)] public fixed double rpoint[3];
 }
 
 public unsafe partial struct tagVARIANT { }
-
-public unsafe partial struct POINT
-{
-  public int x;
-  public int y;
-}
 
 internal unsafe partial class Module1
 {
@@ -217,18 +213,18 @@ internal unsafe partial class Module1
   }
 
   /// <summary>
-  /// Runs each line of the string on the document's command line. The stand-in engine defines
-  /// no commands, so each command name is reported to the document as an unknown command.
+  /// Runs the string on the document's command line. The stand-in engine defines no commands, so
+  /// each input is reported to the document as an unknown command.
   /// </summary>
   internal static Acad.ErrorStatus acDocManagerSendStringToExecute(AcApDocument* doc, char* command, bool activate, bool wrapUpInactiveDoc, bool echoCommand)
   {
     if (activate && doc != null)
       s_curDoc = doc;
     Seltevel.ApplicationServices.Document document = Seltevel.ApplicationServices.Application.DocumentManager.FindDocument(doc);
-    foreach (string line in new string(command).Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries))
+    // On the command line a space ends an input as Enter does.
+    foreach (string name in new string(command).Split(new[] { ' ', '\t', '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries))
     {
-      string name = line.Trim();
-      if (name.Length != 0 && document != null)
+      if (document != null)
         document.OnUnknownCommandEvent(new Seltevel.ApplicationServices.UnknownCommandEventArgs(name));
     }
     return Acad.ErrorStatus.eOk;
@@ -256,10 +252,19 @@ internal unsafe partial class Module1
     while (rb != null)
     {
       resbuf* next = rb->rbnext;
+      if (rb->restype == 5005)
+        delete(rb->resval.rstring);
       delete(rb);
       rb = next;
     }
   }
+
+  // ---- unit conversions: the stand-in engine has no unit settings and converts nothing --------
+
+  internal static Acad.ErrorStatus acdbAngToF(char* value, int unit, double* result) { return Acad.ErrorStatus.eOk; }
+  internal static Acad.ErrorStatus acdbDisToF(char* value, int unit, double* result) { return Acad.ErrorStatus.eOk; }
+  internal static Acad.ErrorStatus acdbAngToS(double value, int unit, int precision, char* buffer, int size) { return Acad.ErrorStatus.eOk; }
+  internal static Acad.ErrorStatus acdbRToS(double value, int unit, int precision, char* buffer, int size) { return Acad.ErrorStatus.eOk; }
 
   // ---- the user profile: values kept by key for the life of the process ---------------------
 

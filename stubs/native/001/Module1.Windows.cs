@@ -1,6 +1,7 @@
 // Stand-in for the native engine's functions called by 001_Seltevel/src/Windows, Ribbon and Private
 // (palette sets, panels, status bar, tray items, windows, ribbon): no engine behind them; each
-// returns success or the default value. GetWindowDC, GetDeviceCaps and ReleaseDC stand in for the
+// returns success or the default value, except the ribbon's Create functions, which hand out real
+// (empty) blocks so that each wrapper has a native object of its own. GetWindowDC, GetDeviceCaps and ReleaseDC stand in for the
 // Win32 calls of the same names and give no device context.
 #pragma warning disable
 using System;
@@ -157,7 +158,9 @@ internal unsafe partial class Module1
 
 internal unsafe partial class Module1
 {
-	internal static AcRibbonTab* AcRibbonTab_Create() { return null; }
+	// Create functions hand out real blocks, so that each wrapper has its own native object to be
+	// registered under.
+	internal static AcRibbonTab* AcRibbonTab_Create() { return (AcRibbonTab*)@new(8uL); }
 	internal static bool AcRibbonTab_Get_IsEnabled(AcRibbonTab* tab) { return false; }
 	internal static void AcRibbonTab_Set_IsEnabled(AcRibbonTab* tab, bool value) { }
 	internal static bool AcRibbonTab_Get_IsVisible(AcRibbonTab* tab) { return false; }
@@ -166,6 +169,39 @@ internal unsafe partial class Module1
 	internal static void AcRibbonTab_Set_IsContextualTab(AcRibbonTab* tab, bool value) { }
 	internal static void AcRibbonTab_Set_TabRule(AcRibbonTab* tab) { }
 	internal static AcRibbonUtils.RibbonProperty AcRibbonUtils_Get_RibbonProperty(AcRibbonUtils.RibbonPropertyArgs* args) { return default; }
+}
+
+internal unsafe partial class Module1
+{
+	internal static AcRibbonPanel* AcRibbonPanel_Create() { return (AcRibbonPanel*)@new(8uL); }
+	internal static AcRibbonPanelSource* AcRibbonPanel_Get_Source(AcRibbonPanel* panel) { return null; }
+	internal static bool AcRibbonPanel_Set_Source(AcRibbonPanel* panel, AcRibbonPanelSource* source) { return true; }
+	internal static AcRibbonTab* AcRibbonPanel_Get_Tab(AcRibbonPanel* panel) { return null; }
+	internal static bool AcRibbonPanel_Get_IsEnabled(AcRibbonPanel* panel) { return false; }
+	internal static void AcRibbonPanel_Set_IsEnabled(AcRibbonPanel* panel, bool value) { }
+	internal static bool AcRibbonPanel_Get_IsVisible(AcRibbonPanel* panel) { return false; }
+	internal static void AcRibbonPanel_Set_IsVisible(AcRibbonPanel* panel, bool value) { }
+	internal static AcRibbonPanelSource* AcRibbonPanelSource_Create() { return (AcRibbonPanelSource*)@new(8uL); }
+
+	// Ribbon items (RibbonCombo, RibbonList, RibbonListButton, RibbonSeparator, RibbonSplitButton,
+	// RibbonTextBox, RibbonToggleButton, NativeCppBlock)
+	internal static AcRibbonUtils.RibbonProperty abxs(AcRibbonUtils.RibbonIntPropertyArgs* args) { return default; }
+	internal static AcRibbonUtils.RibbonProperty abxt(AcRibbonUtils.RibbonBoolPropertyArgs* args) { return default; }
+	internal static bool abxu(AcRibbonUtils.RibbonBoolPropertyArgs* args) { return false; }
+	internal static AcRibbonItem* abyb(AcRibbonList* list) { return null; }
+	internal static void abyc(AcRibbonList* list, AcRibbonItem* current) { }
+	internal static AcRibbonItem* abzm(AcRibbonListButton* listButton) { return null; }
+	internal static void abzl(AcRibbonListButton* listButton, AcRibbonItem* current) { }
+	internal static AcRibbonUtils.RibbonSeparatorStyle acbo(AcRibbonSeparator* separator) { return default; }
+	internal static void acbn(AcRibbonSeparator* separator, AcRibbonUtils.RibbonSeparatorStyle style) { }
+	internal static AcRibbonUtils.RibbonSplitButtonBehavior acbs(AcRibbonSplitButton* splitButton) { return default; }
+	internal static void acbr(AcRibbonSplitButton* splitButton, AcRibbonUtils.RibbonSplitButtonBehavior behavior) { }
+	internal static bool acct(AcRibbonTextBox* textBox) { return false; }
+	internal static void accp(AcRibbonTextBox* textBox, bool showText) { }
+	internal static void accs(AcRibbonTextBox* textBox, bool showImage) { }
+	internal static bool accw(AcRibbonToggleButton* toggleButton) { return false; }
+	internal static void accv(AcRibbonToggleButton* toggleButton, bool checkState) { }
+	internal static void abyn(NativeCppBlock* block) { }
 }
 
 public unsafe partial struct AcRibbonUtils
@@ -177,6 +213,22 @@ public unsafe partial struct AcRibbonUtils
 		Title,
 		Name,
 		ObservableWantsToOpen,
-		CurrentIndex
+		CurrentIndex,
+		TextValue
+	}
+
+	public enum RibbonSeparatorStyle
+	{
+		Line,
+		Spacer
+	}
+
+	public enum RibbonSplitButtonBehavior
+	{
+		DropDownFollow,
+		DropDownNoFollow,
+		SplitFollow,
+		SplitNoFollow,
+		SplitFollowStaticText
 	}
 }

@@ -144,7 +144,6 @@ public unsafe partial struct AcRibbonUtils
   public unsafe partial struct RibbonBoolPropertyArgs { }
   public unsafe partial struct RibbonIntPropertyArgs { }
   public unsafe partial struct RibbonPropertyArgs { }
-  public unsafe partial struct TriggerCondition { }
 }
 public unsafe partial struct AcRx
 {
@@ -234,7 +233,6 @@ public unsafe partial struct CPlReactorImpl { }
 public unsafe partial struct CPoint { }
 public unsafe partial struct CRect { }
 public unsafe partial struct CWnd { }
-public unsafe partial struct CYVIVIK_PlotType { }
 public unsafe partial struct Civil3dEntityHolder { }
 public unsafe partial struct CivilAlignment3dImp { }
 public unsafe partial struct CivilAlignmentHorizontalArcImp { }
@@ -320,7 +318,6 @@ public unsafe partial struct CyvivikCvDbGisLayer { }
 public unsafe partial struct CyvivikCvDbGisPropertyManager { }
 public unsafe partial struct CyvivikCvDbGrading
 {
-  public enum EGradingStatus { }
 }
 public unsafe partial struct CyvivikCvDbHAlignmentCurve { }
 public unsafe partial struct CyvivikCvDbHAlignmentSTS { }
@@ -410,7 +407,6 @@ public unsafe partial struct CyvivikCvDbVAlignment
 }
 public unsafe partial struct CyvivikCvDbVAlignmentElement
 {
-  public enum EElementType { }
   public enum EParameterConstraint { }
   public enum ETangencyConstraint { }
 }
@@ -672,7 +668,6 @@ public unsafe partial struct CyvivikUpdateFeatureScopeImp { }
 public unsafe partial struct CyvivikWrongBendFeatureImp { }
 public unsafe partial struct CyvivikWrongFlangeFeatureImp { }
 public unsafe partial struct CyvivikZeroBendFeatureImp { }
-public unsafe partial struct DeviceType { }
 public unsafe partial struct DocumentPointerRef { }
 public unsafe partial struct DrawJigHandleRef { }
 public enum ECyvivikFileStatus { }
@@ -680,7 +675,6 @@ public enum ECyvivikStatusBOM { }
 public enum EGisAttrType { }
 public enum EMaterialFunction { }
 public enum ESmValueType { }
-public enum ETinGradingStatus { }
 public enum ETinSlopeFormat { }
 public unsafe partial struct EditorHandleRef { }
 public unsafe partial struct EntityInfoBase { }
@@ -704,7 +698,6 @@ public unsafe partial struct HlrDataImp { }
 public unsafe partial struct HlrEngineImp { }
 namespace Ice
 {
-  public enum EIfcSchemaId { }
   namespace IfcApi
   {
     public unsafe partial struct Binary { }
@@ -715,7 +708,6 @@ namespace Ice
     public unsafe partial struct Header { }
     public unsafe partial struct Logical { }
     public unsafe partial struct Model { }
-    public unsafe partial struct Result { }
     public unsafe partial struct SelectValue { }
     public unsafe partial struct SelectorDesc { }
     public unsafe partial struct String { }
@@ -827,7 +819,6 @@ public unsafe partial struct OpaqueBlock116Of8 { }
 public unsafe partial struct OpaqueBlock117Of8 { }
 public unsafe partial struct OpaqueBlock119Of8 { }
 public unsafe partial struct OpaqueBlock120Of8 { }
-public unsafe partial struct POINT { }
 public unsafe partial struct PlacementNewTagEight
 {
   public unsafe partial struct __clr_placement_new_t { }
@@ -1658,20 +1649,6 @@ public unsafe partial struct os
 public unsafe partial struct ou
 {
   public unsafe partial struct __clr_placement_new_t { }
-}
-public unsafe partial struct ox
-{
-  public unsafe partial struct __l2
-  {
-    public unsafe partial struct importWTSUnRegisterSessionNotification { }
-  }
-}
-public unsafe partial struct oy
-{
-  public unsafe partial struct __l2
-  {
-    public unsafe partial struct importWTSUnRegisterSessionNotification { }
-  }
 }
 public unsafe partial struct pa
 {

@@ -1,0 +1,9 @@
+namespace Seltevel.PlottingServices
+{
+    /// <summary>
+    /// How the plot info validator matches a media name.
+    /// </summary>
+    public enum MatchingPolicy
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Seltevel.PlottingServices
+{
+    /// <summary>
+    /// How a plot or a plot document ended.
+    /// </summary>
+    public enum PlotCancelStatus
+    {
+    }
+}

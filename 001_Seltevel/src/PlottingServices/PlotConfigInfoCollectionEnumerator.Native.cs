@@ -1,0 +1,8 @@
+namespace Seltevel.PlottingServices
+{
+    partial class PlotConfigInfoCollectionEnumerator
+    {
+        /// <exclude/>
+        PlotConfigInfoCollection m_Col;
+    }
+}

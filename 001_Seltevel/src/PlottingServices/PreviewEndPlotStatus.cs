@@ -1,0 +1,9 @@
+namespace Seltevel.PlottingServices
+{
+    /// <summary>
+    /// How a plot preview ended.
+    /// </summary>
+    public enum PreviewEndPlotStatus
+    {
+    }
+}

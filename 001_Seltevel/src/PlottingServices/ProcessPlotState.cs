@@ -1,0 +1,9 @@
+namespace Seltevel.PlottingServices
+{
+    /// <summary>
+    /// Whether a plot is being processed now.
+    /// </summary>
+    public enum ProcessPlotState
+    {
+    }
+}

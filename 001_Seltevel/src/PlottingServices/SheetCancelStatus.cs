@@ -1,0 +1,9 @@
+namespace Seltevel.PlottingServices
+{
+    /// <summary>
+    /// How a plotted page ended.
+    /// </summary>
+    public enum SheetCancelStatus
+    {
+    }
+}
