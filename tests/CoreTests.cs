@@ -77,10 +77,9 @@ namespace Tests
             Assert.StartsWith("CYVIVIK Error: 3", e.Message);
         }
 
-        private static Manager NewManager()
+        private static unsafe Manager NewManager()
         {
-            ConstructorInfo ctor = typeof(Manager).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0];
-            return (Manager)ctor.Invoke(new object[] { Pointer.Box(null, ctor.GetParameters()[0].ParameterType) });
+            return new Manager((AcApDocument*)null);
         }
 
         private static bool HasReactor(Manager manager)

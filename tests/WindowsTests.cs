@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Part 001, Seltevel.Windows: menus, status bar collections, palette sets, panels, themed image
-    // cache and ribbon tabs.
+    // Part 001, Seltevel.Windows: menus, status bar collections and palette sets (panels, the themed
+    // image cache and ribbon panels hold WPF fields, which Mono cannot load).
     public class WindowsTests
     {
         [Fact]
@@ -66,66 +66,6 @@ namespace Tests
                 Assert.All(palettes, p => Assert.Same(set, p.PaletteSet));
                 Assert.Throws<ArgumentOutOfRangeException>(() => set.Opacity = 101);
             }
-        }
-
-        [Fact]
-        public void Panel_RaisesStateChangedOnlyWhenItsVisibilityChanges()
-        {
-            var template = new DockingTemplate(DockSides.Right, "RDOCK", 2);
-            var panel = new Seltevel.Windows.Panel("pit", template, new System.Windows.Forms.Panel());
-            panel.Title = "pit";
-            var states = new List<StateEventIndex>();
-            panel.StateChanged += (s, e) => states.Add(e.NewState);
-            Assert.False(panel.Visible);
-            panel.Visible = true;
-            panel.Visible = true;
-            panel.Visible = false;
-            Assert.Equal(new[] { StateEventIndex.Show, StateEventIndex.Hide }, states);
-            Assert.Equal("pit", panel.Title);
-        }
-
-        private sealed class ThemedCache : Seltevel.Private.Windows.ThemedImageCache
-        {
-            public ThemedCache(Uri uri) : base(uri, 16) { }
-            public Uri Themed(string suffix) { return GetThemedUri(suffix); }
-        }
-
-        [Fact]
-        public void ThemedImageCache_FindsThemedFileAndResourceUrisOnlyWhenTheFileExists()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "themed" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
-            {
-                File.WriteAllText(Path.Combine(dir, "icon.png"), "");
-                File.WriteAllText(Path.Combine(dir, "icon_dark.png"), "");
-                var file = new ThemedCache(new Uri(Path.Combine(dir, "icon.png")));
-                Assert.Equal(Path.Combine(dir, "icon_dark.png"), file.Themed("dark").LocalPath);
-                Assert.Null(file.Themed("light"));
-
-                var res = new ThemedCache(new Uri("res://host" + dir + "/icon.png/102/2"));
-                Assert.Equal("res://host" + dir + "/icon_dark.png/102/2", res.Themed("dark").ToString());
-                Assert.Null(res.Themed("light"));
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
-        }
-
-        [Fact]
-        public void RibbonTab_CloneCopiesIdTitleNameAndPanels()
-        {
-            var tab = new RibbonTab();
-            tab.Id = "ID_TAB";
-            tab.Title = "Tools";
-            tab.Name = "tools";
-            RibbonTab copy = tab.Clone();
-            Assert.NotSame(tab, copy);
-            Assert.Equal("ID_TAB", copy.Id);
-            Assert.Equal("Tools", copy.Title);
-            Assert.Equal("tools", copy.Name);
-            Assert.Empty(copy.Panels);
         }
     }
 }

@@ -21,18 +21,31 @@ namespace Seltevel.ApplicationServices
 
     /// <summary>
     /// Makes one instance of each application class of the assembly; once the applications have
-    /// been initialized, a newly loaded one is initialized at once.
+    /// been initialized, a newly loaded one is initialized at once. A class the runtime cannot load
+    /// (one that needs an assembly that is not there) is no application that could run.
     /// </summary>
     internal void AddAssembly(Assembly assembly)
     {
       foreach (Type type in assembly.GetTypes())
       {
-        if (!type.IsClass || type.IsAbstract || !typeof(IExtensionApplication).IsAssignableFrom(type))
+        if (!IsExtensionApplication(type))
           continue;
         IExtensionApplication app = (IExtensionApplication)Seltevel.Runtime.Factory.Create(type);
         m_IEApps.Add(app);
         if (m_initializedApps)
           app.Initialize();
+      }
+    }
+
+    private static bool IsExtensionApplication(Type type)
+    {
+      try
+      {
+        return type.IsClass && !type.IsAbstract && typeof(IExtensionApplication).IsAssignableFrom(type);
+      }
+      catch (TypeLoadException)
+      {
+        return false;
       }
     }
 

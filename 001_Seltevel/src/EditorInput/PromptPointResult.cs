@@ -46,6 +46,11 @@ namespace Seltevel.EditorInput
     }
     #endregion
 
+    internal sealed override void SetValue( Object val )
+    {
+      m_Val = (Point3d)val;
+    }
+
     #endregion
 
     #region Properties
