@@ -67,6 +67,7 @@ namespace Tests
         [Fact]
         public void AddDocumentKeepsOneWrapperPerNativeDocument()
         {
+            int open = Application.DocumentManager.Count;
             IntPtr other = (IntPtr)Native("hostNewDocument");
             try
             {
@@ -76,7 +77,7 @@ namespace Tests
                 Assert.Same(first, manager.AddDocument((AcApDocument*)m_doc));
                 Assert.NotSame(first, manager.AddDocument((AcApDocument*)other));
                 Assert.Null(manager.AddDocument(null));
-                Assert.Equal(2, manager.Count);
+                Assert.Equal(open + 1, manager.Count);
             }
             finally
             {
