@@ -33,8 +33,16 @@ namespace Host
             MethodInfo load = loader.GetMethod("Load", Internal);
             foreach (string path in args)
             {
-                Assembly plugin = (Assembly)load.Invoke(null, new object[] { Path.GetFullPath(path) });
-                Console.WriteLine("Loaded {0}", plugin.Location);
+                try
+                {
+                    Assembly plugin = (Assembly)load.Invoke(null, new object[] { Path.GetFullPath(path) });
+                    Console.WriteLine("Loaded {0}", plugin.Location);
+                }
+                catch (TargetInvocationException e)
+                {
+                    // As the application does, a plug-in that fails to load is reported and the rest goes on.
+                    Console.WriteLine("Failed to load {0}: {1}", path, e.InnerException.Message);
+                }
             }
             object apps = loader.GetProperty("ExtensionApps", Internal).GetValue(null, null);
             IList list = (IList)apps.GetType().GetProperty("ExtensionApplicationsList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(apps, null);

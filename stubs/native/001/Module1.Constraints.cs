@@ -35,9 +35,6 @@ internal unsafe partial class Module1
   internal static void DestroyGeometricalConstraint3d(OdGeometricalConstraint3d* constraint) { }
   internal static void DestroyConstraintsGroup3d(ConstraintsGroup3d* group) { }
   internal static void DestroyAssocVariable(OdAssocVariable* variable) { }
-  internal static void DestroyLookupTable(OdLookupTable* table) { }
-  internal static void DestroyLookupConfig(OdLookupConfig* config) { }
-  internal static void DestroyLookupConfigEntry(OdLookupConfigEntry* entry) { }
   internal static string acGetComponentParameterExpression(IntPtr blockRefId, string name) { return string.Empty; }
   internal static Acad.ErrorStatus acSetComponentParameterExpression(IntPtr blockRefId, string name, string expression) { return Acad.ErrorStatus.eOk; }
   internal static double acGetComponentParameterValue(IntPtr blockRefId, string name) { return 0.0; }

@@ -221,6 +221,14 @@ internal unsafe partial class Module1
     if (activate && doc != null)
       s_curDoc = doc;
     Seltevel.ApplicationServices.Document document = Seltevel.ApplicationServices.Application.DocumentManager.FindDocument(doc);
+    // An expression in parentheses goes to LISP, which announces its first line before it starts.
+    string text = new string(command).Trim();
+    if (text.StartsWith("("))
+    {
+      if (document != null)
+        document.OnLispWillStartEvent(new Seltevel.ApplicationServices.LispWillStartEventArgs(text.Split('\n')[0]));
+      return Acad.ErrorStatus.eOk;
+    }
     // On the command line a space ends an input as Enter does.
     foreach (string name in new string(command).Split(new[] { ' ', '\t', '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries))
     {

@@ -178,7 +178,7 @@ namespace PelraVio.DataLogic
 				this.GbsBindings );
 			if ( res > 0 )
 			{
-				if ( _VaryingDict[ "_varKeys" ] )
+				if ( this.IsGroupVarying( "_varKeys" ) )
 				{
 					this.SetVarying( "_varKeys", true );
 				}
@@ -348,7 +348,7 @@ namespace PelraVio.DataLogic
 
 			if ( res > 0 )
 			{
-				if ( _VaryingDict[ "_varKeys" ] )
+				if ( this.IsGroupVarying( "_varKeys" ) )
 				{
 					this.SetVarying( "_varKeys", true );
 				}

@@ -96,6 +96,25 @@ namespace PelraVio.DataLogic
             return false;
         }
 
+        /// <summary>
+        /// A group varies while any of its keys varies: the keys are marked one by one as the data is read.
+        /// </summary>
+        protected bool IsGroupVarying(string _strGroup)
+        {
+            IList<string> _keyList = null;
+            if (m_ttDict != null && m_ttDict.TryGetValue(_strGroup, out _keyList) && _keyList != null)
+            {
+                foreach (string strKey in _keyList)
+                {
+                    if (m_dictVarying[strKey])
+                    {
+                        return true;
+                    }
+                }
+            }
+            return m_dictVarying[_strGroup];
+        }
+
         protected bool SetFieldReadOnly(string _name, bool _value)
         {
             gbsProperties gbsBindings = m_gbsBindings;

@@ -3,10 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 
-using gc;
-using gcomm;
-using gg;
-using guiSupport;
 using elneTor;
 
 using PelraVio.DataLogic.DataTransfer.Details;

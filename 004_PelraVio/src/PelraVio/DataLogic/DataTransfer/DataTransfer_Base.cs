@@ -9,14 +9,6 @@ using Teigha.Geometry;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 
-using gbsCAD.LaLaDox;
-using gbsCAD.vsCAD_Utility;
-using gbsCAD.vsBaseLib;
-
-using pitBaseLib;
-using pitBaseLib.XDataUtil;
-using pitBaseLib.IO;
-
 using PelraVio.Xdata;
 using PelraVio.Xdata.Details;
 
