@@ -89,15 +89,14 @@ namespace Tests
         private sealed class PointJig : DrawJig
         {
             internal PromptPointResult Last;
-
-            private protected override unsafe AcMgJig* CreateImpJig() { return null; }
+            internal SamplerStatus Answer = SamplerStatus.OK;
 
             protected internal override bool WorldDraw(Teigha.GraphicsInterface.WorldDraw draw) { return true; }
 
             protected internal override SamplerStatus Sampler(JigPrompts prompts)
             {
                 Last = prompts.AcquirePoint(new JigPromptPointOptions("Corner [Undo]", "Undo"));
-                return SamplerStatus.OK;
+                return Answer;
             }
         }
 
@@ -120,6 +119,31 @@ namespace Tests
             opts.CalculateResult(1, res);
             Assert.Equal(PromptStatus.Keyword, res.Status);
             Assert.Equal("Undo", res.StringResult);
+        }
+
+        [Fact]
+        public void JigDrag_RunsTheSamplerAndReturnsTheDragStatus()
+        {
+            Editor ed = NewEditor();
+            var jig = new PointJig();
+            Assert.Equal(PromptStatus.OK, ed.Drag(jig).Status);
+            Assert.Equal(PromptStatus.OK, jig.Last.Status);
+            jig.Answer = SamplerStatus.Cancel;
+            Assert.Equal(PromptStatus.Cancel, ed.Drag(jig).Status);
+
+            // A selection is dragged through the drag options.
+            PromptPointResult pr = ed.Drag(ed.SelectAll(null).Value, "Move", (Point3d p, ref Matrix3d m) => SamplerStatus.OK);
+            Assert.Equal(PromptStatus.OK, pr.Status);
+        }
+
+        [Fact]
+        public void NestedEntityPrompt_ReturnsItsResultWithStatus()
+        {
+            Editor ed = NewEditor();
+            PromptNestedEntityResult res = ed.GetNestedEntity(new PromptNestedEntityOptions("Pick nested [Exit]", "Exit"));
+            Assert.Equal(PromptStatus.OK, res.Status);
+            Assert.True(res.ObjectId.IsNull);
+            Assert.Empty(res.GetContainers());
         }
 
         [Fact]

@@ -95,6 +95,13 @@ public abstract class DrawJig : Jig {
   }
 
   /// <summary>
+  /// The native draw jig holds a handle to this jig, through which it calls Sampler and WorldDraw.
+  /// </summary>
+  private protected override unsafe AcMgJig* CreateImpJig() {
+    return Module1.newDrawJig(this);
+  }
+
+  /// <summary>
   /// This function can be used to calculate and draw data in device coordinates.
   /// </summary>
   /// <param name="viewDraw">A ViewportDraw object.</param>

@@ -23,6 +23,16 @@ namespace Seltevel.EditorInput
         }
 
         /// <summary>
+        /// Drags the jig until its sampler ends the drag; the jig keeps what it sampled.
+        /// </summary>
+        public PromptResult Drag(Jig jig)
+        {
+            PromptResult res = jig.Drag();
+            GC.KeepAlive(this);
+            return res;
+        }
+
+        /// <summary>
         /// Writes the message to the command line; with arguments it is formatted first.
         /// </summary>
         public void WriteMessage(string message, params object[] parameter)

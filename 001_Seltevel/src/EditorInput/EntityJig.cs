@@ -70,6 +70,13 @@ public abstract class EntityJig : Jig {
   }
 
   /// <summary>
+  /// The native entity jig holds a handle to this jig, through which it calls Sampler and Update.
+  /// </summary>
+  private protected override unsafe AcMgJig* CreateImpJig() {
+    return Module1.newEntityJig(this);
+  }
+
+  /// <summary>
   /// <para>Returns the entity on which the jig operates. </para>
   /// </summary>
   protected internal Entity Entity {

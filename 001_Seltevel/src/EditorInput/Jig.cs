@@ -89,6 +89,18 @@ public abstract class Jig {
     return m_pJig;
   }
 
+  /// <summary>
+  /// Makes the native jig for one drag and runs its drag loop, which calls Sampler for each sample
+  /// through the native jig's handle to this jig; the result holds the status the drag ended with.
+  /// </summary>
+  internal unsafe PromptResult Drag() {
+    m_pJig = (AcEdJig*)CreateImpJig();
+    int status = Module1.acedJigDrag(m_pJig);
+    Module1.deleteJig(m_pJig);
+    m_pJig = null;
+    return new PromptResult((PromptStatus)status, null);
+  }
+
   /// <summary>Gets the dynamic dimension data used to position dimensions during dimension entry.</summary>
   /// <param name="dimScale">The current DIMSCALE scale factor.</param>
   /// <returns>A <see cref="DynamicDimensionDataCollection"/>.</returns>

@@ -95,5 +95,27 @@ namespace Seltevel.EditorInput
 
         private protected unsafe delegate int
             DragSamplerType(double* current, NativeTransform* xform);
+
+        /// <summary>
+        /// Drags the selection: the native editor hands each cursor point to the sampler, which asks
+        /// the callback for the transform; the result holds the point where the drag ended.
+        /// </summary>
+        protected internal override unsafe PromptResult DoIt()
+        {
+            DragSamplerType sampler = delegate(double* current, NativeTransform* xform)
+            {
+                Teigha.Geometry.Matrix3d mtx = Module1.ToMatrix3d1(xform);
+                SamplerStatus st = m_callback(new Teigha.Geometry.Point3d(current[0], current[1], current[2]), ref mtx);
+                Module1.ToNativeTransform(mtx, xform);
+                return (int)st;
+            };
+            string kword;
+            double* pnt = stackalloc double[3];
+            int status = Module1.acedDragGen(m_selection.GetObjectIds(), FormatPrompt(), m_getFlags, (int)m_cursor,
+                System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(sampler), pnt, out kword);
+            System.GC.KeepAlive(sampler);
+            ApplyDefaults(&status, ref kword);
+            return new PromptPointResult((PromptStatus)status, kword, new Teigha.Geometry.Point3d(pnt[0], pnt[1], pnt[2]));
+        }
     }
 }

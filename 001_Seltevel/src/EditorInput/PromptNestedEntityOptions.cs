@@ -133,6 +133,25 @@ namespace Seltevel.EditorInput
       }
     }
     #endregion
+
+    /// <summary>
+    /// Asks the native editor to pick one entity, at the given point when one is used; the result
+    /// also holds the transform of the nesting and the containers, which are then released.
+    /// </summary>
+    protected internal override unsafe PromptResult DoIt()
+    {
+      string kword;
+      long* name = stackalloc long[2];
+      double* pnt = stackalloc double[3];
+      double* mtx = stackalloc double[16];
+      resbuf* cnts = null;
+      int status = Module1.acedNEntSelP( this.FormatPrompt(), this.m_getFlags, this.m_useGivenPickPnt, this.m_givenPickPnt,
+        name, pnt, (NativeTransform*)mtx, &cnts, out kword );
+      this.ApplyDefaults( &status, ref kword );
+      PromptNestedEntityResult res = new PromptNestedEntityResult( status, kword, name, pnt, (NativeTransform*)mtx, cnts );
+      Module1.acutRelRb( cnts );
+      return res;
+    }
   }
   #endregion
 }

@@ -1,7 +1,7 @@
 // Stand-in for the native engine's functions called by EditorInput (the drawing editor's prompts,
 // selections, jigs, input points and user interaction). No engine is behind them: every prompt
-// answers 5100 (OK) with the default value, selections and lists are empty, and memory goes
-// through @new/delete (Module1.Core.cs).
+// answers 5100 (OK) with the default value, selections and lists are empty, a jig's drag takes one
+// sample, and memory goes through @new/delete (Module1.Core.cs).
 using System;
 using System.Runtime.InteropServices;
 using Teigha.DatabaseServices;
@@ -30,6 +30,10 @@ internal unsafe partial class Module1
   internal static int acedGetString(bool allowSpaces, string prompt, out string value) { value = ""; return RTNORM; }
   internal static int acedGetKword(string prompt, int flags, out string kword) { kword = ""; return RTNORM; }
   internal static int acedEntSel(string prompt, int flags, out ObjectId id, out Point3d pickPoint, out string kword) { id = default; pickPoint = default; kword = null; return RTNORM; }
+  internal static int acedNEntSelP(string prompt, int flags, bool useGivenPoint, Point3d givenPoint, long* name, double* pickPoint, NativeTransform* xform, resbuf** containers, out string kword) { name[0] = 0; name[1] = 0; pickPoint[0] = pickPoint[1] = pickPoint[2] = 0.0; *containers = null; kword = null; return RTNORM; }
+  // The drag of a selection ends at once at the origin: no cursor moves, so the sampler is not called.
+  internal static int acedDragGen(ObjectId[] ids, string prompt, int flags, int cursor, IntPtr sampler, double* point, out string kword) { point[0] = point[1] = point[2] = 0.0; kword = null; return RTNORM; }
+  internal static void ToNativeTransform(Matrix3d matrix, NativeTransform* xform) { }
   internal static int acedGetFileNavDialog(string caption, string initialPath, string filter, string dialogName, int flags, bool showReadOnly, out string fileName, out bool readOnly) { fileName = ""; readOnly = false; return RTNORM; }
   internal static bool acedCmdCWasCancelled() { return false; }
 
@@ -46,6 +50,17 @@ internal unsafe partial class Module1
   internal static int acquireDist(AcEdJig* jig, string prompt, int cursor, int controls, bool useBasePoint, Point3d basePoint, double* value) { *value = 0.0; return 0; }
   internal static int acquirePoint(AcEdJig* jig, string prompt, int cursor, int controls, bool useBasePoint, Point3d basePoint, Point3d* value) { *value = default; return 0; }
   internal static int acquireString(AcEdJig* jig, string prompt, int cursor, int controls, out string value) { value = ""; return 0; }
+
+  // Native jigs: a block holding the handle to the managed jig. With no cursor to follow, the drag
+  // loop takes one sample through that handle and ends: RTCAN when the sampler cancels, else RTNORM.
+  internal static AcMgJig* newEntityJig(Seltevel.EditorInput.EntityJig jig) { return (AcMgJig*)AllocJigHandle((JigHandleRef*)@new(8), jig); }
+  internal static AcMgJig* newDrawJig(Seltevel.EditorInput.DrawJig jig) { return (AcMgJig*)AllocDrawJigHandle((DrawJigHandleRef*)@new(8), jig); }
+  internal static void deleteJig(AcEdJig* jig) { FreeJigHandle((JigHandleRef*)jig); delete(jig, 8); }
+  internal static int acedJigDrag(AcEdJig* jig)
+  {
+    Seltevel.EditorInput.Jig managed = ReadJigHandle((JigHandleRef*)jig);
+    return managed.Sampler(managed.Prompts) == Seltevel.EditorInput.SamplerStatus.Cancel ? -5002 : RTNORM;
+  }
 
   // Input point record and point filter result.
   internal static AcApDocument* yns(AcEdInputPoint* point) { return curDoc(); }
