@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Part 001, Seltevel.Windows: menus, status bar collections and palette sets (panels, the themed
-    // image cache and ribbon panels hold WPF fields, which Mono cannot load).
+    // Part 001, Seltevel.Windows: menus, status bar collections, palette sets and ribbon panel sources
+    // (panels, the themed image cache and ribbon panels hold WPF fields, which Mono cannot load).
     public class WindowsTests
     {
         [Fact]
@@ -66,6 +66,28 @@ namespace Tests
                 Assert.All(palettes, p => Assert.Same(set, p.PaletteSet));
                 Assert.Throws<ArgumentOutOfRangeException>(() => set.Opacity = 101);
             }
+        }
+
+        [Fact]
+        public void RibbonPanelSource_CloneCopiesItsItemsAndFindItemSkipsTheSlideOutUnlessAsked()
+        {
+            var source = new RibbonPanelSource { Id = "panel", Title = "Draw" };
+            source.Items.Add(new RibbonButton { Id = "line", ShowText = true });
+            source.Items.Add(new RibbonPanelBreak());
+            source.Items.Add(new RibbonSeparator { Id = "sep" });
+
+            RibbonPanelSource copy = source.Clone();
+            Assert.Null(copy.Id);
+            Assert.Equal("Draw", copy.Title);
+            Assert.Equal(3, copy.Items.Count);
+            var button = Assert.IsType<RibbonButton>(copy.Items[0]);
+            Assert.NotSame(source.Items[0], button);
+            Assert.Equal("line", button.Id);
+            Assert.True(button.ShowText);
+            Assert.IsType<RibbonSeparator>(copy.Items[2]);
+            Assert.Same(button, copy.FindItem("line", false));
+            Assert.Null(copy.FindItem("sep", false));
+            Assert.Same(copy.Items[2], copy.FindItem("sep", true));
         }
     }
 }

@@ -11,25 +11,31 @@ using Seltevel.Windows;
 internal partial class Module1
 {
 	/// <summary>
-	/// The maps live in a class of their own, made on first use: making them loads the ribbon
-	/// wrapper types, whose WPF fields Mono cannot load, so Module1's own initializer must not.
+	/// The maps live in classes of their own, made on first use: making them loads the ribbon
+	/// wrapper types, whose WPF fields Mono cannot load, so Module1's own initializer must not. The
+	/// tab and panel maps have their own class, so that panel sources and items can be registered
+	/// without loading the tab and panel types.
 	/// </summary>
 	private static class RibbonRegistry
 	{
 		internal static readonly Dictionary<IntPtr, RibbonControl> Controls = new Dictionary<IntPtr, RibbonControl>();
-		internal static readonly Dictionary<IntPtr, RibbonTab> Tabs = new Dictionary<IntPtr, RibbonTab>();
-		internal static readonly Dictionary<IntPtr, RibbonPanel> Panels = new Dictionary<IntPtr, RibbonPanel>();
 		internal static readonly Dictionary<IntPtr, RibbonPanelSource> PanelSources = new Dictionary<IntPtr, RibbonPanelSource>();
 		internal static readonly Dictionary<IntPtr, RibbonItem> Items = new Dictionary<IntPtr, RibbonItem>();
+	}
+
+	private static class RibbonTabRegistry
+	{
+		internal static readonly Dictionary<IntPtr, RibbonTab> Tabs = new Dictionary<IntPtr, RibbonTab>();
+		internal static readonly Dictionary<IntPtr, RibbonPanel> Panels = new Dictionary<IntPtr, RibbonPanel>();
 		internal static readonly List<RibbonPanel> PanelsToHost = new List<RibbonPanel>();
 	}
 
 	private static Dictionary<IntPtr, RibbonControl> s_ribbonControls => RibbonRegistry.Controls;
-	private static Dictionary<IntPtr, RibbonTab> s_ribbonTabs => RibbonRegistry.Tabs;
-	private static Dictionary<IntPtr, RibbonPanel> s_ribbonPanels => RibbonRegistry.Panels;
+	private static Dictionary<IntPtr, RibbonTab> s_ribbonTabs => RibbonTabRegistry.Tabs;
+	private static Dictionary<IntPtr, RibbonPanel> s_ribbonPanels => RibbonTabRegistry.Panels;
 	private static Dictionary<IntPtr, RibbonPanelSource> s_ribbonPanelSources => RibbonRegistry.PanelSources;
 	private static Dictionary<IntPtr, RibbonItem> s_ribbonItems => RibbonRegistry.Items;
-	private static List<RibbonPanel> s_panelsToHost => RibbonRegistry.PanelsToHost;
+	private static List<RibbonPanel> s_panelsToHost => RibbonTabRegistry.PanelsToHost;
 
 	/// <summary>
 	/// The panels that wait for NotifyAllRibbonPanelsHosted to host their WPF control.

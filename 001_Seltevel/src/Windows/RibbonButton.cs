@@ -5,7 +5,7 @@ namespace Seltevel.Windows
 {
   // Ribbon button: a command item that runs its command when clicked.
   //
-  public class RibbonButton : RibbonCommandItem
+  public partial class RibbonButton : RibbonCommandItem
   {
     #region Constructors
 

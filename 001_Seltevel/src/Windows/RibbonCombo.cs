@@ -5,7 +5,7 @@ namespace Seltevel.Windows
 {
   // Ribbon combo box.
   //
-  public class RibbonCombo : RibbonList
+  public partial class RibbonCombo : RibbonList
   {
     #region Constructors
 

@@ -6,7 +6,7 @@ using System;
 
 namespace Seltevel.Windows
 {
-    public class RibbonLabel : RibbonItem
+    public partial class RibbonLabel : RibbonItem
     {
         private protected RibbonLabel(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

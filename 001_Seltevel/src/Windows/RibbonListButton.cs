@@ -4,7 +4,7 @@ using System.Windows;
 
 namespace Seltevel.Windows
 {
-  public class RibbonListButton : RibbonButton
+  public partial class RibbonListButton : RibbonButton
   {
     #region Fields
 

@@ -6,7 +6,7 @@ namespace Seltevel.Windows
 {
   // Ribbon breakbar item.
   //
-  public class RibbonPanelBreak : RibbonItem
+  public partial class RibbonPanelBreak : RibbonItem
   {
     #region Constructors
 

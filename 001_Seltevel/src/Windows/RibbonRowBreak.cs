@@ -6,7 +6,7 @@ namespace Seltevel.Windows
 {
   // Ribbon rowbreak item.
   //
-  public class RibbonRowBreak : RibbonItem
+  public partial class RibbonRowBreak : RibbonItem
   {
     #region Constructors
 

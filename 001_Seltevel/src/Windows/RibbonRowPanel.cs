@@ -6,7 +6,7 @@ namespace Seltevel.Windows
 {
   // Ribbon rowpanel item.
   //
-  public class RibbonRowPanel : RibbonItem
+  public partial class RibbonRowPanel : RibbonItem
   {
     #region Fields
 

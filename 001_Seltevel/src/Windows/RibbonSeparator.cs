@@ -5,7 +5,7 @@ namespace Seltevel.Windows
 {
   // Ribbon separator item.
   //
-  public class RibbonSeparator : RibbonItem
+  public partial class RibbonSeparator : RibbonItem
   {
     #region Constructors
 

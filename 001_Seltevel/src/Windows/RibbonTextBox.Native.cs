@@ -3,13 +3,18 @@ using System;
 namespace Seltevel.Windows
 {
   /// <summary>
-  /// The half of RibbonTextBox that keeps the text typed in the box.
+  /// The half of RibbonTextBox that creates its native item and keeps the text typed in the box.
   /// </summary>
   public partial class RibbonTextBox
   {
     private string m_textValue;
 
     public static readonly string TextValuePropertyName = "TextValue";
+
+    public unsafe RibbonTextBox()
+      : this((IntPtr)Module1.AcRibbonTextBox_Create(), true)
+    {
+    }
 
     /// <summary>
     /// Setting the text it already holds raises no notification.

@@ -8,7 +8,7 @@ namespace Seltevel.Windows
 {
   // A ribbon item with two states.
   //
-  public class RibbonToggleButton : RibbonButton
+  public partial class RibbonToggleButton : RibbonButton
   {
     #region Constructors
 

@@ -182,6 +182,17 @@ internal unsafe partial class Module1
 	internal static bool AcRibbonPanel_Get_IsVisible(AcRibbonPanel* panel) { return false; }
 	internal static void AcRibbonPanel_Set_IsVisible(AcRibbonPanel* panel, bool value) { }
 	internal static AcRibbonPanelSource* AcRibbonPanelSource_Create() { return (AcRibbonPanelSource*)@new(8uL); }
+	internal static AcRibbonButton* AcRibbonButton_Create() { return (AcRibbonButton*)@new(8uL); }
+	internal static AcRibbonCombo* AcRibbonCombo_Create() { return (AcRibbonCombo*)@new(8uL); }
+	internal static AcRibbonLabel* AcRibbonLabel_Create() { return (AcRibbonLabel*)@new(8uL); }
+	internal static AcRibbonListButton* AcRibbonListButton_Create() { return (AcRibbonListButton*)@new(8uL); }
+	internal static AcRibbonPanelBreak* AcRibbonPanelBreak_Create() { return (AcRibbonPanelBreak*)@new(8uL); }
+	internal static AcRibbonRowBreak* AcRibbonRowBreak_Create() { return (AcRibbonRowBreak*)@new(8uL); }
+	internal static AcRibbonRowPanel* AcRibbonRowPanel_Create() { return (AcRibbonRowPanel*)@new(8uL); }
+	internal static AcRibbonSeparator* AcRibbonSeparator_Create() { return (AcRibbonSeparator*)@new(8uL); }
+	internal static AcRibbonSplitButton* AcRibbonSplitButton_Create() { return (AcRibbonSplitButton*)@new(8uL); }
+	internal static AcRibbonTextBox* AcRibbonTextBox_Create() { return (AcRibbonTextBox*)@new(8uL); }
+	internal static AcRibbonToggleButton* AcRibbonToggleButton_Create() { return (AcRibbonToggleButton*)@new(8uL); }
 
 	// Ribbon items (RibbonCombo, RibbonList, RibbonListButton, RibbonSeparator, RibbonSplitButton,
 	// RibbonTextBox, RibbonToggleButton, NativeCppBlock)
@@ -203,6 +214,8 @@ internal unsafe partial class Module1
 	internal static void accv(AcRibbonToggleButton* toggleButton, bool checkState) { }
 	internal static void abyn(NativeCppBlock* block) { }
 }
+
+public unsafe partial struct AcRibbonButton { }
 
 public unsafe partial struct AcRibbonUtils
 {
