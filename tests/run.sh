@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 dotnet build Seltevel.sln -c Debug -nologo -v q
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/bin/Debug/net48
 set +e
 MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/tests.dll" -noshadow -parallel none -xml "$out/results.xml" "$@"
